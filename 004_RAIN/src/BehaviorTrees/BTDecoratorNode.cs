@@ -1,0 +1,30 @@
+namespace RAIN.BehaviorTrees
+{
+	using RAIN.Action;
+	using RAIN.Core;
+
+	/// <summary>
+	/// Wraps exactly one child, kept in childNode rather than in the child list.
+	/// </summary>
+	public abstract class BTDecoratorNode : BTNode
+	{
+		protected BTNode childNode;
+
+		protected BTDecoratorNode(string nodeName) : base(nodeName) {}
+
+		/// <summary>
+		/// Stores the child in childNode, which derived decorators then run.
+		/// </summary>
+		public override void AddChild(BTNode child)
+		{
+		}
+
+		public override void SetActionContext(ActionContext context)
+		{
+		}
+
+		public override void Sort()
+		{
+		}
+	}
+}

@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+using UnityEngine;
+
+using RAIN.Core;
+using RAIN.Action;
+using RAIN.Representation;
+using RAIN.Belief;
+
+namespace RAIN.BehaviorTrees
+{
+	/// <summary>
+	/// Returns the last state that its child ran, this does not interrupt it's child if 
+	/// the child is yielding.
+	/// </summary>
+	public class BTLastStateNode : BTDecoratorNode
+	{
+		
+	    /// The identifier for the BTLastStateNode class
+	    public const string NODETYPE = "laststate";
+	
+	    /// <summary>
+	    /// Holds the child's most recent result, which this node returns.
+	    /// </summary>
+	    public ActionResult lastState;
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+using UnityEngine;
+
+using RAIN.Core;
+using RAIN.Action;
+using RAIN.Representation;
+using RAIN.Belief;
+
+namespace RAIN.BehaviorTrees
+{
+	/// <summary>
+	/// Repeats until the state provided becomes the state that the child returns. Yields 
+	/// while it's child is running or yielding.
+	/// </summary>
+	public class BTRepeater : BTDecoratorNode
+	{
+
+	    /// The name of this class
+	    public const string NODETYPE = "repeater";
+	
+	    /// <summary>
+	    /// The child's result that ends the repetition.
+	    /// </summary>
+	    public ActionResult repeatUntilState;
+	}
+}
+#pragma warning restore 1591

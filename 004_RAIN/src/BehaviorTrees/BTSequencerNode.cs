@@ -1,0 +1,33 @@
+using UnityEngine;
+
+using RAIN.Core;
+using RAIN.Representation;
+using RAIN.Action;
+using RAIN.Serialization;
+
+using RAIN.Behaviors;
+
+namespace RAIN.BehaviorTrees
+{
+	/// <summary>
+	/// <para>Composite Node and one of the three composite BehaviorNode classes
+	/// that you set up a Behavior Tree with.  The BTSequencer will only run
+	/// one child at a time, in order (like a command sequence).  If a child 
+	/// fails, the sequence fails and no other nodes are tried.  If all the 
+	/// children succeed then the sequence succeeds.  A sequence can also 
+	/// have a sequencer as its child.
+	/// </para>
+	/// </summary>
+	public class BTSequencerNode : BTNode
+	{
+	
+	    /// The name of this class
+	    public const string NODETYPE = "sequencer";
+	
+	    /// <summary>
+	    /// Index of the child that runs next; it is kept between ticks.
+	    /// </summary>
+	    int _currentChild;
+	}
+}
+#pragma warning restore 1591

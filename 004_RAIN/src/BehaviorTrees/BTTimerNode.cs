@@ -1,0 +1,35 @@
+#pragma warning disable 1591
+using UnityEngine;
+
+using RAIN.Core;
+using RAIN.Action;
+using RAIN.Representation;
+using RAIN.Belief;
+
+namespace RAIN.BehaviorTrees
+{
+	/// <summary>
+	/// <para>Stops the execution of a tree for an amount of time. The tree fails while the
+	/// timer is running.  This is an stateful node, which means that it "remembers" how
+	/// long it has been waiting after each run.</para>
+	/// </summary>
+	public class BTTimerNode : BTNode
+	{
+		
+	    ///The identifier for the BTTimerNode class
+	    public const string NODETYPE = "timer";
+	
+	    /// <summary>
+	    /// Time to wait; with 0 the timer does not hold the tree.
+	    /// </summary>
+	    public float waitTime = 0;
+	
+	    /// <summary>
+	    /// Time waited so far, kept between runs.
+	    /// </summary>
+	    float _elapsedTime;
+	    bool _noWait = false;
+		
+	}
+}
+#pragma warning restore 1591

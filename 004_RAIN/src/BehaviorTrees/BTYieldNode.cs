@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+using UnityEngine;
+
+using RAIN.Core;
+using RAIN.Action;
+using RAIN.Representation;
+using RAIN.Belief;
+
+namespace RAIN.BehaviorTrees
+{
+	/// <summary>
+	/// Causes a tree to yield.  Will only work in the root node of a tree.
+	/// If added later in a tree, it will just run though.
+	/// </summary>
+	public class BTYieldNode : BTNode
+	{
+	
+	    /// The value for the typeName for <see cref="BTYieldNode"/>
+	    public const string NODETYPE = "yield";
+	
+	    /// <summary>
+	    /// Records that the yield has already happened once.
+	    /// </summary>
+	    bool _runOnce;
+	}
+}
+#pragma warning restore 1591

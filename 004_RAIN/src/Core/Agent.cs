@@ -1,0 +1,112 @@
+using UnityEngine;
+using RAIN.Motion;
+using RAIN.Path;
+using RAIN.Animation;
+using RAIN.Action;
+using RAIN.BehaviorTrees;
+
+namespace RAIN.Core
+{
+	using System;
+	using RAIN.Personality;
+	
+	/// <summary>
+	/// Agents are the fundamental acting game object, with a Mind and a primary Avatar.  The
+	/// Mind in the Agent makes all of the decisions, while the avatar is used to interface 
+	/// with the world.  Agents can optionally have animator and IK components to aid in 
+	/// allowing the avatar to control animation.
+	/// </summary>
+	public class Agent : PhysicalEntity
+	{
+		/// <summary>
+		/// This value is used as the guid for creating GUID.Empty
+		/// </summary>
+		private string emptyGUID = "00000000-0000-0000-0000-000000000000";
+
+		//Members
+		private Mind mind;
+		/// <summary>
+		/// The scene object that this agent's decisions move and animate.
+		/// </summary>
+		private GameObject avatar;
+
+		//Networking and saving variables
+		private byte[] coreid;
+
+		/// <summary>
+		/// Personality traits read by GOB personality influence nodes when weighting goals.
+		/// </summary>
+		private PersonalityContext personality;
+		private PathManager pathManager;
+		
+		internal Agent(GameObject avatar, Mind mind, PersonalityContext personality) : base() {}
+
+		public PersonalityContext Personality
+		{
+			get {return personality;}
+		}
+	
+		public GameObject Avatar
+		{
+			get { return this.avatar; }
+		}
+
+		public void GainInterestIn(string symbol)
+		{
+		}
+
+		public void Sense()
+		{
+		}
+
+		/// <summary>
+		/// The out value is null when no object with the aspect is found.
+		/// </summary>
+		public void GetObjectWithAspect(string symbol, out GameObject aspectObject)
+		{
+			aspectObject = null;
+		}
+
+        public class NotAnAgentException : Exception 
+        {
+        	public NotAnAgentException() {}
+        }
+
+		/// <summary>
+		/// The context belongs to the mind, so the mind must be set before this is read.
+		/// </summary>
+		public ActionContext actionContext
+		{
+			get { return mind.actionContext; }
+		}
+		
+		// Precondition: class used in place of co-routines for windows-phone7 compat
+		internal void UpdateActing(byte[] deltaTimeArray) {}
+		
+		// Precondition: class used in place of co-routines for windows-phone7 compat
+		internal void StartActing() {}
+
+		// Precondition: called before Act is called for all agents
+		internal void StartUpdate() {}
+
+		// Precondition: called after Act is called for all agents
+		internal void EndUpdate(float deltaTime) {}
+
+		// Precondition: class used in place of co-routines for windows-phone7 compat
+		internal void EndActing(float deltaTime) {}
+		  
+		/// <summary>
+		/// Setting the move target is how behaviours tell the agent where to go.
+		/// </summary>
+		public MoveLookTarget MoveTarget 
+		{
+			set {}
+		}
+		
+		public MoveLookTarget LookTarget 
+		{
+			set {}
+		}
+		
+	}
+}

@@ -1,0 +1,40 @@
+namespace RAIN.GOB.GOBTree
+{
+	using RAIN.Action;
+	using RAIN.Belief;
+	using RAIN.BehaviorTrees;
+
+	/// <summary>
+	/// A node for calculating the insistence of a goal, and things like its active duration.
+	/// </summary>
+	public class GOBInsistenceNode : BehaviorTrees.BTNode
+	{
+		/// <summary>
+		/// Type tag for this node, matched against the loader's TYPE attribute.
+		/// </summary>
+		public const string NODETYPE = "insistence";
+		
+		private Expression insistence;
+		/// <summary>
+		/// The range that bounds the insistence value.
+		/// </summary>
+		private float minValue;
+		private float maxValue;
+
+		public GOBInsistenceNode(string nodeName) : base(nodeName) {}
+
+		public float MinValue
+		{
+			set {}
+		}
+		
+		public float MaxValue
+		{
+			set {}
+		}
+
+		public void SetExpression(string expression)
+		{
+		}
+	}
+}

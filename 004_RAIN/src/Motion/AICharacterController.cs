@@ -1,0 +1,85 @@
+using UnityEngine;
+using RAIN.Core;
+using RAIN.Animation;
+using RAIN.Navigation;
+
+namespace RAIN.Motion
+{
+    /// <summary>
+    /// Adding this component makes Unity add a CharacterController too, and blocks removing that
+    /// controller while this is attached.
+    /// </summary>
+    [AddComponentMenu("RAIN/Controllers/AICharacterController")]
+    [RequireComponent(typeof(CharacterController))]
+    public class AICharacterController : AvatarController
+    {
+        /// <summary>
+        /// Holds the CharacterController that the RequireComponent attribute guarantees is on this
+        /// GameObject.
+        /// </summary>
+        CharacterController _controller;
+        AnimationParams _currentAnimationState;
+
+        /// <summary>
+        /// Unity calls Start once, after Awake and before this component's first Update.
+        /// </summary>
+        public void Start()
+        {
+        }
+
+        //
+        // Updates
+        //
+        public override void UpdateFromAvatar(Agent agent, float deltaTime)
+        {
+        }
+
+        private void ApplyMoveLook(Agent agent, float deltaTime)
+        {
+        }
+
+        //
+        // CalculatePhysics
+        //
+        public override void CalculatePhysics(Agent agent, float deltaTime)
+        {
+        }
+
+        private void DoCalculatePhysics(Agent agent, float deltaTime)
+        {
+        }
+
+        //
+        // ApplyPhysics
+        //
+        public override void ApplyPhysicsToAvatar(Agent agent, float deltaTime)
+        {
+        }
+
+        private void DoApplyPhysicsToAvatar(Agent agent, float deltaTime)
+        {
+        }
+
+        // *************************************************************
+
+        //
+        // IAnimationRequestHandler Interface
+        //
+
+        public virtual void HandleAIAnimationStateTransition(AnimationParams animparams)
+        {
+        }
+
+        /// <summary>
+        /// These three members have the same names and signatures as IAnimationRequestHandler, but
+        /// this class does not list that interface.
+        /// </summary>
+        public virtual void AIRequest_StopAnimation()
+        {
+        }
+
+        public virtual void HandleAIAnimationStateMovementOverride(AnimationParams animparams)
+        {
+        }
+    }
+}

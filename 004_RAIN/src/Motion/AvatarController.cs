@@ -1,0 +1,30 @@
+using UnityEngine;
+using RAIN.Core;
+using RAIN.Navigation;
+
+namespace RAIN.Motion
+{
+    /// <summary>
+    /// Abstract base for every avatar controller; a subclass must implement all three per-frame
+    /// methods.
+    /// </summary>
+    [AddComponentMenu("")]
+    public abstract class AvatarController : RAINComponent
+    {
+
+        //
+        // Public
+        //
+
+        public enum enumControllerType { MoveController, LookController, MoveLookController, CustomController };
+        /// <summary>
+        /// New controllers default to CustomController unless changed in the inspector or by
+        /// script.
+        /// </summary>
+        public enumControllerType controllerType = enumControllerType.CustomController;
+
+        public abstract void UpdateFromAvatar(Agent agent, float deltaTime);
+        public abstract void CalculatePhysics(Agent agent, float deltaTime);
+        public abstract void ApplyPhysicsToAvatar(Agent agent, float deltaTime);
+    }
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+using RAIN.Ontology;
+using RAIN.Core;
+using RAIN.Serialization;
+using RAIN.Representation;
+
+namespace RAIN.Ontology
+{
+    /// <summary>
+    /// Adding an Entity also forces a Collider onto the GameObject.
+    /// </summary>
+    [AddComponentMenu("RAIN/Aspects/Entity")]
+    [RequireComponent(typeof(Collider))]
+    public class Entity : Describable
+    {
+        /// <summary>
+        /// Starts true for each new instance and is not reset by anything shown here.
+        /// </summary>
+        private bool _firstTime = true;
+
+        public Entity()
+        {
+        }
+
+        /// <summary>
+        /// The public methods are paired with private Do versions, so callers go through the public
+        /// entry points.
+        /// </summary>
+        public void DeactivateEntity()
+        {
+        }
+
+        private void DoDeactivateEntity()
+        {
+        }
+
+        public void ActivateEntity()
+        {
+        }
+
+        private void DoActivateEntity()
+        {
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace RAIN.Path
+{
+    public abstract class PathGraph
+    {
+        private float _minEdgeCost;
+        private EventHandler _graphUpdated;
+
+        /// <summary>
+        /// Protected so derived graphs can fill the node array and count directly.
+        /// </summary>
+        protected PathNode[] _pathNodes;
+        protected int _nodeCount = 0;
+
+        public abstract void InitGraph();
+        public abstract PathBase CreatePath(List<int> nodeList, float cost);
+
+        public PathGraph()
+        {
+        }
+
+        /// <summary>
+        /// Write-only: there is no getter.
+        /// </summary>
+        public float MinEdgeCost
+        {
+            set
+            {
+            }
+        }
+
+        public void AddEdge(int fromIndex, int toIndex, float staticCost)
+        {
+        }
+
+        /// <summary>
+        /// Virtual, so derived graphs report their own node count.
+        /// </summary>
+        public virtual int Size
+        {
+            get
+            {
+                return 0;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Thrown as a plain Exception subtype carrying only a message.
+    /// </summary>
+    public class PathGraphException : Exception
+    {
+        public PathGraphException(string message)
+            : base(message)
+        {
+        }
+    }
+
+}

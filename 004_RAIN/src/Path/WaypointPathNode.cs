@@ -1,0 +1,29 @@
+#pragma warning disable 1591
+using UnityEngine;
+using System.IO;
+
+using RAIN.Navigation;
+using RAIN.Navigation.Graph;
+using RAIN.Representation;
+using RAIN;
+
+namespace RAIN.Path
+{
+	public class WaypointPathNode : VectorPathNode
+	{
+		/// <summary>
+		/// Identifier for the node, written out together with the node when saving.
+		/// </summary>
+		public string nodeid;
+		/// <summary>
+		/// Distance ahead of this node that a follower looks.
+		/// </summary>
+		public float lookAheadDistance;	
+		
+		public override void Save (BinaryWriter writer)
+		{
+			
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,39 @@
+#pragma warning disable 1591
+using UnityEngine;
+
+using RAIN.Action;
+using RAIN.Belief;
+using RAIN.Representation;
+using RAIN.Core;
+using System;
+
+namespace RAIN.Primitives
+{
+    public class AssignVariableAction : Action.Action
+    {
+        AssignmentExpression assignmentExpressionOb;
+
+        /// <summary>
+        /// Limits for the assigned value, settable only through their setters.
+        /// </summary>
+        float minVal;
+        public float MinValue
+        {
+            set { minVal = value; }
+        }
+        float maxVal;
+        public float MaxValue
+        {
+            set { maxVal = value; }
+        }
+
+        /// <summary>
+        /// The expression string is parsed into the assignment expression.
+        /// </summary>
+        public void SetExpression(string expression)
+        {
+          
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,20 @@
+#pragma warning disable 1591
+using UnityEngine;
+
+using RAIN.Action;
+using RAIN.Representation;
+using RAIN.Core;
+using System;
+
+namespace RAIN.Primitives
+{
+	public class DebugAction : Action.Action
+	{
+	    /// <summary>
+	    /// The result this action returns after logging its message.
+	    /// </summary>
+	    public ActionResult returnValue;
+	    public string debugMessage;
+	}
+}
+#pragma warning restore 1591
