@@ -1,0 +1,225 @@
+// Stand-in for the Unity engine: the player loop. Holds the scene, calls the scripts' messages by
+// name through reflection (public or private) and steps frames; there is no renderer or editor.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static partial class Host
+    {
+        internal static readonly List<GameObject> Objects = new List<GameObject>();
+        private static readonly HashSet<Component> s_awoken = new HashSet<Component>();
+        private static readonly HashSet<Component> s_started = new HashSet<Component>();
+        private static readonly List<Object> s_destroyQueue = new List<Object>();
+        private static readonly List<CoroutineState> s_coroutines = new List<CoroutineState>();
+        private static readonly Dictionary<(Type, string, int), MethodInfo> s_methods = new Dictionary<(Type, string, int), MethodInfo>();
+
+        /// <summary>Every GameObject in the scene that is not destroyed.</summary>
+        public static IReadOnlyList<GameObject> Scene { get { return Objects; } }
+
+        /// <summary>Empties the scene and the clock, as loading a new empty scene would.</summary>
+        public static void Reset()
+        {
+            foreach (GameObject g in Objects.ToList()) Destroy(g);
+            FlushDestroyed();
+            Objects.Clear();
+            s_awoken.Clear();
+            s_started.Clear();
+            s_coroutines.Clear();
+            Time.time = 0f;
+            Time.frameCount = 0;
+        }
+
+        /// <summary>Runs one frame for every live component.</summary>
+        public static void Step(float deltaTime = 1f / 60f)
+        {
+            Time.deltaTime = deltaTime;
+            Time.fixedDeltaTime = deltaTime;
+            Time.time += deltaTime;
+            Time.frameCount++;
+            foreach (Behaviour b in Live().Where(b => !s_started.Contains(b)).ToList())
+            {
+                s_started.Add(b);
+                Call(b, "Start");
+            }
+            Each("FixedUpdate");
+            StepPhysics();
+            Each("Update");
+            StepCoroutines();
+            Each("LateUpdate");
+            StepRender();
+            FlushDestroyed();
+        }
+
+        /// <summary>Sends a message to every live component of the scene, as Unity does on quit.</summary>
+        public static void Broadcast(string message, params object[] args)
+        {
+            foreach (Behaviour b in Live().ToList()) Call(b, message, args);
+        }
+
+        static partial void StepPhysics();
+        static partial void StepRender();
+
+        private static IEnumerable<Behaviour> Live()
+        {
+            return Objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
+                .SelectMany(g => g.m_components.OfType<Behaviour>())
+                .Where(b => b.enabled && !b.m_destroyed);
+        }
+
+        private static void Each(string message)
+        {
+            foreach (Behaviour b in Live().ToList())
+            {
+                if (b.enabled && !b.m_destroyed && s_started.Contains(b)) Call(b, message);
+            }
+        }
+
+        internal static void Awake(Component c)
+        {
+            if (s_awoken.Add(c)) Call(c, "Awake");
+        }
+
+        /// <summary>Calls the named method of the component's most derived type, if it has one.</summary>
+        public static bool Call(Component c, string message, params object[] args)
+        {
+            MethodInfo m = Find(c.GetType(), message, args.Length);
+            if (m == null && args.Length > 0) m = Find(c.GetType(), message, 0);
+            if (m == null) return false;
+            object result = m.Invoke(c, m.GetParameters().Length == 0 ? null : args);
+            if (result is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine);
+            return true;
+        }
+
+        private static MethodInfo Find(Type type, string name, int arity)
+        {
+            if (s_methods.TryGetValue((type, name, arity), out MethodInfo found)) return found;
+            for (Type t = type; t != null && found == null; t = t.BaseType)
+            {
+                found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == arity);
+            }
+            s_methods[(type, name, arity)] = found;
+            return found;
+        }
+
+        internal static void Destroy(Object obj)
+        {
+            if (obj != null && !s_destroyQueue.Contains(obj)) s_destroyQueue.Add(obj);
+        }
+
+        private static void FlushDestroyed()
+        {
+            while (s_destroyQueue.Count > 0)
+            {
+                Object obj = s_destroyQueue[0];
+                s_destroyQueue.RemoveAt(0);
+                if (obj is GameObject g)
+                {
+                    foreach (Transform child in g.transform.m_children.ToList()) s_destroyQueue.Add(child.gameObject);
+                    foreach (Component c in g.m_components.ToList()) DestroyComponent(c);
+                    g.m_destroyed = true;
+                    Objects.Remove(g);
+                    if (g.transform.parent != null) g.transform.parent.m_children.Remove(g.transform);
+                }
+                else if (obj is Component c && !c.m_destroyed)
+                {
+                    DestroyComponent(c);
+                }
+            }
+        }
+
+        private static void DestroyComponent(Component c)
+        {
+            if (c is Behaviour b && b.enabled && c.gameObject.activeInHierarchy && s_awoken.Contains(c)) Call(c, "OnDisable");
+            if (s_awoken.Contains(c)) Call(c, "OnDestroy");
+            c.m_destroyed = true;
+            c.gameObject.m_components.Remove(c);
+            s_coroutines.RemoveAll(r => r.Owner == c);
+        }
+
+        private class CoroutineState
+        {
+            public MonoBehaviour Owner;
+            public Stack<IEnumerator> Stack = new Stack<IEnumerator>();
+            public Coroutine Handle;
+            public float WaitUntil;
+        }
+
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            CoroutineState state = new CoroutineState { Owner = owner, Handle = new Coroutine() };
+            state.Stack.Push(routine);
+            s_coroutines.Add(state);
+            Advance(state);
+            return state.Handle;
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner)
+        {
+            s_coroutines.RemoveAll(r => r.Owner == owner);
+        }
+
+        private static void StepCoroutines()
+        {
+            foreach (CoroutineState state in s_coroutines.ToList())
+            {
+                if (Time.time >= state.WaitUntil) Advance(state);
+            }
+        }
+
+        private class WaitingFor : IEnumerator
+        {
+            public Coroutine Target;
+            public object Current { get { return null; } }
+            public bool MoveNext() { return !Target.done; }
+            public void Reset() { }
+        }
+
+        private static void Advance(CoroutineState state)
+        {
+            while (state.Stack.Count > 0)
+            {
+                IEnumerator top = state.Stack.Peek();
+                if (!top.MoveNext())
+                {
+                    state.Stack.Pop();
+                    continue;
+                }
+                object current = top.Current;
+                if (current is IEnumerator nested)
+                {
+                    state.Stack.Push(nested);
+                    continue;
+                }
+                if (current is Coroutine other && !other.done)
+                {
+                    state.Stack.Push(new WaitingFor { Target = other });
+                }
+                state.WaitUntil = current is WaitForSeconds wait ? Time.time + wait.m_seconds : 0f;
+                return;
+            }
+            state.Handle.done = true;
+            s_coroutines.Remove(state);
+        }
+    }
+
+    public class YieldInstruction { }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal bool done;
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float m_seconds;
+
+        public WaitForSeconds(float seconds) { m_seconds = seconds; }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
+}

@@ -1,0 +1,181 @@
+// Stand-in for the Unity engine: Object, GameObject, Component, Behaviour, MonoBehaviour.
+// Plain objects in one scene kept by Host; Unity's messages are called by name through Host.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public partial class Object
+    {
+        private static int s_nextId = 1;
+        private readonly int m_id = s_nextId++;
+        internal bool m_destroyed;
+
+        public virtual string name { get; set; }
+
+        public int GetInstanceID() { return m_id; }
+
+        public override string ToString() { return name; }
+
+        /// <summary>Unity's "alive" test: false for null and for destroyed objects.</summary>
+        public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.m_destroyed; }
+
+        public static void Destroy(Object obj) { Host.Destroy(obj); }
+
+        public static void DontDestroyOnLoad(Object target) { }
+
+        public static T FindObjectOfType<T>() where T : Component
+        {
+            return Host.Objects.SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
+        }
+
+        public static T[] FindObjectsOfType<T>() where T : Component
+        {
+            return Host.Objects.SelectMany(g => g.GetComponents<T>()).ToArray();
+        }
+    }
+
+    public partial class GameObject : Object
+    {
+        internal readonly List<Component> m_components = new List<Component>();
+        private bool m_active = true;
+
+        public GameObject() : this("New Game Object") { }
+
+        public GameObject(string name, params Type[] components)
+        {
+            this.name = name;
+            transform = new Transform();
+            transform.m_gameObject = this;
+            m_components.Add(transform);
+            Host.Objects.Add(this);
+            foreach (Type t in components)
+            {
+                AddComponent(t);
+            }
+        }
+
+        public Transform transform { get; private set; }
+        public GameObject gameObject { get { return this; } }
+        public string tag { get; set; } = "Untagged";
+        public int layer { get; set; }
+        public bool activeSelf { get { return m_active; } }
+        public bool activeInHierarchy
+        {
+            get { return m_active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+
+        public void SetActive(bool value)
+        {
+            if (value == m_active) return;
+            m_active = value;
+            foreach (Behaviour b in m_components.OfType<Behaviour>().ToList())
+            {
+                if (!b.enabled) continue;
+                if (value) { Host.Awake(b); Host.Call(b, "OnEnable"); }
+                else Host.Call(b, "OnDisable");
+            }
+        }
+
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(Type type)
+        {
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
+            }
+            Component c = (Component)Activator.CreateInstance(type, true);
+            c.m_gameObject = this;
+            m_components.Add(c);
+            if (activeInHierarchy)
+            {
+                Host.Awake(c);
+                if (c is Behaviour b && b.enabled) Host.Call(c, "OnEnable");
+            }
+            return c;
+        }
+
+        public T GetComponent<T>() { return m_components.OfType<T>().FirstOrDefault(); }
+
+        public Component GetComponent(Type type) { return m_components.FirstOrDefault(type.IsInstanceOfType); }
+
+        public T[] GetComponents<T>() { return m_components.OfType<T>().ToArray(); }
+
+        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
+
+        public T[] GetComponentsInChildren<T>()
+        {
+            return m_components.OfType<T>().Concat(transform.m_children.SelectMany(c => c.gameObject.GetComponentsInChildren<T>())).ToArray();
+        }
+
+        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+
+        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            bool received = false;
+            foreach (Component c in m_components.ToList())
+            {
+                received |= Host.Call(c, methodName, value == null ? new object[0] : new[] { value });
+            }
+            if (!received && options == SendMessageOptions.RequireReceiver)
+            {
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+            }
+        }
+
+        public static GameObject Find(string name) { return Host.Objects.FirstOrDefault(g => g.name == name); }
+    }
+
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+
+    public partial class Component : Object
+    {
+        internal GameObject m_gameObject;
+
+        public GameObject gameObject { get { return m_gameObject; } }
+        public Transform transform { get { return m_gameObject.transform; } }
+        public override string name { get { return m_gameObject.name; } set { m_gameObject.name = value; } }
+        public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
+
+        public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
+        public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
+        public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
+        public T GetComponentInChildren<T>() { return m_gameObject.GetComponentInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
+        public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
+        public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessage(methodName, value, options); }
+    }
+
+    public partial class Behaviour : Component
+    {
+        private bool m_enabled = true;
+
+        public bool enabled
+        {
+            get { return m_enabled; }
+            set
+            {
+                if (value == m_enabled) return;
+                m_enabled = value;
+                if (m_gameObject != null && m_gameObject.activeInHierarchy)
+                {
+                    if (value) { Host.Awake(this); Host.Call(this, "OnEnable"); }
+                    else Host.Call(this, "OnDisable");
+                }
+            }
+        }
+    }
+
+    public partial class MonoBehaviour : Behaviour
+    {
+        public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
+
+        public void StopAllCoroutines() { Host.StopCoroutines(this); }
+    }
+}

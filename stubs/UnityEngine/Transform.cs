@@ -1,0 +1,91 @@
+// Stand-in for the Unity engine: Transform, a real position/rotation/scale hierarchy.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public partial class Transform : Component
+    {
+        private Transform m_parent;
+        internal readonly List<Transform> m_children = new List<Transform>();
+
+        public Vector3 localPosition { get; set; } = Vector3.zero;
+        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        public Vector3 localScale { get; set; } = Vector3.one;
+
+        public Transform parent
+        {
+            get { return m_parent; }
+            set { SetParent(value); }
+        }
+
+        public void SetParent(Transform value)
+        {
+            Vector3 p = position;
+            Quaternion r = rotation;
+            if (m_parent != null) m_parent.m_children.Remove(this);
+            m_parent = value;
+            if (value != null) value.m_children.Add(this);
+            position = p;
+            rotation = r;
+        }
+
+        public int childCount { get { return m_children.Count; } }
+        public Transform GetChild(int index) { return m_children[index]; }
+        public Transform root { get { return m_parent == null ? this : m_parent.root; } }
+
+        public Vector3 position
+        {
+            get { return m_parent == null ? localPosition : m_parent.TransformPoint(localPosition); }
+            set { localPosition = m_parent == null ? value : m_parent.InverseTransformPoint(value); }
+        }
+
+        public Quaternion rotation
+        {
+            get { return m_parent == null ? localRotation : m_parent.rotation * localRotation; }
+            set { localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value; }
+        }
+
+        public Vector3 eulerAngles
+        {
+            get { return rotation.eulerAngles; }
+            set { rotation = Quaternion.Euler(value); }
+        }
+
+        public Vector3 lossyScale
+        {
+            get { return m_parent == null ? localScale : Vector3.Scale(m_parent.lossyScale, localScale); }
+        }
+
+        public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
+        public Vector3 right { get { return rotation * Vector3.right; } }
+        public Vector3 up { get { return rotation * Vector3.up; } }
+
+        public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
+
+        public Vector3 InverseTransformPoint(Vector3 p)
+        {
+            Vector3 s = lossyScale;
+            Vector3 q = Quaternion.Inverse(rotation) * (p - position);
+            return new Vector3(q.x / s.x, q.y / s.y, q.z / s.z);
+        }
+
+        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
+        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
+
+        public void Translate(Vector3 translation) { position += rotation * translation; }
+
+        public void LookAt(Vector3 worldPosition)
+        {
+            Vector3 d = worldPosition - position;
+            if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d);
+        }
+
+        public void LookAt(Transform target) { LookAt(target.position); }
+
+        public Transform Find(string n)
+        {
+            foreach (Transform c in m_children) if (c.name == n) return c;
+            return null;
+        }
+    }
+}
