@@ -11,7 +11,7 @@ namespace RAIN.Action
 	public class ActionContext
 	{
 		private Hashtable variables;
-		private List<Motion.AnimationParams> animationParams;
+		private List<RAIN.Animation.AnimationParams> animationParams;
 
 		public ActionContext() {}
 		

@@ -3,7 +3,6 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Representation;
 using RAIN.Belief;
 
 namespace RAIN.BehaviorTrees
@@ -17,6 +16,8 @@ namespace RAIN.BehaviorTrees
 		
 	    /// The identifier for the BTLastStateNode class
 	    public const string NODETYPE = "laststate";
+
+	    public BTLastStateNode(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// Holds the child's most recent result, which this node returns.

@@ -3,11 +3,8 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Representation;
 
 
-using RAIN.Serialization;
-using RAIN.Utility;
 using RAIN;
 
 namespace RAIN.BehaviorTrees
@@ -27,6 +24,8 @@ namespace RAIN.BehaviorTrees
 	
 	    /// The name of this class
 	    public const string NODETYPE = "random";
+
+	    public BTRandomNode(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// The child that is currently running, so the random order resumes from it on the next

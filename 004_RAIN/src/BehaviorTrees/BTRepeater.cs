@@ -3,7 +3,6 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Representation;
 using RAIN.Belief;
 
 namespace RAIN.BehaviorTrees
@@ -17,6 +16,8 @@ namespace RAIN.BehaviorTrees
 
 	    /// The name of this class
 	    public const string NODETYPE = "repeater";
+
+	    public BTRepeater(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// The child's result that ends the repetition.

@@ -2,9 +2,7 @@
 using UnityEngine;
 
 using RAIN.Core;
-using RAIN.Representation;
 using RAIN.Action;
-using RAIN.Serialization;
 
 
 namespace RAIN.BehaviorTrees
@@ -25,6 +23,8 @@ namespace RAIN.BehaviorTrees
 	
 	    ///The value for the typName for this <see cref="RAIN.BehaviorTrees.BTSelectorNode"/>.
 	    public const string NODETYPE = "selector";
+
+	    public BTSelectorNode(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// Index of the child that runs next; it is kept between ticks.

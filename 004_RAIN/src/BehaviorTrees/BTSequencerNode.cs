@@ -1,11 +1,8 @@
 using UnityEngine;
 
 using RAIN.Core;
-using RAIN.Representation;
 using RAIN.Action;
-using RAIN.Serialization;
 
-using RAIN.Behaviors;
 
 namespace RAIN.BehaviorTrees
 {
@@ -23,6 +20,8 @@ namespace RAIN.BehaviorTrees
 	
 	    /// The name of this class
 	    public const string NODETYPE = "sequencer";
+
+	    public BTSequencerNode(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// Index of the child that runs next; it is kept between ticks.

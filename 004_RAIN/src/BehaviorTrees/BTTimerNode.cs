@@ -3,7 +3,6 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Representation;
 using RAIN.Belief;
 
 namespace RAIN.BehaviorTrees
@@ -18,6 +17,8 @@ namespace RAIN.BehaviorTrees
 		
 	    ///The identifier for the BTTimerNode class
 	    public const string NODETYPE = "timer";
+
+	    public BTTimerNode(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// Time to wait; with 0 the timer does not hold the tree.

@@ -3,7 +3,6 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Representation;
 using RAIN.Belief;
 
 namespace RAIN.BehaviorTrees
@@ -17,6 +16,8 @@ namespace RAIN.BehaviorTrees
 	
 	    /// The value for the typeName for <see cref="BTYieldNode"/>
 	    public const string NODETYPE = "yield";
+
+	    public BTYieldNode(string nodeName) : base(nodeName) {}
 	
 	    /// <summary>
 	    /// Records that the yield has already happened once.

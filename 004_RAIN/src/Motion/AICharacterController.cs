@@ -1,7 +1,6 @@
 using UnityEngine;
 using RAIN.Core;
 using RAIN.Animation;
-using RAIN.Navigation;
 
 namespace RAIN.Motion
 {

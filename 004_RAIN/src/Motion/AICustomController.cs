@@ -1,8 +1,6 @@
 using UnityEngine;
-using RAIN.Serialization;
 using RAIN.Core;
 using RAIN.Motion.Instantaneous;
-using RAIN.Navigation;
 using RAIN.Action;
 using RAIN.Animation;
 

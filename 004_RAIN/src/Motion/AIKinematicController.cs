@@ -1,8 +1,6 @@
 using UnityEngine;
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Serialization;
-using RAIN.Navigation;
 using RAIN.Motion.Instantaneous;
 using RAIN.Animation;
 

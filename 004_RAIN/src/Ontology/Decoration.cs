@@ -1,6 +1,5 @@
 using UnityEngine;
 using RAIN.Core;
-using RAIN.Serialization;
 
 namespace RAIN.Ontology
 {

@@ -8,5 +8,14 @@ namespace RAIN.Ontology
     /// </summary>
     public abstract class Describable : RAINComponent, Decorated
     {
+        public Decoration[] GetDecorations()
+        {
+            return GetComponents<Decoration>();
+        }
+
+        public Decoration[] GetAllDecorations()
+        {
+            return GetDecorations();
+        }
     }
 }

@@ -1,8 +1,6 @@
 using UnityEngine;
 using RAIN.Ontology;
 using RAIN.Core;
-using RAIN.Serialization;
-using RAIN.Representation;
 
 namespace RAIN.Ontology
 {

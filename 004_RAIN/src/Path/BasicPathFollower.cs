@@ -1,7 +1,5 @@
 using UnityEngine;
 using RAIN.Core;
-using RAIN.Navigation;
-using RAIN.Navigation.Graph;
 
 namespace RAIN.Path
 {

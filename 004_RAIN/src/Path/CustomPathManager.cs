@@ -1,15 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using RAI = RAIN.Action.ActionInstance;
 using RAIN.Action;
-using RAIN.Navigation;
 using RAIN.Core;
 using RAIN.Motion.Instantaneous;
 
 using UnityEngine;
 
-using RAIN.Serialization;
 using RAIN.Sensors;
 
 

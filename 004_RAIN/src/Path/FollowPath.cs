@@ -1,8 +1,6 @@
 using UnityEngine;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.Serialization;
-using RAIN.Navigation;
 
 namespace RAIN.Path
 {

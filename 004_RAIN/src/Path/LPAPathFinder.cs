@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using RAIN.Serialization;
-using RAIN.Navigation;
 
 namespace RAIN.Path
 {

@@ -1,8 +1,6 @@
 #pragma warning disable 1591
 using UnityEngine;
 
-using RAIN.Navigation;
-using RAIN.Navigation.Graph;
 
 namespace RAIN.Path
 {

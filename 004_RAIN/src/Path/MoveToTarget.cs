@@ -1,7 +1,5 @@
 using UnityEngine;
 using RAIN.Core;
-using RAIN.Serialization;
-using RAIN.Navigation;
 using RAIN.Motion.Instantaneous;
 
 namespace RAIN.Path

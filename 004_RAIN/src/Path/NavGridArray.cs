@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.IO;
-using RAIN.Navigation;
 using RAIN.Action;
 
 namespace RAIN.Path

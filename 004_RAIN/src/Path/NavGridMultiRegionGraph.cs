@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using RAIN.Core;
-using RAIN.Navigation;
 using RAIN.Path.Dynamic;
 
 using UnityEngine;
@@ -37,6 +36,11 @@ namespace RAIN.Path
 
         public override void InitGraph()
         {
+        }
+
+        public override PathBase CreatePath(List<int> nodeList, float cost)
+        {
+            return new SimplePath(this, nodeList.ToArray(), cost);
         }
 
         public override int Size

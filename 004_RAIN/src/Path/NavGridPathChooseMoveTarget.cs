@@ -1,6 +1,4 @@
 using RAIN.Core;
-using RAIN.Navigation;
-using RAIN.Serialization;
 
 using UnityEngine;
 

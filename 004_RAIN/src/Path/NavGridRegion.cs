@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.IO;
 using RAIN.Action;
-using RAIN.Navigation;
 
 namespace RAIN.Path
 {

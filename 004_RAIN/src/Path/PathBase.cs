@@ -1,11 +1,6 @@
 #pragma warning disable 1591
 using UnityEngine;
 
-using RAIN.Navigation;
-using RAIN.Navigation.Graph;
-using RAIN.Navigation.NavMesh;
-using RAIN.Navigation.Navmesh;
-using RAIN.Navigation.Targets;
 
 namespace RAIN.Path
 {

@@ -1,7 +1,5 @@
 using System;
 using RAIN.Core;
-using RAIN.Navigation;
-using RAIN.Serialization;
 using UnityEngine;
 
 namespace RAIN.Path

@@ -5,10 +5,7 @@ using System.IO;
 
 using UnityEngine;
 
-using RAI = RAIN.Action.ActionInstance;
 using RAIN.Action;
-using RAIN.Serialization;
-using RAIN.Navigation;
 using RAIN.Core;
 using RAIN.Motion.Instantaneous;
 using RAIN.Sensors;
@@ -136,6 +133,18 @@ namespace RAIN.Path
 
         public override void ResetPathfindingSearch(Agent agent)
         {
+        }
+
+        public override bool GetPathToMoveTarget(Agent agent, float deltaTime, bool setPathInActionContext, out PathBase path)
+        {
+            path = null;
+            return false;
+        }
+
+        public override bool PrePath(Agent agent, float deltaTime, out PathBase path)
+        {
+            path = null;
+            return false;
         }
 
         //

@@ -1,4 +1,3 @@
-using RAIN.Navigation;
 using UnityEngine;
 
 namespace RAIN.Path
@@ -17,13 +16,37 @@ namespace RAIN.Path
 
         private int _cachedNodeStartIndex;
 
+        private float _cost;
+
         /// <summary>
         /// WaypointPathChooseMoveTarget builds one with a null graph and no nodes, so this
         /// constructor must accept both.
         /// </summary>
         public SimplePath(PathGraph graph, int[] nodes, float cost)
-            : base(cost)
         {
+            _graph = graph;
+            this.nodes = nodes;
+            _cost = cost;
+        }
+
+        public float GetLength()
+        {
+            return _totalPathLength;
+        }
+
+        public bool IsValid()
+        {
+            return nodes != null && nodes.Length > 0;
+        }
+
+        public int GetWaypointCount()
+        {
+            return nodes.Length;
+        }
+
+        public int GetGraphNodeIndexOfWaypoint(int waypointIndex)
+        {
+            return nodes[waypointIndex];
         }
 
         public PathGraph Graph

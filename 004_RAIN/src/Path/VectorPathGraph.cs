@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.IO;
-using RAIN.Serialization;
-using RAIN.Navigation;
+using System.Collections.Generic;
 
 namespace RAIN.Path
 {
@@ -13,6 +12,11 @@ namespace RAIN.Path
 
         public override void InitGraph()
         {
+        }
+
+        public override PathBase CreatePath(List<int> nodeList, float cost)
+        {
+            return new SimplePath(this, nodeList.ToArray(), cost);
         }
 
         /// <summary>

@@ -3,8 +3,6 @@ using UnityEngine;
 using System.IO;
 using RAIN.Action;
 using System.Collections.Generic;
-using RAIN.Serialization;
-using RAIN.Navigation;
 
 using RAIN.Core;
 

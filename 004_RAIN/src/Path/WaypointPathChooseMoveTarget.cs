@@ -1,9 +1,6 @@
 using UnityEngine;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.Serialization;
-using RAIN.Navigation;
-using RAIN.Representation;
 
 namespace RAIN.Path
 {

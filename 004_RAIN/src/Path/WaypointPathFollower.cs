@@ -3,12 +3,8 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Animation;
-using RAIN.Locomotion;
 using RAIN.Motion;
-using RAIN.Navigation.Graph;
-using RAIN.Entities;
 using System;
-using RAIN.Representation;
 using RAIN;
 
 namespace RAIN.Path

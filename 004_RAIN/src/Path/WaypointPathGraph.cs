@@ -3,9 +3,6 @@
 using System.IO;
 using UnityEngine;
 
-using RAIN.Navigation.Graph;
-using RAIN.Navigation;
-using RAIN.Representation;
 using RAIN;
 using RAIN.Path.Waypoints;
 

@@ -2,9 +2,6 @@
 using UnityEngine;
 using System.IO;
 
-using RAIN.Navigation;
-using RAIN.Navigation.Graph;
-using RAIN.Representation;
 using RAIN;
 
 namespace RAIN.Path

@@ -5,7 +5,6 @@ using RAIN.Action;
 using RAIN.Animation;
 using RAIN.Core;
 using System;
-using RAIN.Representation;
 
 namespace RAIN.Primitives
 {

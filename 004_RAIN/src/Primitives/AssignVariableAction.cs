@@ -3,7 +3,6 @@ using UnityEngine;
 
 using RAIN.Action;
 using RAIN.Belief;
-using RAIN.Representation;
 using RAIN.Core;
 using System;
 

@@ -3,10 +3,8 @@ using UnityEngine;
 
 using RAIN.Action;
 using RAIN.Sensors;
-using RAIN.Representation;
 using RAIN.Core;
 using RAIN.Belief;
-using RAIN.Serialization;
 
 namespace RAIN.Primitives
 {

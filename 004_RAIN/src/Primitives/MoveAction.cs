@@ -2,12 +2,10 @@
 using UnityEngine;
 
 using RAIN.Action;
-using RAIN.Locomotion;
 using RAIN.Motion;
 using RAIN.Animation;
 using RAIN.Sensors;
 using RAIN.Core;
-using RAIN.Representation;
 using RAIN.Path;
 using System;
 

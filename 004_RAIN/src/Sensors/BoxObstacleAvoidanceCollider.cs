@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 
 using RAIN.Core;
-using RAIN.Representation;
 using RAIN; 
 
 namespace RAIN.Sensors

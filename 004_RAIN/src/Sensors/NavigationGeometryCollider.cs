@@ -3,9 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using RAIN.Core;
-using RAIN.Entities;
-using RAIN.Navigation.Navmesh;
-using RAIN.Representation;
 
 namespace RAIN.Sensors
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using RAIN.Behaviors;
 using RAIN.Core;
 
 namespace RAIN.Sensors

@@ -2,7 +2,6 @@
 using UnityEngine;
 
 using RAIN.Core;
-using RAIN.Representation;
 
 namespace RAIN.Sensors
 {

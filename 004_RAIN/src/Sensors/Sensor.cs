@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using RAIN.Core;
 using RAIN.Internal;
 using RAIN.Ontology;
-using RAIN.Representation;
 
 namespace RAIN.Sensors
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 
 using RAIN.Core;
 using RAIN.Ontology;
-using RAIN.Representation;
 using RAIN;
 
 namespace RAIN.Sensors

@@ -1,5 +1,4 @@
 using UnityEngine;
-using RAINNavigation = RAIN.Navigation.Navigation;
 using RAIN.Core;
 using RAIN.Sensors;
 

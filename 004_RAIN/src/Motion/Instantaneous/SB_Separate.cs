@@ -1,5 +1,4 @@
 using RAIN.Core;
-using RAIN.Navigation;
 
 namespace RAIN.Motion.Instantaneous
 {
