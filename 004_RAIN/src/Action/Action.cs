@@ -1,6 +1,7 @@
 namespace RAIN.Action
 {
 	using System;
+	using RAIN.Core;
 
 	[Serializable()]
 	public class Action
@@ -13,10 +14,34 @@ namespace RAIN.Action
 
 		public string ActionName
 		{
-			set {}
+			get { return actionName; }
+			set { actionName = value; }
 		}
 
 		public virtual void SetActionContext(ActionContext context)
+		{
+			actionContext = context;
+		}
+
+		/// <summary>
+		/// Called once before the first Execute of a run.
+		/// </summary>
+		public virtual void Start(Agent agent)
+		{
+		}
+
+		/// <summary>
+		/// Runs the action for one frame; RUNNING means it wants to be executed again next frame.
+		/// </summary>
+		public virtual ActionResult Execute(Agent agent, float deltaTime)
+		{
+			return ActionResult.SUCCESS;
+		}
+
+		/// <summary>
+		/// Called once when a run ends, whatever its result.
+		/// </summary>
+		public virtual void Stop(Agent agent)
 		{
 		}
 

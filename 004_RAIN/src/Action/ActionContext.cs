@@ -13,22 +13,48 @@ namespace RAIN.Action
 		private Hashtable variables;
 		private List<RAIN.Animation.AnimationParams> animationParams;
 
-		public ActionContext() {}
+		public ActionContext()
+		{
+			variables = new Hashtable();
+		}
 		
 		public void AddContextItem<T>(string itemName, T value, bool replaceIfExists)
 		{
+			if (replaceIfExists || !variables.ContainsKey(itemName))
+			{
+				variables[itemName] = value;
+			}
 		}
 
 		public void SetContextItem<T>(string itemName, T value)
 		{
+			variables[itemName] = value;
 		}
 
 		public void AddContextItem<T>(string itemName, T value)
 		{
+			AddContextItem(itemName, value, false);
 		}
 
 		public void RemoveContextItem(string itemName)
 		{
+			variables.Remove(itemName);
+		}
+
+		public bool ContextItemExists(string itemName)
+		{
+			return variables.ContainsKey(itemName);
+		}
+
+		/// <summary>
+		/// The stored value converted to T, or T's default when the item is missing.
+		/// </summary>
+		public T GetContextItem<T>(string itemName)
+		{
+			object value = variables[itemName];
+			if (value == null) return default(T);
+			if (value is T) return (T)value;
+			return (T)Convert.ChangeType(value, typeof(T));
 		}
 
 		private void CheckLocals(string itemName)

@@ -20,6 +20,14 @@ namespace RAIN.Core
 		/// </summary>
 		bool maxY;
 		bool maxLocked;
+
+		Vector3 position;
+		Vector3 orientation;
+		Vector3 velocity;
+		Vector3 rotation;
+		Vector3 acceleration;
+		Vector3 angularAcceleration;
+		float stepUpHeight;
 		
 		public Kinematic() {}
 
@@ -27,17 +35,20 @@ namespace RAIN.Core
 
 		public Vector3 Position
 		{
-			set {}
+			get { return position; }
+			set { position = value; }
 		}
 		
 		public Vector3 Orientation
 		{
-			set {}
+			get { return orientation; }
+			set { orientation = value; }
 		}
 		
 		public Vector3 Velocity
 		{
-			set {}
+			get { return velocity; }
+			set { velocity = value; }
 		}
 		
 		public float Speed
@@ -47,47 +58,56 @@ namespace RAIN.Core
 		
 		public Vector3 Rotation
 		{
-			set {}
+			get { return rotation; }
+			set { rotation = value; }
 		}
 		
 		public Vector3 Acceleration
 		{
-			set {}
+			get { return acceleration; }
+			set { acceleration = value; }
 		}
 		
 		public Vector3 AngularAcceleration
 		{
-			set {}
+			get { return angularAcceleration; }
+			set { angularAcceleration = value; }
 		}
 
 		public bool MaxAppliesToY
 		{
-			set {}
+			get { return maxY; }
+			set { maxY = value; }
 		}
 
         public float MaxSpeed
         {
-            set {}
+            get { return maxSpeed; }
+            set { maxSpeed = value; }
         }
 
 		public float MaxRotationRate
 		{
-			set {}
+			get { return maxRotationRate; }
+			set { maxRotationRate = value; }
 		}
 
 		public float MaxAcceleration
 		{
-			set {}
+			get { return maxAcceleration; }
+			set { maxAcceleration = value; }
 		}
 
 		public float MaxAngularAcceleration
 		{
-			set {}
+			get { return maxAngularAcceleration; }
+			set { maxAngularAcceleration = value; }
 		}
 
 		public float StepUpHeight
 		{
-			set {}
+			get { return stepUpHeight; }
+			set { stepUpHeight = value; }
 		}
 
 		public void SetForces(Vector3 acceleration, Vector3 angularAcceleration)

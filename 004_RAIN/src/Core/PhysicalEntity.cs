@@ -15,17 +15,20 @@ namespace RAIN.Core
 
 		public Kinematic Kinematic
 		{
-			set {}
+			get { return kinematic; }
+			set { kinematic = value; }
 		}
 
 		public Collider Collider
 		{
-			set {}
+			get { return collider; }
+			set { collider = value; }
 		}
 
 		public float Radius
 		{
-			set {}
+			get { return radius; }
+			set { radius = value; }
 		}
 
 		public PhysicalEntity() {}
