@@ -68,38 +68,84 @@ namespace Recast
 
 		public void Reset()
 		{
+			UseRecastDistance = false;
+			RecastDistance = 50f;
+			MaxSlopeInDegrees = 45f;
+			CellSize = 0.25f;
+			CellMergeHeight = 0.5f;
+			CellStepHeight = 0.5f;
+			MinRegionSize = 10;
+			DebugRecastMesh = false;
+			DebugSpanMesh = false;
+			TagBlacklist = new string[0];
+			TagUnwalkable = new string[0];
+			LayerWhitelist = new bool[32];
+			for (int i = 0; i < LayerWhitelist.Length; i++) LayerWhitelist[i] = true;
+			NavGridFilename = "navgrid";
 		}
 
 		public void ShowDebugRecastMesh()
 		{
+			SetRecastMesh(true);
 		}
 
 		public void HideDebugRecastMesh()
 		{
+			SetRecastMesh(false);
 		}
 
 		public void ShowDebugSpanMesh()
 		{
+			DebugSpanMesh = true;
+			SetActive(DebugSpanMeshObject, true);
 		}
 
 		public void HideDebugSpanMesh()
 		{
+			DebugSpanMesh = false;
+			SetActive(DebugSpanMeshObject, false);
 		}
 
 		public void ShowAllDebugRegionMesh()
 		{
+			SetActive(DebugRegionMeshObject, true);
+			for (int i = 0; i < DebugRegionSubMeshObject.Length; i++) ShowDebugRegionMesh(i);
 		}
 
 		public void HideAllDebugRegionMesh()
 		{
+			for (int i = 0; i < DebugRegionSubMeshObject.Length; i++) HideDebugRegionMesh(i);
+			SetActive(DebugRegionMeshObject, false);
 		}
 
+		/// <summary>
+		/// Showing one region shows the object that holds the regions too.
+		/// </summary>
 		public void ShowDebugRegionMesh(int aRegion)
 		{
+			SetActive(DebugRegionMeshObject, true);
+			DebugRegionSubMesh[aRegion] = true;
+			SetActive(DebugRegionSubMeshObject[aRegion], true);
 		}
 
 		public void HideDebugRegionMesh(int aRegion)
 		{
+			DebugRegionSubMesh[aRegion] = false;
+			SetActive(DebugRegionSubMeshObject[aRegion], false);
+		}
+
+		private void SetRecastMesh(bool show)
+		{
+			DebugRecastMesh = show;
+			SetActive(DebugRecastMeshObject, show);
+			SetActive(WalkableMeshObject, show);
+			SetActive(NonWalkableMeshObject, show);
+		}
+
+		// Debug objects exist only once a mesh was made, so a missing one is skipped.
+		private static void SetActive(GameObject debugObject, bool show)
+		{
+			if (debugObject != null) debugObject.SetActive(show);
 		}
 	}
 }

@@ -16,12 +16,18 @@ namespace RAIN.Animation
 		
 		public AnimationParams(string animState, AnimationPlayRequest playmode, float baseSpeed, int layer, WrapMode wrapMode, float fadetime)
 		{
+			animationState = animState;
+			animationPlayRequest = playmode;
+			animationBaseSpeed = baseSpeed;
+			animationLayer = layer;
+			animationWrapMode = wrapMode;
+			animationFadeTime = fadetime;
 		}
 		
 		/// <summary>
 		/// Copy constructor, used so a request can be kept apart from the one it was built from.
 		/// </summary>
-		public AnimationParams(AnimationParams copy)
+		public AnimationParams(AnimationParams copy) : this(copy.animationState, copy.animationPlayRequest, copy.animationBaseSpeed, copy.animationLayer, copy.animationWrapMode, copy.animationFadeTime)
 		{
 		}
 	}

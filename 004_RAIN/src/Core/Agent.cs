@@ -38,8 +38,19 @@ namespace RAIN.Core
 		/// </summary>
 		private PersonalityContext personality;
 		private PathManager pathManager;
+		/// <summary>
+		/// The avatar's controller: reads the avatar into the kinematic and writes it back each frame.
+		/// </summary>
+		private AvatarController avatarController;
 		
-		internal Agent(GameObject avatar, Mind mind, PersonalityContext personality) : base() {}
+		internal Agent(GameObject avatar, Mind mind, PersonalityContext personality) : base()
+		{
+			this.avatar = avatar;
+			this.mind = mind;
+			this.personality = personality;
+			avatarController = avatar.GetComponent<AvatarController>();
+			pathManager = avatar.GetComponentInChildren<PathManager>() ?? mind.GetComponentInChildren<PathManager>();
+		}
 
 		public PersonalityContext Personality
 		{
@@ -53,10 +64,12 @@ namespace RAIN.Core
 
 		public void GainInterestIn(string symbol)
 		{
+			mind.GainInterestIn(symbol);
 		}
 
 		public void Sense()
 		{
+			mind.Sense();
 		}
 
 		/// <summary>
@@ -64,7 +77,7 @@ namespace RAIN.Core
 		/// </summary>
 		public void GetObjectWithAspect(string symbol, out GameObject aspectObject)
 		{
-			aspectObject = null;
+			mind.GetObjectWithAspect(symbol, out aspectObject);
 		}
 
         public class NotAnAgentException : Exception 
@@ -87,25 +100,34 @@ namespace RAIN.Core
 		internal void StartActing() {}
 
 		// Precondition: called before Act is called for all agents
-		internal void StartUpdate() {}
+		internal void StartUpdate()
+		{
+			if (avatarController != null) avatarController.UpdateFromAvatar(this, Time.deltaTime);
+		}
 
 		// Precondition: called after Act is called for all agents
-		internal void EndUpdate(float deltaTime) {}
+		internal void EndUpdate(float deltaTime)
+		{
+			if (avatarController != null) avatarController.CalculatePhysics(this, deltaTime);
+		}
 
 		// Precondition: class used in place of co-routines for windows-phone7 compat
-		internal void EndActing(float deltaTime) {}
+		internal void EndActing(float deltaTime)
+		{
+			if (avatarController != null) avatarController.ApplyPhysicsToAvatar(this, deltaTime);
+		}
 		  
 		/// <summary>
 		/// Setting the move target is how behaviours tell the agent where to go.
 		/// </summary>
 		public MoveLookTarget MoveTarget 
 		{
-			set {}
+			set { pathManager.moveTarget = value; }
 		}
 		
 		public MoveLookTarget LookTarget 
 		{
-			set {}
+			set { pathManager.lookTarget = value; }
 		}
 		
 	}

@@ -48,7 +48,7 @@ namespace RAIN.Core
 		public Vector3 Velocity
 		{
 			get { return velocity; }
-			set { velocity = value; }
+			set { velocity = value; speed = value.magnitude; }
 		}
 		
 		public float Speed
@@ -112,21 +112,35 @@ namespace RAIN.Core
 
 		public void SetForces(Vector3 acceleration, Vector3 angularAcceleration)
 		{
+			this.acceleration = acceleration;
+			this.angularAcceleration = angularAcceleration;
 		}
 
 		public void SetVelocity(Vector3 velocity, Vector3 rotation)
 		{
+			this.velocity = velocity;
+			this.rotation = rotation;
+			speed = velocity.magnitude;
 		}
 	
 		public void SetAngularVelocity(Vector3 rotation)
 		{
+			this.rotation = rotation;
 		}
 
 		/// <summary>
 		/// With reduceExisting set, the existing velocity is reduced before the new one is added.
+		/// It keeps only what the new one leaves free below MaxSpeed and MaxRotationRate.
 		/// </summary>
 		public void AddVelocity(Vector3 velocity, Vector3 rotation, bool reduceExisting)
 		{
+			if (reduceExisting)
+			{
+				Vector3 added = maxY ? velocity : new Vector3(velocity.x, 0f, velocity.z);
+				this.velocity = Cap(this.velocity, Mathf.Max(0f, maxSpeed - added.magnitude));
+				this.rotation = Vector3.ClampMagnitude(this.rotation, Mathf.Max(0f, maxRotationRate - rotation.magnitude));
+			}
+			SetVelocity(this.velocity + velocity, this.rotation + rotation);
 		}
 
 		/// <summary>
@@ -134,6 +148,20 @@ namespace RAIN.Core
 		/// </summary>
 		public void Update(float deltaTime)
 		{
+			velocity = Cap(velocity + Cap(acceleration, maxAcceleration) * deltaTime, maxSpeed);
+			rotation = Vector3.ClampMagnitude(rotation + Vector3.ClampMagnitude(angularAcceleration, maxAngularAcceleration) * deltaTime, maxRotationRate);
+			speed = velocity.magnitude;
+			position += velocity * deltaTime;
+			orientation += rotation * deltaTime;
+			orientation = new Vector3(Mathf.Repeat(orientation.x, MathUtils.CIRCLE), Mathf.Repeat(orientation.y, MathUtils.CIRCLE), Mathf.Repeat(orientation.z, MathUtils.CIRCLE));
+		}
+
+		// Caps the vector's length, or only its horizontal part unless the max applies to y.
+		private Vector3 Cap(Vector3 v, float max)
+		{
+			if (maxY) return Vector3.ClampMagnitude(v, max);
+			Vector3 flat = Vector3.ClampMagnitude(new Vector3(v.x, 0f, v.z), max);
+			return new Vector3(flat.x, v.y, flat.z);
 		}
 	}
 }

@@ -22,19 +22,34 @@ namespace RAIN.Core
 
 		/******** STATIC MEMBERS ********/
 
-		static Logger() {}
+		static Logger()
+		{
+			instance = new Logger();
+		}
 
 		public static Logger Instance
 		{
 			get {return instance;}
 		}
 
+		/// <summary>
+		/// Starts the log file at logFilePath anew when logging is enabled.
+		/// </summary>
 		public void Restart()
 		{
+			Stop();
+			if (loggingEnabled)
+			{
+				writer = new StreamWriter(logFilePath, false);
+				writer.AutoFlush = true;
+			}
 		}
 
 		public void Log(string message)
 		{
+			if (!loggingEnabled) return;
+			if (writer != null) writer.WriteLine(message);
+			if (logToUnityConsole) Debug.Log(message);
 		}
 		
 		/// <summary>
@@ -42,11 +57,15 @@ namespace RAIN.Core
 		/// </summary>
 		public void Stop()
 		{
+			if (writer == null) return;
+			writer.Close();
+			writer = null;
 		}
 
 		#region IDisposable implementation
 		void IDisposable.Dispose()
 		{
+			Stop();
 		}
 		#endregion
 	}

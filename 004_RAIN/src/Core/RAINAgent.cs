@@ -58,34 +58,74 @@ namespace RAIN.Core
 		/// </summary>
 		public void Awake()
 		{
+			InitAgent();
 		}
 
 		private void InitAgent()
 		{
+			if (animationHandlerCharacterControllerTriggered) return;
+			animationHandlerCharacterControllerTriggered = true;
+
+			agent = new Agent(avatar, mind, _personality);
+			Kinematic kinematic = new Kinematic();
+			kinematic.MaxSpeed = maxSpeed;
+			kinematic.MaxAcceleration = maxAcceleration;
+			kinematic.MaxAppliesToY = ApplyMaxToYAxis;
+			kinematic.MaxRotationRate = maxRotationRate;
+			kinematic.MaxAngularAcceleration = maxAngularAcceleration;
+			kinematic.StepUpHeight = stepUpHeight;
+			kinematic.Position = avatar.transform.position;
+			kinematic.Orientation = avatar.transform.eulerAngles;
+			agent.Kinematic = kinematic;
+
+			Collider collider = avatar.GetComponent<Collider>();
+			agent.Collider = collider;
+			if (collider is SphereCollider) agent.Radius = ((SphereCollider)collider).radius;
+			else if (collider is CharacterController) agent.Radius = ((CharacterController)collider).radius;
+			else if (collider is BoxCollider) agent.Radius = Mathf.Max(((BoxCollider)collider).size.x, ((BoxCollider)collider).size.z) / 2f;
+
+			mind.actionContext = new Action.ActionContext();
+			mind.Init(agent);
 		}
 
 		public void Start()
 		{
+			InitAgent();
+			StartAgent();
 		}
 
 		private void StartAgent()
 		{
+			if (animationHandlerCharacterControllerTriggered2) return;
+			animationHandlerCharacterControllerTriggered2 = true;
+			mind.StartAI(agent);
+			agent.StartActing();
 		}
 		
 		public void Update()
 		{
+			InitAgent();
+			StartAgent();
+			UpdateAgent();
 		}
 
 		private void UpdateAgent()
 		{
+			agent.StartUpdate();
+			mind.UpdateSensors();
+			mind.Think(agent, Time.deltaTime);
+			mind.Act(agent, Time.deltaTime);
 		}
 
 		public void LateUpdate()
 		{
+			LateUpdateAgent();
 		}
 
 		private void LateUpdateAgent()
 		{
+			agent.EndUpdate(Time.deltaTime);
+			agent.EndActing(Time.deltaTime);
 		}
 
 		/// <summary>
@@ -94,6 +134,11 @@ namespace RAIN.Core
 		/// </summary>
 		public void AdaptToParent(string mindType)
 		{
+			GameObject parent = transform.parent != null ? transform.parent.gameObject : gameObject;
+			AdaptMind(parent, mindType);
+			AdaptAvatar(parent);
+			AdaptSensors(parent);
+			AdaptPersonality(parent);
 		}
 
 		internal byte[] _CoreId 
@@ -113,26 +158,46 @@ namespace RAIN.Core
 
 		private void AdaptMind(GameObject parent, string mindType)
 		{
+			mind = parent.GetComponentInChildren<Mind>();
+			if (mind == null || (mind.GetType().Name != mindType && mind.GetType().FullName != mindType))
+				CreateMind(parent, mindType);
 		}
 
 		private void AdaptAvatar(GameObject parent)
 		{
+			avatar = parent;
+			animationHandlerAvatarController = parent.GetComponent<AvatarController>();
+			if (animationHandlerAvatarController == null)
+				CreateAvatarController(parent);
 		}
 
 		private void CreateMind(GameObject parent, string mindType)
 		{
+			System.Type type = typeof(Mind).Assembly.GetType("RAIN.Minds." + mindType) ?? typeof(Mind).Assembly.GetType(mindType);
+			GameObject mindObject = new GameObject("Mind");
+			mindObject.transform.parent = parent.transform;
+			mind = (Mind)mindObject.AddComponent(type);
 		}
 
 		private void CreateAvatarController(GameObject parent)
 		{
+			if (parent.GetComponent<CharacterController>() != null)
+				animationHandlerAvatarController = parent.AddComponent<AICharacterController>();
+			else
+				animationHandlerAvatarController = parent.AddComponent<AIKinematicController>();
 		}
 
 		private void AdaptSensors(GameObject parent)
 		{
+			if (parent.GetComponentInChildren<Sensors.Sensor>() != null) return;
+			GameObject sensorObject = new GameObject("Sensors");
+			sensorObject.transform.parent = parent.transform;
+			sensorObject.AddComponent<Sensors.SphereSensor>();
 		}
 
 		private void AdaptPersonality(GameObject parent)
 		{
+			if (_personality == null) _personality = new PersonalityContext();
 		}
 
 	}

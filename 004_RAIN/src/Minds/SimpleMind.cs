@@ -47,10 +47,16 @@ namespace RAIN.Minds
 		
 		public override void Init(Agent agent)
 		{
+			if (behaviors == null) behaviors = new AIBehavior[0];
+			foreach (AIBehavior behavior in behaviors)
+			{
+				behavior.InitBehavior(agent);
+			}
 		}
 			
 		public override void StartAI(Agent agent)
 		{
+			aiBehaviorTrigger = true;
 		}
 			
 		public override void Think(Agent agent, float deltaTime)
@@ -59,6 +65,11 @@ namespace RAIN.Minds
 			
 		public override void Act(Agent agent, float deltaTime)
 		{
+			if (!aiBehaviorTrigger) return;
+			foreach (AIBehavior behavior in behaviors)
+			{
+				behavior.Act(agent, deltaTime);
+			}
 		}
 
 		/// <summary>
@@ -66,6 +77,9 @@ namespace RAIN.Minds
 		/// </summary>
 		public void Add(AIBehavior behavior)
 		{
+			if (behaviors == null) behaviors = new AIBehavior[0];
+			Array.Resize(ref behaviors, behaviors.Length + 1);
+			behaviors[behaviors.Length - 1] = behavior;
 		}
 	}
 }

@@ -38,6 +38,8 @@ namespace RAIN.Motion
 		/// <param name="animparams"></param>
 		public virtual void HandleAIAnimationStateTransition(AnimationParams animparams)
 		{
+			animationparams = new AnimationParams(animparams);
+			if (extender != null) extender.SetAnimationState(animationparams);
 		}
 
 		/// <summary>
@@ -45,6 +47,12 @@ namespace RAIN.Motion
 		/// </summary>
 		public virtual void AIRequest_StopAnimation()
 		{
+			if (animationparams != null && extender != null)
+			{
+				animationparams.animationPlayRequest = AnimationPlayRequest.STOP;
+				extender.SetAnimationState(animationparams);
+			}
+			animationparams = null;
 		}
 
 		/// <summary>
@@ -53,6 +61,7 @@ namespace RAIN.Motion
 		/// <param name="animparams"></param>
 		public virtual void HandleAIAnimationStateMovementOverride(AnimationParams animparams)
 		{
+			if (extender != null) extender.SetAnimationSpeed(animparams.animationState, animparams.animationBaseSpeed);
 		}
 		#endregion IAnimationRequestHandler methods
 
@@ -82,6 +91,8 @@ namespace RAIN.Motion
 
 		public void Start()
 		{
+			extender = GetComponent<AIAnimationExtender>();
+			characterController = GetComponent<CharacterController>();
 		}
 
 		/// <summary>
@@ -91,10 +102,12 @@ namespace RAIN.Motion
 		/// <param name="deltaTime"></param>
 		public override void UpdateFromAvatar(Agent agent, float deltaTime)
 		{
+			DoUpdateFromAvatar(agent, deltaTime);
 		}
 
 		private void DoUpdateFromAvatar(Agent agent, float deltaTime)
 		{
+			ReadAvatar(agent);
 		}
 
 		/// <summary>
@@ -104,10 +117,28 @@ namespace RAIN.Motion
 		/// <param name="deltaTime"></param>
 		public override void CalculatePhysics(Agent agent, float deltaTime)
 		{
+			DoCalculatePhysics(agent, deltaTime);
 		}
 
+		// Without a state the AI asked for, the map entry whose speed and turn ranges hold the
+		// agent's motion plays, timewarped by speed over its base speed.
 		private void DoCalculatePhysics(Agent agent, float deltaTime)
 		{
+			agent.Kinematic.Update(deltaTime);
+			if (extender == null) return;
+			if (animationparams == null && animationMap != null)
+			{
+				float turn = Mathf.Abs(agent.Kinematic.Rotation.y);
+				foreach (AnimationMap entry in animationMap)
+				{
+					if (agent.Kinematic.Speed < entry.minSpeed || agent.Kinematic.Speed > entry.maxSpeed) continue;
+					if (turn < entry.minRotate || turn > entry.maxRotate) continue;
+					extender.SetAnimationState(new AnimationParams(entry.animationState, AnimationPlayRequest.START, entry.baseSpeed, entry.layer, entry.wrapMode, 0f));
+					extender.SetAnimationSpeed(entry.animationState, agent.Kinematic.Speed / entry.baseSpeed);
+					break;
+				}
+			}
+			extender.DoAnimate(deltaTime);
 		}
 
 		/// <summary>
@@ -117,10 +148,27 @@ namespace RAIN.Motion
 		/// <param name="deltaTime"></param>
 		public override void ApplyPhysicsToAvatar(Agent agent, float deltaTime)
 		{
+			DoApplyPhysicsToAvatar(agent, deltaTime);
 		}
 
+		// Motion the animation made is added to the kinematic's before the avatar is moved.
 		private void DoApplyPhysicsToAvatar(Agent agent, float deltaTime)
 		{
+			if (extender != null)
+			{
+				Vector3 translation, rotation;
+				extender.GetMotionResults(out translation, out rotation);
+				agent.Kinematic.Position += translation;
+				agent.Kinematic.Orientation += rotation;
+			}
+			if (characterController == null)
+			{
+				WriteAvatar(agent);
+				return;
+			}
+			characterController.Move(agent.Kinematic.Position - transform.position);
+			transform.rotation = Quaternion.Euler(agent.Kinematic.Orientation);
+			agent.Kinematic.Position = transform.position;
 		}
 
 	}

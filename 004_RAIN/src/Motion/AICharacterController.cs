@@ -24,6 +24,7 @@ namespace RAIN.Motion
         /// </summary>
         public void Start()
         {
+            _controller = GetComponent<CharacterController>();
         }
 
         //
@@ -31,6 +32,7 @@ namespace RAIN.Motion
         //
         public override void UpdateFromAvatar(Agent agent, float deltaTime)
         {
+            ReadAvatar(agent);
         }
 
         private void ApplyMoveLook(Agent agent, float deltaTime)
@@ -42,10 +44,12 @@ namespace RAIN.Motion
         //
         public override void CalculatePhysics(Agent agent, float deltaTime)
         {
+            DoCalculatePhysics(agent, deltaTime);
         }
 
         private void DoCalculatePhysics(Agent agent, float deltaTime)
         {
+            agent.Kinematic.Update(deltaTime);
         }
 
         //
@@ -53,10 +57,15 @@ namespace RAIN.Motion
         //
         public override void ApplyPhysicsToAvatar(Agent agent, float deltaTime)
         {
+            DoApplyPhysicsToAvatar(agent, deltaTime);
         }
 
+        // The character controller moves the avatar; the kinematic takes the position it reached.
         private void DoApplyPhysicsToAvatar(Agent agent, float deltaTime)
         {
+            _controller.Move(agent.Kinematic.Position - transform.position);
+            transform.rotation = Quaternion.Euler(agent.Kinematic.Orientation);
+            agent.Kinematic.Position = transform.position;
         }
 
         // *************************************************************
@@ -67,6 +76,7 @@ namespace RAIN.Motion
 
         public virtual void HandleAIAnimationStateTransition(AnimationParams animparams)
         {
+            _currentAnimationState = new AnimationParams(animparams);
         }
 
         /// <summary>
@@ -75,10 +85,12 @@ namespace RAIN.Motion
         /// </summary>
         public virtual void AIRequest_StopAnimation()
         {
+            _currentAnimationState = null;
         }
 
         public virtual void HandleAIAnimationStateMovementOverride(AnimationParams animparams)
         {
+            if (_currentAnimationState != null) _currentAnimationState.animationBaseSpeed = animparams.animationBaseSpeed;
         }
     }
 }

@@ -40,6 +40,7 @@ namespace RAIN.Motion
         //
         public override void UpdateFromAvatar(Agent agent, float deltaTime)
         {
+            ReadAvatar(agent);
         }
 
         //
@@ -47,6 +48,7 @@ namespace RAIN.Motion
         //
         public override void CalculatePhysics(Agent agent, float deltaTime)
         {
+            agent.Kinematic.Update(deltaTime);
         }
 
         //
@@ -54,6 +56,7 @@ namespace RAIN.Motion
         //
         public override void ApplyPhysicsToAvatar(Agent agent, float deltaTime)
         {
+            WriteAvatar(agent);
         }
 
         /// <summary>
@@ -74,14 +77,17 @@ namespace RAIN.Motion
 
         public virtual void HandleAIAnimationStateTransition(AnimationParams animparams)
         {
+            currentAnimationState = new AnimationParams(animparams);
         }
 
         public virtual void AIRequest_StopAnimation()
         {
+            currentAnimationState = null;
         }
 
         public virtual void HandleAIAnimationStateMovementOverride(AnimationParams animparams)
         {
+            if (currentAnimationState != null) currentAnimationState.animationBaseSpeed = animparams.animationBaseSpeed;
         }
     }
 }

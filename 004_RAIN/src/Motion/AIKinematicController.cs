@@ -29,14 +29,17 @@ namespace RAIN.Motion
 
 		public override void UpdateFromAvatar(Agent agent, float deltaTime)
 		{
+			ReadAvatar(agent);
 		}
 
 		public override void CalculatePhysics(Agent agent, float deltaTime)
 		{
+			agent.Kinematic.Update(deltaTime);
 		}
 
 		public override void ApplyPhysicsToAvatar(Agent agent, float deltaTime)
 		{
+			WriteAvatar(agent);
 		}
 
 		//
@@ -44,14 +47,17 @@ namespace RAIN.Motion
 		//
 		public virtual void HandleAIAnimationStateTransition(AnimationParams animparams)
 		{
+			_currentAnimationState = new AnimationParams(animparams);
 		}
 
 		public virtual void AIRequest_StopAnimation()
 		{
+			_currentAnimationState = null;
 		}
 
 		public virtual void HandleAIAnimationStateMovementOverride(AnimationParams animparams)
 		{
+			if (_currentAnimationState != null) _currentAnimationState.animationBaseSpeed = animparams.animationBaseSpeed;
 		}
 	}
 }
