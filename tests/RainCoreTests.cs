@@ -34,8 +34,8 @@ namespace Tests
         {
             Host.Reset();
             GameObject avatar = new GameObject("Avatar", typeof(CharacterController));
-            avatar.SetActive(false);
             RAINAgent rig = avatar.AddComponent<RAINAgent>();
+            Assert.Null(rig.Agent);
             rig.maxSpeed = 10f;
             rig.AdaptToParent("SimpleMind");
             Assert.IsType<SimpleMind>(rig.mind);
@@ -46,7 +46,6 @@ namespace Tests
             RainPart.SetVelocity behavior = avatar.AddComponent<RainPart.SetVelocity>();
             behavior.velocity = new Vector3(2f, 0f, 0f);
             ((SimpleMind)rig.mind).Add(behavior);
-            avatar.SetActive(true);
 
             Host.Step(0.5f);
 

@@ -63,7 +63,8 @@ namespace RAIN.Core
 
 		private void InitAgent()
 		{
-			if (animationHandlerCharacterControllerTriggered) return;
+			// Setup waits for the avatar and mind, when a script sets them after adding this component.
+			if (animationHandlerCharacterControllerTriggered || avatar == null || mind == null) return;
 			animationHandlerCharacterControllerTriggered = true;
 
 			agent = new Agent(avatar, mind, _personality);
@@ -96,7 +97,7 @@ namespace RAIN.Core
 
 		private void StartAgent()
 		{
-			if (animationHandlerCharacterControllerTriggered2) return;
+			if (animationHandlerCharacterControllerTriggered2 || agent == null) return;
 			animationHandlerCharacterControllerTriggered2 = true;
 			mind.StartAI(agent);
 			agent.StartActing();
@@ -111,6 +112,7 @@ namespace RAIN.Core
 
 		private void UpdateAgent()
 		{
+			if (!animationHandlerCharacterControllerTriggered2) return;
 			agent.StartUpdate();
 			mind.UpdateSensors();
 			mind.Think(agent, Time.deltaTime);
@@ -124,6 +126,7 @@ namespace RAIN.Core
 
 		private void LateUpdateAgent()
 		{
+			if (!animationHandlerCharacterControllerTriggered2) return;
 			agent.EndUpdate(Time.deltaTime);
 			agent.EndActing(Time.deltaTime);
 		}
