@@ -9,6 +9,7 @@ using UnityEngine;
 public class TwitterSNSAgent : MonoBehaviour {
 
     private static bool _instanceFound = false;
+    public static TwitterSNSAgent instance;
 
     #region events
     public delegate void OnUserLoggedIn_Delegate();
@@ -76,8 +77,20 @@ public class TwitterSNSAgent : MonoBehaviour {
     public string consumerSecretAndroid;
     public string consumerSecretIOS;
     private void OnApplicationQuit() {
+        if (Application.platform == RuntimePlatform.Android)
+            TwitterSNSAndroid.instance.onDestroy();
+        else
+            TwitterSNSIOS.Instance.onDestroy();
 	}
     void Awake() {
+        // One agent for the whole run: another one, from a scene loaded again, removes itself.
+        if (_instanceFound && instance) {
+            Destroy(gameObject);
+            return;
+        }
+        _instanceFound = true;
+        instance = this;
+        DontDestroyOnLoad(gameObject);
         // Native plug-ins deliver results by sending messages to a GameObject by name, so renaming
         // it or the Handle methods below stops every callback from arriving.
         this.gameObject.name = "TwitterAgent";
@@ -170,17 +183,16 @@ public class TwitterSNSAgent : MonoBehaviour {
 
     void HandleOnFailedToFollowUser(string err) {
         string error = err.Substring(0, err.IndexOf("@@@userScreenName=")),
-               userScreenName = err.Substring(err.IndexOf("userScreenName=") + 15);
+               userScreenName = err.Substring(err.IndexOf("@@@userScreenName=") + 18);
         if (OnFailedToFollowUser != null)
             OnFailedToFollowUser(userScreenName, error);
     }
 
     /// <summary>
-    /// Android is tried first; the Android getter always builds an instance, so the iOS branch is
-    /// reached only if that getter returns null.
+    /// The platform the engine reports chooses the Android plug-in or the iOS one.
     /// </summary>
     private void PostSceenShot(string[] parms) {
-		if(TwitterSNSAndroid.instance != null)
+		if(Application.platform == RuntimePlatform.Android)
             TwitterSNSAndroid.instance.DoPostScreenShot(parms[0]);
 		else if(TwitterSNSIOS.Instance != null)
 			StartCoroutine(DoPostScreenShot(parms[0]));
