@@ -13,6 +13,7 @@ namespace Start
         {
             { "performance", PerformancePart.Run },
             { "twitter", TwitterPart.Run },
+            { "iap", IapPart.Run },
         };
 
         public static int Main(string[] args)

@@ -4,7 +4,7 @@ using UnityEngine;
 /// The native helper over the engine's Java bridge: one instance of a native plug-in class, called
 /// by method name.
 /// </summary>
-public class UnityJavaWrapper : ITwitterSNSNativeHelper {
+public class UnityJavaWrapper : ITwitterSNSNativeHelper, ISmartIAPNativeHelper {
     AndroidJavaObject _instance;
 
     public void CreateInstance(string className, string instanceMethod) {
@@ -19,5 +19,9 @@ public class UnityJavaWrapper : ITwitterSNSNativeHelper {
     public void Call(string methodName, string signature, object arg) {
         // The bridge works the same signature out from the argument's type.
         _instance.Call(methodName, arg);
+    }
+
+    public ReturnType Call<ReturnType>(string methodName, params object[] args) {
+        return _instance.Call<ReturnType>(methodName, args);
     }
 }

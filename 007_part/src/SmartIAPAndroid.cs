@@ -7,14 +7,18 @@ using UnityEngine;
 public class SmartIAPAndroid {
     public bool IsBillingSupported
     {
+        get { return _isBillingSupported; }
         set
         {
+            _isBillingSupported = value;
         }
     }
     public bool IsSubscriptionSupported
     {
+        get { return _isSubscriptionSupported; }
         set
         {
+            _isSubscriptionSupported = value;
         }
     }
     /// <summary>
@@ -46,13 +50,30 @@ public class SmartIAPAndroid {
     /// static _instance.
     /// </summary>
     SmartIAPAndroid() {
+        _nativeHelper = new UnityJavaWrapper();
+        _nativeHelper.CreateInstance(RM_CLASS, RM_INSTANCE);
+        _itemDelimiter = _nativeHelper.Call<string>(RM_GET_ITEM_DELIMITER);
+    }
+    public static SmartIAPAndroid instance {
+        get {
+            if (_instance == null)
+                _instance = new SmartIAPAndroid();
+            return _instance;
+        }
+    }
+    public static string ItemDelimiter {
+        get { return _itemDelimiter; }
     }
     public void onFocusGot() {
+        _nativeHelper.Call(RM_ON_FOCUS_GOT);
     }
     public void onFocusLost() {
+        _nativeHelper.Call(RM_ON_FOCUS_LOST);
     }
     public void onDestroy() {
+        _nativeHelper.Call(RM_ON_DESTROY);
     }
     public void onActivityResult(string data) {
+        _nativeHelper.Call(RM_ON_ACTIVITY_RESULT, data);
     }
 }

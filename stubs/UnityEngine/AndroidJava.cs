@@ -15,6 +15,7 @@ namespace UnityEngine
         private static readonly Dictionary<string, Type> s_classes = new Dictionary<string, Type>
         {
             { "f", typeof(AndroidPlugins.TwitterPlugin) },
+            { "e", typeof(AndroidPlugins.StorePlugin) },
         };
 
         private readonly Type m_class;
@@ -63,7 +64,12 @@ namespace UnityEngine
         {
             GameObject target = GameObject.Find(gameObjectName);
             if (target == null) Debug.LogWarning("UnitySendMessage: no GameObject named " + gameObjectName);
-            else target.SendMessage(methodName, message);
+            else
+            {
+                // The engine logs what a receiver throws; the Java side never sees it.
+                try { target.SendMessage(methodName, message); }
+                catch (TargetInvocationException e) { Debug.LogError(e.InnerException); }
+            }
         }
     }
 }
