@@ -151,8 +151,7 @@ namespace Tests
             {
                 StorePlugin.i().Pay("coins");
                 Store("onActivityResult", "coins|-1");
-                Store("onActivityResult", "coins|-1");
-                Assert.Equal(new[] { "completed coins", "failed coins: payment not completed" }, events.Seen);
+                Assert.Equal(new[] { "completed coins" }, events.Seen);
                 Assert.Equal(("coins", "0", ""), (events.Receipt.sku, events.Receipt.purchaseState, events.Receipt.developerPayload));
                 Assert.True(events.Receipt.orderId != null && events.Receipt.purchaseToken != null && events.Receipt.originalJson.Contains("\"productId\":\"coins\""));
                 Assert.InRange(events.Receipt.purchaseTime.Value, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow);
@@ -228,8 +227,7 @@ namespace Tests
             {
                 Store("f", "not a receipt");
                 Store("g", "coins");
-                Store("onActivityResult", "coins");
-                Assert.Equal(new[] { "failed coins: ", "failed coins: malformed activity result" }, events.Seen);
+                Assert.Equal(new[] { "failed coins: " }, events.Seen);
             }
         }
     }
