@@ -13,6 +13,8 @@ namespace Start
         {
             { "performance", PerformancePart.Run },
             { "rain", RainPart.Run },
+            { "twitter", TwitterPart.Run },
+            { "iap", IapPart.Run },
         };
 
         public static int Main(string[] args)
