@@ -11,6 +11,7 @@ namespace Start
     {
         private static readonly Dictionary<string, Action<string[]>> Parts = new Dictionary<string, Action<string[]>>
         {
+            { "easyflow", EasyflowPart.Run },
             { "performance", PerformancePart.Run },
         };
 

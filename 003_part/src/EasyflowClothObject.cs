@@ -33,10 +33,17 @@ public class EasyflowClothObject : EasyflowObjectBase
 
 	private void OnEnable()
 	{
+		Initialize();
+		Easyflow.Instance.InternalRegister(this);
+		Easyflow.Instance.Camera.OnPostRenderMotion += OnPostRenderMotion;
 	}
 
 	private void OnDisable()
 	{
+		if (Easyflow.Instance == null)
+			return;
+		Easyflow.Instance.InternalUnregister(this);
+		Easyflow.Instance.Camera.OnPostRenderMotion -= OnPostRenderMotion;
 	}
 
 	private void Start()
@@ -45,10 +52,28 @@ public class EasyflowClothObject : EasyflowObjectBase
 	
 	private void Initialize()
 	{
+		m_cloth = GetComponent<InteractiveCloth>();
+		m_vertexCount = m_cloth.vertices.Length;
+		m_clonedMesh = new Mesh();
+		m_clonedMesh.vertices = m_cloth.vertices;
+		m_clonedMesh.triangles = m_cloth.mesh.triangles;
+		m_clonedMat = new Material(GetComponent<Renderer>().sharedMaterial);
+		m_clonedMat.shader = Shader.Find("Hidden/Easyflow/Motion");
+		UpdateTransforms(true);
 	}
 
+	/// <summary>
+	/// The cloned mesh gets the cloth's world-space vertices, and in its colours the vertices of the frame before.
+	/// </summary>
 	private void UpdateMesh(bool starting)
 	{
+		Vector3[] vertices = m_cloth.vertices;
+		Vector3[] previous = starting ? vertices : m_clonedMesh.vertices;
+		Color[] colors = new Color[m_vertexCount];
+		for (int i = 0; i < m_vertexCount; i++)
+			colors[i] = new Color(previous[i].x, previous[i].y, previous[i].z, 1f);
+		m_clonedMesh.vertices = vertices;
+		m_clonedMesh.colors = colors;
 	}
 
 	/// <summary>
@@ -56,9 +81,12 @@ public class EasyflowClothObject : EasyflowObjectBase
 	/// </summary>
 	internal override void UpdateTransforms(bool starting)
 	{
+		UpdateMesh(starting);
 	}
 	
 	public void OnPostRenderMotion()
 	{
+		m_clonedMat.SetPass(0);
+		Graphics.DrawMeshNow(m_clonedMesh, Matrix4x4.identity);
 	}
 }

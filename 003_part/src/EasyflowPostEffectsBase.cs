@@ -13,20 +13,30 @@ public class EasyflowPostEffectsBase : MonoBehaviour
 	protected bool supportHDRTextures = true;
 	protected bool isSupported = true;	
 
-	private void OnEnable()
+	protected void OnEnable()
 	{
+		supportHDRTextures = SystemInfo.SupportsRenderTextureFormat(RenderTextureFormat.ARGBHalf);
+		isSupported = SystemInfo.supportsImageEffects && SystemInfo.supportsRenderTextures;
 	}
 	
-	private void Start ()
+	protected void Start ()
 	{
+		if (!isSupported)
+		{
+			NotSupported();
+			ReportAutoDisable();
+		}
 	}
 
-	private void ReportAutoDisable()
+	protected void ReportAutoDisable()
 	{
+		Debug.LogWarning("The image effect " + ToString() + " has been disabled as it's not supported on the current platform.");
 	}
 	
-	private void NotSupported()
+	protected void NotSupported()
 	{
+		enabled = false;
+		isSupported = false;
 	}
 
 	private void DrawBorder(RenderTexture dest, Material material)
