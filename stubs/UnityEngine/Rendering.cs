@@ -202,7 +202,6 @@ namespace UnityEngine
         }
 
         public static void SetGlobalMatrix(string propertyName, Matrix4x4 value) { s_globals[propertyName] = value; }
-        public static Matrix4x4 GetGlobalMatrix(string propertyName) { return (Matrix4x4)s_globals[propertyName]; }
     }
 
     /// <summary>A shader and its properties, set and kept.</summary>
@@ -438,12 +437,6 @@ namespace UnityEngine
         {
             N.Vector3 r = N.Vector3.Transform(new N.Vector3(p.x, p.y, p.z), m);
             return new Vector3(r.X, r.Y, r.Z);
-        }
-
-        public Vector3 MultiplyPoint(Vector3 p)
-        {
-            N.Vector4 r = N.Vector4.Transform(new N.Vector4(p.x, p.y, p.z, 1f), m);
-            return new Vector3(r.X / r.W, r.Y / r.W, r.Z / r.W);
         }
     }
 }
