@@ -21,7 +21,7 @@ namespace RAIN.Core
 		/// <summary>
 		/// Sensors filled by LoadSensors, then set up by InitSensors before sensing starts.
 		/// </summary>
-		protected Sensor[] sensors;
+		protected Sensor[] sensors = new Sensor[0];
 
 		public ActionContext actionContext;
 		
@@ -30,9 +30,20 @@ namespace RAIN.Core
 		 */
 		protected Mind() : base() {}
 
-		protected void LoadSensors(Agent agent) {}
+		/// <summary>
+		/// The agent's sensors are on its avatar and the avatar's children.
+		/// </summary>
+		protected void LoadSensors(Agent agent)
+		{
+			sensors = agent.Avatar.GetComponentsInChildren<Sensor>();
+			InitSensors(agent);
+		}
 
-		private void InitSensors(Agent agent) {}
+		private void InitSensors(Agent agent)
+		{
+			foreach (Sensor sensor in sensors)
+				sensor.Reset();
+		}
 		
 		/// <summary>
 		/// Init sets the mind up; StartAI runs after it, once the agent is ready.
@@ -49,9 +60,16 @@ namespace RAIN.Core
 		/// <param name='symbol'>
 		/// Symbol.
 		/// </param>
-		public virtual void GainInterestIn(string symbol) {}
+		public virtual void GainInterestIn(string symbol)
+		{
+			GainInterestInSensors(symbol);
+		}
 
-		private void GainInterestInSensors(string symbol) {}
+		private void GainInterestInSensors(string symbol)
+		{
+			foreach (Sensor sensor in sensors)
+				sensor.AddFocus(symbol);
+		}
 		
 		/// <summary>
 		/// Tell this mind that its agent is no longer interested in an aspect type.
@@ -60,9 +78,16 @@ namespace RAIN.Core
 		/// <param name='symbol'>
 		/// Symbol.
 		/// </param>
-		public virtual void LoseInterestIn(string symbol) {}
+		public virtual void LoseInterestIn(string symbol)
+		{
+			LoseInterestInSensors(symbol);
+		}
 
-		private void LoseInterestInSensors(string symbol) {}
+		private void LoseInterestInSensors(string symbol)
+		{
+			foreach (Sensor sensor in sensors)
+				sensor.LoseFocus(symbol);
+		}
 		
 		/// <summary>
 		/// Tell this mind that its agent is particularly interested in
@@ -71,28 +96,46 @@ namespace RAIN.Core
 		/// <param name='symbol'>
 		/// Symbol.
 		/// </param>
-		public virtual void ConcentrateOn(string symbol) {}
+		public virtual void ConcentrateOn(string symbol)
+		{
+			ConcentrateOnSensors(symbol);
+		}
 
-		private void ConcentrateOnSensors(string symbol) {}
+		private void ConcentrateOnSensors(string symbol)
+		{
+			foreach (Sensor sensor in sensors)
+				sensor.FocusOn(symbol);
+		}
 
 
 		/// <summary>
 		/// This mind should sense the stimulus nearby the agent, and provide awareness
 		/// of any aspects so they can inform the mind's processing.
 		/// </summary>
-		public virtual void Sense() {}
+		public virtual void Sense()
+		{
+			SenseWithSensors();
+		}
 
 		/// <summary>
 		/// Each public sensing call hands the work to one of these private helpers.
 		/// </summary>
-		private void SenseWithSensors() {}
+		private void SenseWithSensors()
+		{
+			foreach (Sensor sensor in sensors)
+				sensor.Sense();
+		}
 		
 		/// <summary>
 		/// This mind should set up the relevant data in preparation for Sensor.Sense so that
 		/// there is no risk of AspectMonitor events firing before this mind is ready to use
 		/// the aspects it may discover.
 		/// </summary>
-		public virtual void BeginSense() {}
+		public virtual void BeginSense()
+		{
+			foreach (Sensor sensor in sensors)
+				sensor.RefreshSenses();
+		}
 
 
 		/// <summary>
@@ -101,6 +144,8 @@ namespace RAIN.Core
 		/// </summary>
 		internal void UpdateSensors()
 		{
+			BeginSense();
+			Sense();
 		}
 
 		/// <summary>
@@ -116,12 +161,20 @@ namespace RAIN.Core
 		public virtual void GetAllObjectsWithAspect(string symbol, out GameObject[] aspects)
 		{
 			// Null here, in contrast to an empty array, means no sensors were asked.
-			aspects = null;
+			GetAllObjectsWithAspectFromSensors(symbol, out aspects);
 		}
 
 		private void GetAllObjectsWithAspectFromSensors(string symbol, out GameObject[] aspects)
 		{
 			aspects = null;
+			if (sensors == null || sensors.Length == 0)
+				return;
+			System.Collections.Generic.List<GameObject> found = new System.Collections.Generic.List<GameObject>();
+			foreach (Sensor sensor in sensors)
+				foreach (GameObject sensed in sensor.GetObjectsWithAspect(symbol))
+					if (!found.Contains(sensed))
+						found.Add(sensed);
+			aspects = found.ToArray();
 		}
 
 		/// <summary>
@@ -130,12 +183,21 @@ namespace RAIN.Core
 		public virtual void GetObjectWithAspect(string symbol, out GameObject aspectObject)
 		{
 			// Null means no object with that aspect is currently sensed.
-			aspectObject = null;
+			GetObjectWithAspectFromSensors(symbol, out aspectObject);
 		}
 
 		private void GetObjectWithAspectFromSensors(string symbol, out GameObject aspectObject)
 		{
 			aspectObject = null;
+			foreach (Sensor sensor in sensors)
+			{
+				GameObject[] sensed = sensor.GetObjectsWithAspect(symbol);
+				if (sensed.Length > 0)
+				{
+					aspectObject = sensed[0];
+					return;
+				}
+			}
 		}
 
 		/// <summary>

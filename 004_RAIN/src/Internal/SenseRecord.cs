@@ -17,12 +17,16 @@ namespace RAIN.Internal
 		/// </summary>
 		internal SenseRecord(GameObject sensedObject, float persistenceTime)
 		{
-			
+			this.sensedObject = sensedObject;
+			_persistenceTime = persistenceTime;
+			strength = 1f;
+			ResetTimer();
 		}
 		
 		private void ResetTimer()
 		{
-			
+			timeSensed = Time.time;
+			_elapsedTime = 0f;
 		}
 		
 		/// <summary>
@@ -30,7 +34,16 @@ namespace RAIN.Internal
 		/// </summary>
 		internal void Refresh()
 		{
-			
+			ResetTimer();
+		}
+		
+		/// <summary>
+		/// True once persistenceTime has passed since the object was last sensed.
+		/// </summary>
+		internal bool Expired()
+		{
+			_elapsedTime = Time.time - timeSensed;
+			return _elapsedTime > _persistenceTime;
 		}
 	}
 }

@@ -21,6 +21,10 @@ namespace RAIN.Ontology
 
         private void PrepareAspect()
         {
+            if (aspect == null)
+                aspect = new Aspect();
+            if (aspect.sensation == null)
+                aspect.sensation = new Sensation(Sensation.SIGHT);
         }
 
         /// <summary>
@@ -28,14 +32,24 @@ namespace RAIN.Ontology
         /// </summary>
         public void Awake()
         {
+            Initialize();
         }
 
         public void Initialize()
         {
+            PrepareAspect();
+            RegisterAspect();
         }
 
+        /// <summary>
+        /// Sensors read aspects through the object's Entity, so the object gets one if it has none.
+        /// </summary>
         private void RegisterAspect()
         {
+            Entity entity = GetComponent<Entity>();
+            if (entity == null)
+                entity = gameObject.AddComponent<Entity>();
+            entity.ActivateEntity();
         }
     }
 }

@@ -26,18 +26,25 @@ namespace RAIN.Ontology
         /// </summary>
         public void DeactivateEntity()
         {
+            DoDeactivateEntity();
         }
 
+        /// <summary>
+        /// A disabled Entity is not sensed.
+        /// </summary>
         private void DoDeactivateEntity()
         {
+            enabled = false;
         }
 
         public void ActivateEntity()
         {
+            DoActivateEntity();
         }
 
         private void DoActivateEntity()
         {
+            enabled = true;
         }
     }
 }

@@ -26,6 +26,7 @@ namespace RAIN.Ontology
 
         public Sensation(string name)
         {
+            sensationName = name;
         }
     }
 }

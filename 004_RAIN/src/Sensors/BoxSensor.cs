@@ -17,7 +17,8 @@ namespace RAIN.Sensors
 		
 		public void Start()
 		{
-		
+			_myBoxCollider = GetComponent<BoxCollider>();
+			_myBoxCollider.isTrigger = true;
 		}
 		
 		void CalculateBounds()
@@ -30,18 +31,21 @@ namespace RAIN.Sensors
 		/// </summary>
 		protected override void Enter (GameObject evidence)
 		{
-		
+			if (InSight(evidence))
+				Record(evidence);
 		}
 		
 	
 		protected override void Stay (GameObject evidence)
 		{
-		
+			if (InSight(evidence))
+				Record(evidence);
 		}
 		
 		protected override void Exit (GameObject evidence)
 		{
-			
+			if (InSight(evidence))
+				Record(evidence);
 		}
 	}
 }

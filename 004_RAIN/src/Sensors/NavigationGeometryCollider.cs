@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using RAIN.Core;
+using RAIN.Path.Dynamic;
 
 namespace RAIN.Sensors
 {
@@ -32,7 +33,9 @@ namespace RAIN.Sensors
 		/// </summary>
 		public void Start()
 		{
-			
+			_collider = GetComponent<SphereCollider>();
+			_collider.isTrigger = true;
+			_sensed = new Dictionary<string, Collider>();
 		}
 	
 		void CalculateBounds()
@@ -48,7 +51,7 @@ namespace RAIN.Sensors
 		/// </param>
 		public void Resize(float distance)
 		{
-     		
+			GetComponent<SphereCollider>().radius = distance;
 		}
 	
 	
@@ -59,17 +62,17 @@ namespace RAIN.Sensors
 	
 		public void OnTriggerEnter(Collider sensedObject)
 		{
-			
+			ObjectEnter(sensedObject);
 		}
 	
 		public void OnTriggerStay(Collider sensedObject)
 		{
-			
+			ObjectStay(sensedObject);
 		}
 	
 		public void OnTriggerExit(Collider sensedObject)
 		{
-			
+			ObjectExit(sensedObject);
 		}
 	
 		/// <summary>
@@ -84,23 +87,36 @@ namespace RAIN.Sensors
 		
 		public void MarkClean()
 		{
-			
+			_isDirty = false;
 		}
 		
 		void UpdateNavConnections()
 		{
+			_colliders = new Collider[_sensed.Count];
+			_sensed.Values.CopyTo(_colliders, 0);
+			_isDirty = true;
 		}
 	
+		/// <summary>
+		/// Navigation objects are those that carry a GraphModifier.
+		/// </summary>
 		void ObjectEnter(Collider c)
 		{
+			if (c.GetComponent<GraphModifier>() == null)
+				return;
+			_sensed[c.name] = c;
+			UpdateNavConnections();
 		}
 	
 		void ObjectStay(Collider c)
 		{
+			ObjectEnter(c);
 		}
 	
 		void ObjectExit(Collider c)
 		{
+			if (_sensed.Remove(c.name))
+				UpdateNavConnections();
 		}
 	}
 }

@@ -25,7 +25,23 @@ namespace RAIN.Sensors
 		/// </summary>
 		public new void Update()
 		{
-			
+			base.Update();
+		}
+		
+		/// <summary>
+		/// With useRaycastTest, true only when no collider outside this agent and the evidence
+		/// lies on the line from the ray's start to the evidence.
+		/// </summary>
+		protected bool InSight(GameObject evidence)
+		{
+			if (!useRaycastTest)
+				return true;
+			Vector3 from = (raycastLocation != null ? raycastLocation : transform).position;
+			Vector3 to = evidence.transform.position;
+			foreach (RaycastHit hit in Physics.RaycastAll(from, to - from, Vector3.Distance(from, to)))
+				if (hit.collider.gameObject != evidence && hit.collider.transform.root != transform.root)
+					return false;
+			return true;
 		}
 	}
 }

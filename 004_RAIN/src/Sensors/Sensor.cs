@@ -40,32 +40,45 @@ namespace RAIN.Sensors
 		
 		public Sensor()
 		{
-			
+			focusOfAttention = new List<string>();
+			maxFocus = 5;
+			_senses = new Dictionary<int, SenseRecord>();
 		}
 		
 		public virtual void Sense()
 		{
-			
+			RefreshSenses();
 		}
 
 		public virtual void Reset()
 		{
-			
+			_senses.Clear();
 		}
 
+		/// <summary>
+		/// Past maxFocus, the oldest aspect name is dropped.
+		/// </summary>
 		public void AddFocus(string aspectName)
 		{
-			
+			if (focusOfAttention.Contains(aspectName))
+				return;
+			focusOfAttention.Add(aspectName);
+			while (focusOfAttention.Count > maxFocus)
+				focusOfAttention.RemoveAt(0);
 		}
 
 		public void LoseFocus(string aspectName)
 		{
-		
+			focusOfAttention.Remove(aspectName);
 		}
 		
+		/// <summary>
+		/// Attends to this aspect only.
+		/// </summary>
 		public void FocusOn(string aspectName)
 		{
-		
+			focusOfAttention.Clear();
+			AddFocus(aspectName);
 		}
 		
 		/// <summary>
@@ -73,7 +86,50 @@ namespace RAIN.Sensors
 		/// </summary>
 		internal void RefreshSenses()
 		{
+			List<int> expired = new List<int>();
+			foreach (KeyValuePair<int, SenseRecord> sense in _senses)
+				if (sense.Value.Expired() || !sense.Value.sensedObject)
+					expired.Add(sense.Key);
+			foreach (int key in expired)
+				_senses.Remove(key);
+		}
 		
+		/// <summary>
+		/// Records the object, or renews its record, when it carries an aspect in focus.
+		/// </summary>
+		internal void Record(GameObject evidence)
+		{
+			if (!focusOfAttention.Exists(aspectName => Carries(evidence, aspectName)))
+				return;
+			SenseRecord record;
+			if (_senses.TryGetValue(evidence.GetInstanceID(), out record))
+				record.Refresh();
+			else
+				_senses[evidence.GetInstanceID()] = new SenseRecord(evidence, persistenceTime);
+		}
+		
+		/// <summary>
+		/// The sensed objects, still remembered, that carry the aspect while it is in focus.
+		/// </summary>
+		public GameObject[] GetObjectsWithAspect(string aspectName)
+		{
+			List<GameObject> found = new List<GameObject>();
+			if (focusOfAttention.Contains(aspectName))
+				foreach (SenseRecord record in _senses.Values)
+					if (!record.Expired() && Carries(record.sensedObject, aspectName))
+						found.Add(record.sensedObject);
+			return found.ToArray();
+		}
+		
+		static bool Carries(GameObject evidence, string aspectName)
+		{
+			Entity entity = evidence ? evidence.GetComponent<Entity>() : null;
+			if (entity == null || !entity.enabled)
+				return false;
+			foreach (Decoration decoration in entity.GetDecorations())
+				if (decoration.aspect != null && decoration.aspect.aspectName == aspectName)
+					return true;
+			return false;
 		}
 	}
 }

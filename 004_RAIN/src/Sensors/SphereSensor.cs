@@ -16,7 +16,8 @@ namespace RAIN.Sensors
 		
 		public void Start()
 		{
-			
+			_mySphereCollider = GetComponent<SphereCollider>();
+			_mySphereCollider.isTrigger = true;
 		}
 		
 		void CalculateBounds()
@@ -26,18 +27,21 @@ namespace RAIN.Sensors
 		
 		protected override void Enter (GameObject evidence)
 		{
-			
+			if (InSight(evidence))
+				Record(evidence);
 		}
 		
 	
 		protected override void Stay (GameObject evidence)
 		{
-			
+			if (InSight(evidence))
+				Record(evidence);
 		}
 		
 		protected override void Exit (GameObject evidence)
 		{
-			
+			if (InSight(evidence))
+				Record(evidence);
 		}
 	}
 }

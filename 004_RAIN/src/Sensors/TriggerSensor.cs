@@ -32,24 +32,35 @@ namespace RAIN.Sensors
 		protected abstract void Stay(GameObject sensed);
 		protected abstract void Exit(GameObject sensed);
 		
+		/// <summary>
+		/// Counts the stay delay; it starts again after a frame in which Stay ran.
+		/// </summary>
 		public void Update()
 		{
-			
+			_stayDelayTimer += Time.deltaTime;
+			if (_triggerFired)
+			{
+				_stayDelayTimer = 0f;
+				_triggerFired = false;
+			}
 		}
 		
 		public void OnTriggerEnter(Collider sensedObject)
 		{
-
+			Enter(sensedObject.gameObject);
 		}
 		
 		public void OnTriggerStay(Collider sensedObject)
 		{
-
+			if (!allowConstantUpdates && _stayDelayTimer < _stayDelayMinimumLapse)
+				return;
+			_triggerFired = true;
+			Stay(sensedObject.gameObject);
 		}
 		
 		public void OnTriggerExit(Collider sensedObject)
 		{
-
+			Exit(sensedObject.gameObject);
 		}	
 	}
 }
