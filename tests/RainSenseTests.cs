@@ -1,0 +1,127 @@
+using RAIN.Ontology;
+using RAIN.Path.Dynamic;
+using RAIN.Sensors;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class RainSenseTests
+    {
+        private static GameObject Decorated(string name, string aspect, Vector3 position)
+        {
+            GameObject g = new GameObject(name);
+            g.transform.position = position;
+            g.AddComponent<SphereCollider>();
+            g.AddComponent<Decoration>().aspect.aspectName = aspect;
+            return g;
+        }
+
+        private static T Sensor<T>(string focus) where T : Sensor
+        {
+            T sensor = new GameObject("Sensor").AddComponent<T>();
+            sensor.AddFocus(focus);
+            return sensor;
+        }
+
+        private static int Sensed(Sensor sensor, string aspect)
+        {
+            Host.Step(0.1f);
+            sensor.Sense();
+            return sensor.GetObjectsWithAspect(aspect).Length;
+        }
+
+        [Fact]
+        public void SensedObjectIsRememberedForPersistenceTimeAfterLeaving()
+        {
+            Host.Reset();
+            SphereSensor sensor = Sensor<SphereSensor>("food");
+            sensor.GetComponent<SphereCollider>().radius = 3f;
+            sensor.persistenceTime = 0.5f;
+            GameObject apple = Decorated("Apple", "food", new Vector3(2f, 0f, 0f));
+            Assert.Equal(1, Sensed(sensor, "food"));
+            apple.transform.position = new Vector3(10f, 0f, 0f);
+            Assert.Equal(1, Sensed(sensor, "food"));
+            for (int i = 0; i < 3; i++) Host.Step(0.1f);
+            Assert.Equal(1, Sensed(sensor, "food"));
+            for (int i = 0; i < 2; i++) Host.Step(0.1f);
+            Assert.Equal(0, Sensed(sensor, "food"));
+        }
+
+        [Fact]
+        public void FocusKeepsMaxFocusNewestAspectsAndOnlySensesThose()
+        {
+            Host.Reset();
+            SphereSensor sensor = Sensor<SphereSensor>("food");
+            sensor.GetComponent<SphereCollider>().radius = 3f;
+            sensor.maxFocus = 2;
+            sensor.AddFocus("enemy");
+            sensor.AddFocus("toy");
+            Decorated("Apple", "food", new Vector3(1f, 0f, 0f));
+            Decorated("Wolf", "enemy", new Vector3(-1f, 0f, 0f));
+            Assert.Equal(new[] { "enemy", "toy" }, sensor.focusOfAttention);
+            Assert.Equal(0, Sensed(sensor, "food"));
+            Assert.Equal(1, Sensed(sensor, "enemy"));
+            sensor.LoseFocus("enemy");
+            Assert.Equal(0, Sensed(sensor, "enemy"));
+            sensor.FocusOn("food");
+            Assert.Equal(new[] { "food" }, sensor.focusOfAttention);
+            Assert.Equal(1, Sensed(sensor, "food"));
+        }
+
+        [Fact]
+        public void RaycastTestHidesAnObjectBehindAWall()
+        {
+            Host.Reset();
+            SphereSensor sensor = Sensor<SphereSensor>("food");
+            sensor.GetComponent<SphereCollider>().radius = 5f;
+            sensor.useRaycastTest = true;
+            GameObject wall = new GameObject("Wall");
+            wall.transform.position = new Vector3(2f, 0f, 0f);
+            wall.AddComponent<BoxCollider>();
+            Decorated("Apple", "food", new Vector3(4f, 0f, 0f));
+            Assert.Equal(0, Sensed(sensor, "food"));
+            wall.transform.position = new Vector3(2f, 5f, 0f);
+            Assert.Equal(1, Sensed(sensor, "food"));
+        }
+
+        [Fact]
+        public void ExpandingBoxGrowsUntilItReachesAnObject()
+        {
+            Host.Reset();
+            ExpandingBoxSensor sensor = Sensor<ExpandingBoxSensor>("food");
+            Decorated("Apple", "food", new Vector3(4f, 0f, 0f));
+            int frames = 0;
+            while (Sensed(sensor, "food") == 0 && frames < 20) frames++;
+            Vector3 size = sensor.GetComponent<BoxCollider>().size;
+            Assert.False(sensor.searching);
+            Assert.InRange(size.x, 7f, 9f);
+            Sensed(sensor, "food");
+            Assert.Equal(size, sensor.GetComponent<BoxCollider>().size);
+        }
+
+        [Fact]
+        public void NavigationColliderIsDirtyWhenGraphModifiersComeAndGo()
+        {
+            Host.Reset();
+            NavigationGeometryCollider nav = new GameObject("Nav").AddComponent<NavigationGeometryCollider>();
+            nav.Resize(3f);
+            GameObject crate = new GameObject("Crate");
+            crate.transform.position = new Vector3(2f, 0f, 0f);
+            crate.AddComponent<BoxCollider>();
+            Host.Step();
+            Assert.False(nav.IsDirty);
+            crate.AddComponent<GraphModifier>();
+            Host.Step();
+            Assert.True(nav.IsDirty);
+            nav.MarkClean();
+            Assert.False(nav.IsDirty);
+            crate.transform.position = new Vector3(9f, 0f, 0f);
+            Host.Step();
+            Assert.True(nav.IsDirty);
+            nav.MarkClean();
+            Host.Step();
+            Assert.False(nav.IsDirty);
+        }
+    }
+}
