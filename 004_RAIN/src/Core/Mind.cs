@@ -1,6 +1,7 @@
 namespace RAIN.Core
 {
 	using System;
+	using System.Collections.Generic;
 	using UnityEngine;
 	using RAIN.Sensors;
 	using RAIN.Path;
@@ -167,9 +168,9 @@ namespace RAIN.Core
 		private void GetAllObjectsWithAspectFromSensors(string symbol, out GameObject[] aspects)
 		{
 			aspects = null;
-			if (sensors == null || sensors.Length == 0)
+			if (sensors.Length == 0)
 				return;
-			System.Collections.Generic.List<GameObject> found = new System.Collections.Generic.List<GameObject>();
+			List<GameObject> found = new List<GameObject>();
 			foreach (Sensor sensor in sensors)
 				foreach (GameObject sensed in sensor.GetObjectsWithAspect(symbol))
 					if (!found.Contains(sensed))

@@ -46,10 +46,8 @@ namespace RAIN.Ontology
         /// </summary>
         private void RegisterAspect()
         {
-            Entity entity = GetComponent<Entity>();
-            if (entity == null)
-                entity = gameObject.AddComponent<Entity>();
-            entity.ActivateEntity();
+            if (GetComponent<Entity>() == null)
+                gameObject.AddComponent<Entity>();
         }
     }
 }
