@@ -1,6 +1,8 @@
+using RAIN.Core;
 using RAIN.Ontology;
 using RAIN.Path.Dynamic;
 using RAIN.Sensors;
+using Start;
 using UnityEngine;
 using Xunit;
 
@@ -29,6 +31,37 @@ namespace Tests
             Host.Step(0.1f);
             sensor.Sense();
             return sensor.GetObjectsWithAspect(aspect).Length;
+        }
+
+        [Fact]
+        public void AgentsMindReportsTheDecoratedObjectItsSensorSenses()
+        {
+            Host.Reset();
+            RAINAgent rig = RainSensePart.CreateAgent("Guard", 3f, 0f);
+            rig.Agent.GainInterestIn("food");
+            GameObject apple = RainSensePart.Decorate("Apple", "food", new Vector3(2f, 0f, 0f));
+            GameObject rock = RainSensePart.Decorate("Rock", "stone", new Vector3(-2f, 0f, 0f));
+            Host.Step();
+            rig.Agent.GetObjectWithAspect("food", out GameObject found);
+            Assert.Same(apple, found);
+            rig.mind.GetAllObjectsWithAspect("stone", out GameObject[] stones);
+            Assert.Empty(stones);
+
+            apple.GetComponent<Entity>().DeactivateEntity();
+            Host.Step();
+            rig.Agent.GetObjectWithAspect("food", out found);
+            Assert.Null(found);
+            apple.GetComponent<Entity>().ActivateEntity();
+            Host.Step();
+            rig.Agent.GetObjectWithAspect("food", out found);
+            Assert.Same(apple, found);
+
+            rig.mind.ConcentrateOn("stone");
+            Host.Step();
+            rig.mind.GetAllObjectsWithAspect("stone", out stones);
+            Assert.Equal(new[] { rock }, stones);
+            rig.Agent.GetObjectWithAspect("food", out found);
+            Assert.Null(found);
         }
 
         [Fact]

@@ -32,10 +32,13 @@ namespace RAIN.Core
 		protected Mind() : base() {}
 
 		/// <summary>
-		/// The agent's sensors are on its avatar and the avatar's children.
+		/// The agent's sensors are on its avatar and the avatar's children; a mind set up without an
+		/// agent keeps none.
 		/// </summary>
 		protected void LoadSensors(Agent agent)
 		{
+			if (agent == null)
+				return;
 			sensors = agent.Avatar.GetComponentsInChildren<Sensor>();
 			InitSensors(agent);
 		}

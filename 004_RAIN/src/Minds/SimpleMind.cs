@@ -47,6 +47,7 @@ namespace RAIN.Minds
 		
 		public override void Init(Agent agent)
 		{
+			LoadSensors(agent);
 			if (behaviors == null) behaviors = new AIBehavior[0];
 			foreach (AIBehavior behavior in behaviors)
 			{
