@@ -1,3 +1,4 @@
+using System.Linq;
 using RAIN.Core;
 using RAIN.Ontology;
 using RAIN.Path.Dynamic;
@@ -100,6 +101,20 @@ namespace Tests
             sensor.FocusOn("food");
             Assert.Equal(new[] { "food" }, sensor.focusOfAttention);
             Assert.Equal(1, Sensed(sensor, "food"));
+        }
+
+        private class SlowSensor : SphereSensor
+        {
+            public SlowSensor() { _stayDelayMinimumLapse = 0.25f; }
+        }
+
+        [Fact]
+        public void StaySensesOnlyAfterTheStayDelayThatUpdateCounts()
+        {
+            Host.Reset();
+            SlowSensor sensor = Sensor<SlowSensor>("food");
+            Decorated("Apple", "food", new Vector3(0.5f, 0f, 0f));
+            Assert.Equal(new[] { 1, 0, 0, 1, 0, 0, 0, 1 }, Enumerable.Range(0, 8).Select(i => Sensed(sensor, "food")).ToArray());
         }
 
         [Fact]
