@@ -16,6 +16,7 @@ namespace Start
             { "rain", RainPart.Run },
             { "twitter", TwitterPart.Run },
             { "iap", IapPart.Run },
+            { "rain-sense", RainSensePart.Run },
         };
 
         public static int Main(string[] args)
