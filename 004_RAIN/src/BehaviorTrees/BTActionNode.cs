@@ -26,6 +26,36 @@ namespace RAIN.BehaviorTrees
 		/// </summary>
 		public void SetAction(string className)
 		{
+			Type type = Type.GetType(className) ?? Type.GetType("RAIN.Primitives." + className);
+			if (type == null)
+			{
+				UnityEngine.Debug.LogWarning("No action class " + className);
+				return;
+			}
+			actionInstance = (RAIN.Action.Action)Activator.CreateInstance(type);
+			actionInstance.ActionName = className;
+			actionInstance.SetActionContext(actionContext);
+		}
+
+		public override void SetActionContext(ActionContext context)
+		{
+			base.SetActionContext(context);
+			if (actionInstance != null) actionInstance.SetActionContext(context);
+		}
+
+		public override void Start(Agent agent)
+		{
+			if (actionInstance != null) actionInstance.Start(agent);
+		}
+
+		public override ActionResult Execute(Agent agent, float deltaTime)
+		{
+			return actionInstance == null ? ActionResult.FAILURE : actionInstance.Execute(agent, deltaTime);
+		}
+
+		public override void Stop(Agent agent)
+		{
+			if (actionInstance != null) actionInstance.Stop(agent);
 		}
 	}
 }

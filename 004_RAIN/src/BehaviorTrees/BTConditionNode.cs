@@ -29,6 +29,12 @@ namespace RAIN.BehaviorTrees
 		/// </summary>
 		public void SetExpression(string expression)
 		{
+			condition = ConditionalExpressionParser.Parse(expression);
+		}
+
+		public override ActionResult Execute(Agent agent, float deltaTime)
+		{
+			return condition.Evaluate(deltaTime, actionContext) ? ActionResult.SUCCESS : ActionResult.FAILURE;
 		}
 	}
 }

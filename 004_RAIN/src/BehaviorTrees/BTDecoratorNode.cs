@@ -17,10 +17,13 @@ namespace RAIN.BehaviorTrees
 		/// </summary>
 		public override void AddChild(BTNode child)
 		{
+			childNode = child;
 		}
 
 		public override void SetActionContext(ActionContext context)
 		{
+			base.SetActionContext(context);
+			if (childNode != null) childNode.SetActionContext(context);
 		}
 
 		public override void Sort()

@@ -23,6 +23,13 @@ namespace RAIN.BehaviorTrees
 	    /// Holds the child's most recent result, which this node returns.
 	    /// </summary>
 	    public ActionResult lastState;
+
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        ActionResult result = childNode.Run(agent, deltaTime);
+	        if (result != ActionResult.RUNNING) lastState = result;
+	        return lastState;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -24,9 +24,15 @@ namespace RAIN.BehaviorTrees
 		public bool debug;
 		[SerializeField]
 		protected List<BTNode> _children;
+		/// <summary>
+		/// True between the Start and the Stop of a run that spans several ticks.
+		/// </summary>
+		private bool _running;
 
 		public BTNode(string nodeName) : base()
 		{
+			actionName = nodeName;
+			_children = new List<BTNode>();
 		}
 
 		/// <summary>
@@ -34,6 +40,44 @@ namespace RAIN.BehaviorTrees
 		/// </summary>
 		public override void SetActionContext(ActionContext context)
 		{
+			base.SetActionContext(context);
+			foreach (BTNode child in _children) child.SetActionContext(context);
+		}
+
+		/// <summary>
+		/// One tick of this node: a new run starts only if the precondition holds, and it stops when
+		/// the result is not RUNNING.
+		/// </summary>
+		internal ActionResult Run(Agent agent, float deltaTime)
+		{
+			ActionResult result = ActionResult.FAILURE;
+			if (_running || precondition == null || precondition.Evaluate(deltaTime, actionContext))
+			{
+				if (!_running) Start(agent);
+				_running = true;
+				result = Execute(agent, deltaTime);
+				if (result != ActionResult.RUNNING) Halt(agent);
+			}
+			if (debug) Debug.Log("BT " + actionName + ": " + result);
+			return result;
+		}
+
+		/// <summary>
+		/// Stops a run that is still going, as when a parent ends before this node did.
+		/// </summary>
+		internal void Halt(Agent agent)
+		{
+			if (!_running) return;
+			_running = false;
+			Stop(agent);
+		}
+
+		/// <summary>
+		/// Ending a node ends the children it left running.
+		/// </summary>
+		public override void Stop(Agent agent)
+		{
+			foreach (BTNode child in _children) child.Halt(agent);
 		}
 
 		/// <summary>

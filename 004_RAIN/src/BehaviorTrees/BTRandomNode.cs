@@ -32,6 +32,37 @@ namespace RAIN.BehaviorTrees
 	    /// tick.
 	    /// </summary>
 	    BTNode _myChild;
+	    /// <summary>
+	    /// The children not yet tried in this run.
+	    /// </summary>
+	    System.Collections.Generic.List<BTNode> _untried;
+
+	    public override void AddChild(BTNode child)
+	    {
+	        _children.Add(child);
+	    }
+
+	    public override void Start(Agent agent)
+	    {
+	        _untried = new System.Collections.Generic.List<BTNode>(_children);
+	        _myChild = null;
+	    }
+
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        while (_myChild != null || _untried.Count > 0)
+	        {
+	            if (_myChild == null)
+	            {
+	                _myChild = _untried[Random.Range(0, _untried.Count)];
+	                _untried.Remove(_myChild);
+	            }
+	            ActionResult result = _myChild.Run(agent, deltaTime);
+	            if (result != ActionResult.FAILURE) return result;
+	            _myChild = null;
+	        }
+	        return ActionResult.FAILURE;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -23,6 +23,15 @@ namespace RAIN.BehaviorTrees
 	    /// The child's result that ends the repetition.
 	    /// </summary>
 	    public ActionResult repeatUntilState;
+
+	    /// <summary>
+	    /// One run of the child a tick; its result ends the repetition only when it is repeatUntilState.
+	    /// </summary>
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        ActionResult result = childNode.Run(agent, deltaTime);
+	        return result == repeatUntilState ? result : ActionResult.RUNNING;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -30,6 +30,26 @@ namespace RAIN.BehaviorTrees
 	    /// Index of the child that runs next; it is kept between ticks.
 	    /// </summary>
 	    int _currentChild;
+
+	    public override void AddChild(BTNode child)
+	    {
+	        _children.Add(child);
+	    }
+
+	    public override void Start(Agent agent)
+	    {
+	        _currentChild = 0;
+	    }
+
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        for (; _currentChild < _children.Count; _currentChild++)
+	        {
+	            ActionResult result = _children[_currentChild].Run(agent, deltaTime);
+	            if (result != ActionResult.FAILURE) return result;
+	        }
+	        return ActionResult.FAILURE;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -30,6 +30,23 @@ namespace RAIN.BehaviorTrees
 	    /// </summary>
 	    float _elapsedTime;
 	    bool _noWait = false;
+
+	    public override void Start(Agent agent)
+	    {
+	        _noWait = waitTime <= 0;
+	    }
+
+	    /// <summary>
+	    /// Fails until waitTime has passed over its runs, then succeeds once and starts waiting again.
+	    /// </summary>
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        if (_noWait) return ActionResult.SUCCESS;
+	        _elapsedTime += deltaTime;
+	        if (_elapsedTime < waitTime) return ActionResult.FAILURE;
+	        _elapsedTime = 0;
+	        return ActionResult.SUCCESS;
+	    }
 		
 	}
 }

@@ -23,6 +23,15 @@ namespace RAIN.BehaviorTrees
 	    /// Records that the yield has already happened once.
 	    /// </summary>
 	    bool _runOnce;
+
+	    /// <summary>
+	    /// RUNNING on the first tick, so the tree gives up the frame, and SUCCESS on the next.
+	    /// </summary>
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        _runOnce = !_runOnce;
+	        return _runOnce ? ActionResult.RUNNING : ActionResult.SUCCESS;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -27,12 +27,21 @@ namespace RAIN.Belief
 
 		public AssignmentExpression(string variable, AssignmentType assignmentOperator, Expression expr2) 
 		{
-		
+			assignTo = variable;
+			assignOp = assignmentOperator;
+			expression = expr2;
 		}
 
 		public string ExpressionAsEntered
 		{
-			set {}
+			set
+			{
+				AssignmentExpression parsed = AssignmentExpressionParser.Parse(value);
+				assignTo = parsed.assignTo;
+				assignOp = parsed.assignOp;
+				expression = parsed.expression;
+				expressionAsString = value;
+			}
 		}
 
 		/// <summary>
@@ -41,7 +50,17 @@ namespace RAIN.Belief
 		/// </summary>
 		public void Evaluate(float deltaTime, float minValue, float maxValue, ActionContext fromContext, ActionContext toContext)
 		{
-			
+			if (assignOp == AssignmentType.NO_OP) return;
+			float value = expression.Evaluate(deltaTime, fromContext);
+			float old = toContext.GetContextItem<float>(assignTo);
+			switch (assignOp)
+			{
+				case AssignmentType.PLUSEQ: value = old + value; break;
+				case AssignmentType.MINUSEQ: value = old - value; break;
+				case AssignmentType.TIMESEQ: value = old * value; break;
+				case AssignmentType.DIVIDEEQ: value = old / value; break;
+			}
+			toContext.SetContextItem(assignTo, Mathf.Clamp(value, minValue, maxValue));
 		}
 
 		/// <summary>

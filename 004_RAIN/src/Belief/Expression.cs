@@ -59,34 +59,84 @@ namespace RAIN.Belief
 			}
 		}
 
+		internal bool IsValid { get { return type != ExpressionType.INVALID; } }
+
 		public void Clear()
 		{
-			
+			type = ExpressionType.INVALID;
+			constant = 0;
+			variable = null;
+			subExpr1 = subExpr2 = null;
+			operatorType = OperatorType.NO_OP;
+			isAtomic = false;
 		}
 
 		public string ExpressionAsEntered
 		{
-			set {}
+			set
+			{
+				Expression parsed = ExpressionParser.Parse(value);
+				SetExpression(parsed.subExpr1, parsed.operatorType, parsed.subExpr2, parsed.isAtomic);
+				type = parsed.type;
+				constant = parsed.constant;
+				variable = parsed.variable;
+				expressionAsString = value;
+			}
 		}
 
 		public void SetConstant(float k)
 		{
-			
+			Clear();
+			type = ExpressionType.CONSTANT;
+			constant = k;
 		}
 
 		public void SetVariable(string variable)
 		{
-			
+			Clear();
+			type = ExpressionType.VARIABLE;
+			this.variable = variable;
 		}
 
 		public void SetTimeExpression()
 		{
-			
+			Clear();
+			type = ExpressionType.TIME;
 		}
 
 		public void SetExpression(Expression expr1, Expression.OperatorType operatorType, Expression expr2, bool isAtomic)
 		{
-			
+			Clear();
+			type = ExpressionType.COMPLEX;
+			subExpr1 = expr1;
+			this.operatorType = operatorType;
+			subExpr2 = expr2;
+			this.isAtomic = isAtomic;
+		}
+
+		/// <summary>
+		/// The value against the context; TIME is the frame's deltaTime and INVALID gives 0.
+		/// </summary>
+		public float Evaluate(float deltaTime, ActionContext context)
+		{
+			switch (type)
+			{
+				case ExpressionType.CONSTANT: return constant;
+				case ExpressionType.VARIABLE: return context.GetContextItem<float>(variable);
+				case ExpressionType.TIME: return deltaTime;
+				case ExpressionType.COMPLEX:
+					float a = subExpr1.Evaluate(deltaTime, context);
+					float b = subExpr2 == null ? 0 : subExpr2.Evaluate(deltaTime, context);
+					switch (operatorType)
+					{
+						case OperatorType.PLUS: return a + b;
+						case OperatorType.MINUS: return a - b;
+						case OperatorType.TIMES: return a * b;
+						case OperatorType.DIVIDEDBY: return a / b;
+					}
+					return a;
+			}
+			return 0;
 		}
 
 		/// <summary>
@@ -94,12 +144,23 @@ namespace RAIN.Belief
 		/// </summary>
 		public void FixOperatorPrecedence()
 		{
-			
+			if (type != ExpressionType.COMPLEX) return;
+			subExpr1.FixOperatorPrecedence();
+			subExpr2.FixOperatorPrecedence();
+			if ((operatorType == OperatorType.TIMES || operatorType == OperatorType.DIVIDEDBY) && subExpr1.type == ExpressionType.COMPLEX && !subExpr1.isAtomic
+				&& (subExpr1.operatorType == OperatorType.PLUS || subExpr1.operatorType == OperatorType.MINUS))
+			{
+				// (a + b) * c as parsed left to right becomes a + (b * c)
+				Expression right = new Expression();
+				right.SetExpression(subExpr1.subExpr2, operatorType, subExpr2, false);
+				right.FixOperatorPrecedence();
+				SetExpression(subExpr1.subExpr1, subExpr1.operatorType, right, isAtomic);
+			}
 		}
 
 		public void SetAtomic(bool isAtomic)
 		{
-			
+			this.isAtomic = isAtomic;
 		}
 
 		public enum OperatorType { PLUS, MINUS, TIMES, DIVIDEDBY, NO_OP };

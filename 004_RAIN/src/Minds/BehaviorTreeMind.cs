@@ -27,7 +27,7 @@ namespace RAIN.Minds
 		/// Name of the activation manager class, so it can be made again after loading.
 		/// </summary>
 		[HideInInspector]
-		public string activationManagerTriggerClass;
+		public string activationManagerTriggerClass = typeof(BTBasicActivationManager).FullName;
 
 		/// <summary>
 		/// Indicates that the behavior tree should run this frame.  Used to handle pausing, to
@@ -41,14 +41,21 @@ namespace RAIN.Minds
 		
 		public override void Init(Agent agent)
 		{
+			if (activationManager == null)
+				activationManager = (BTActivationManager)gameObject.AddComponent(Type.GetType(activationManagerTriggerClass));
+			activationManager.InitBehavior(agent);
+			if (!string.IsNullOrEmpty(behaviorTreeFilename))
+				activationManager.LoadBehaviorTree(agent, behaviorTreeFilename, rootName);
 		}
 		
 		public override void StartAI(Agent agent)
 		{
+			activationManagerTrigger = true;
 		}
 		
 		public void SetBehavior(Agent agent, BTNode node)
 		{
+			activationManager.SetRootNode(agent, node);
 		}
 		
 		/// <summary>
@@ -60,6 +67,7 @@ namespace RAIN.Minds
 		
 		public override void Act(Agent agent, float deltaTime)
 		{
+			if (activationManagerTrigger) activationManager.Act(agent, deltaTime);
 		}
 	}
 }

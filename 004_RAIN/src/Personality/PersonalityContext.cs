@@ -9,6 +9,14 @@ namespace RAIN.Personality
 	{
 		[SerializeField] 
 		private List<Trait> _traits;
+
+		/// <summary>
+		/// The trait with that name, or null.
+		/// </summary>
+		public Trait GetTrait(string name)
+		{
+			return _traits == null ? null : _traits.Find(t => t.Name == name);
+		}
 	}
 }
 #pragma warning restore 1591

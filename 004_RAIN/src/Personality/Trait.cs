@@ -21,6 +21,15 @@ namespace RAIN.Personality
 		private float _core;
 		[SerializeField]
 		private float _baseInfluence;
+
+		/// <summary>
+		/// The core value scaled by the trait's base influence.
+		/// </summary>
+		public float Value {
+			get {
+				return _core * _baseInfluence;
+			}
+		}
 	}
 }
 #pragma warning restore 1591

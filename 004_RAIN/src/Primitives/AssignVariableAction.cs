@@ -15,12 +15,12 @@ namespace RAIN.Primitives
         /// <summary>
         /// Limits for the assigned value, settable only through their setters.
         /// </summary>
-        float minVal;
+        float minVal = float.MinValue;
         public float MinValue
         {
             set { minVal = value; }
         }
-        float maxVal;
+        float maxVal = float.MaxValue;
         public float MaxValue
         {
             set { maxVal = value; }
@@ -31,7 +31,13 @@ namespace RAIN.Primitives
         /// </summary>
         public void SetExpression(string expression)
         {
-          
+            assignmentExpressionOb = AssignmentExpressionParser.Parse(expression);
+        }
+
+        public override ActionResult Execute(Agent agent, float deltaTime)
+        {
+            assignmentExpressionOb.Evaluate(deltaTime, minVal, maxVal, actionContext, actionContext);
+            return ActionResult.SUCCESS;
         }
     }
 }

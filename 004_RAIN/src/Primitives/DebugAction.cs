@@ -14,6 +14,12 @@ namespace RAIN.Primitives
 	    /// </summary>
 	    public ActionResult returnValue;
 	    public string debugMessage;
+
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        Debug.Log(debugMessage);
+	        return returnValue;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -18,6 +18,22 @@ namespace RAIN.Primitives
 	    public string assignTo;
         	
 	    Sensor sensor;
+
+	    public override void Start(Agent agent)
+	    {
+	        agent.GainInterestIn(aspect);
+	    }
+
+	    /// <summary>
+	    /// Stores the sensed object with the aspect (null when none) and succeeds when there is one.
+	    /// </summary>
+	    public override ActionResult Execute(Agent agent, float deltaTime)
+	    {
+	        GameObject found;
+	        agent.GetObjectWithAspect(aspect, out found);
+	        actionContext.SetContextItem(assignTo, found);
+	        return found != null ? ActionResult.SUCCESS : ActionResult.FAILURE;
+	    }
 	}
 }
 #pragma warning restore 1591

@@ -35,14 +35,15 @@ namespace RAIN.GOB.GOBTree
 		/// Every precondition must be true before the wrapped action is chosen.
 		/// </summary>
 		[SerializeField]
-		private List<BTConditionNode> preconditions;
+		private List<BTConditionNode> preconditions = new List<BTConditionNode>();
 		[SerializeField]
-		private List<GOBUtilityNode> utilities;
+		private List<GOBUtilityNode> utilities = new List<GOBUtilityNode>();
 
 		public GOBActionNode(string nodeName) : base(nodeName) {}
 
 		public void SetAction(BTNode child)
 		{
+			actionNode = child;
 		}
 
 		/// <summary>
@@ -50,6 +51,28 @@ namespace RAIN.GOB.GOBTree
 		/// </summary>
 		public override void AddChild(BTNode child)
 		{
+			_children.Add(child);
+			if (child is BTConditionNode) preconditions.Add((BTConditionNode)child);
+			else if (child is GOBUtilityNode) utilities.Add((GOBUtilityNode)child);
+			else SetAction(child);
+		}
+
+		/// <summary>
+		/// Scores the task for the goal: the utilities change a copy of the goals' insistences, and the
+		/// score is the share of the goal's insistence they take away.
+		/// </summary>
+		internal void Score(float deltaTime, string goal, ActionContext insistences)
+		{
+			lastCanActivate = preconditions.TrueForAll(p => p.Conditional.Evaluate(deltaTime, actionContext));
+			float before = insistences.GetContextItem<float>(goal);
+			foreach (GOBUtilityNode utility in utilities) utility.EvaluateAndStore(deltaTime, insistences);
+			float after = insistences.GetContextItem<float>(goal);
+			lastScore = !lastCanActivate ? -1 : before > 0 ? Mathf.Clamp01((before - after) / before) : 0;
+		}
+
+		public override ActionResult Execute(RAIN.Core.Agent agent, float deltaTime)
+		{
+			return actionNode.Run(agent, deltaTime);
 		}
 	}
 }

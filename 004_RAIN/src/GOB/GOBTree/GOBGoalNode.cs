@@ -16,8 +16,8 @@ namespace RAIN.GOB.GOBTree
 		/// </summary>
 		public float insistence;
 
-		private List<GOBInsistenceNode> insistenceNodes;
-		private List<GOBPersonalityInfluenceNode> personalityInfluenceNodes;
+		private List<GOBInsistenceNode> insistenceNodes = new List<GOBInsistenceNode>();
+		private List<GOBPersonalityInfluenceNode> personalityInfluenceNodes = new List<GOBPersonalityInfluenceNode>();
 
 		public GOBGoalNode(string nodeName) : base(nodeName) {}
 
@@ -26,6 +26,20 @@ namespace RAIN.GOB.GOBTree
 		/// </summary>
 		public override void AddChild(BTNode child)
 		{
+			_children.Add(child);
+			if (child is GOBInsistenceNode) insistenceNodes.Add((GOBInsistenceNode)child);
+			if (child is GOBPersonalityInfluenceNode) personalityInfluenceNodes.Add((GOBPersonalityInfluenceNode)child);
+		}
+
+		/// <summary>
+		/// Works out insistence: the sum of the insistence nodes times each personality influence.
+		/// </summary>
+		public override ActionResult Execute(RAIN.Core.Agent agent, float deltaTime)
+		{
+			insistence = 0;
+			foreach (GOBInsistenceNode node in insistenceNodes) insistence += node.Evaluate(deltaTime);
+			foreach (GOBPersonalityInfluenceNode node in personalityInfluenceNodes) insistence *= node.Weight(agent);
+			return ActionResult.SUCCESS;
 		}
 	}
 }

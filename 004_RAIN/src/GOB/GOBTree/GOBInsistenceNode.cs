@@ -18,23 +18,32 @@ namespace RAIN.GOB.GOBTree
 		/// <summary>
 		/// The range that bounds the insistence value.
 		/// </summary>
-		private float minValue;
-		private float maxValue;
+		private float minValue = float.MinValue;
+		private float maxValue = float.MaxValue;
 
 		public GOBInsistenceNode(string nodeName) : base(nodeName) {}
 
 		public float MinValue
 		{
-			set {}
+			set { minValue = value; }
 		}
 		
 		public float MaxValue
 		{
-			set {}
+			set { maxValue = value; }
 		}
 
 		public void SetExpression(string expression)
 		{
+			insistence = ExpressionParser.Parse(expression);
+		}
+
+		/// <summary>
+		/// The insistence in the current context, within the range.
+		/// </summary>
+		internal float Evaluate(float deltaTime)
+		{
+			return UnityEngine.Mathf.Clamp(insistence.Evaluate(deltaTime, actionContext), minValue, maxValue);
 		}
 	}
 }

@@ -26,12 +26,23 @@ namespace RAIN.GOB.GOBTree
 
 		public string Trait
 		{
-			set {}
+			set { trait = value; }
 		}
 		
 		public bool IsPositiveInfluence
 		{
-			set {}
+			set { isPositiveInfluence = value; }
+		}
+
+		/// <summary>
+		/// The factor for the goal's insistence: 1 plus the trait's value, or 1 minus it when the
+		/// influence is negative; 1 when the agent has no such trait.
+		/// </summary>
+		internal float Weight(Agent agent)
+		{
+			Trait found = agent.Personality == null ? null : agent.Personality.GetTrait(trait);
+			if (found == null) return 1;
+			return isPositiveInfluence ? 1 + found.Value : 1 - found.Value;
 		}
 	}
 }

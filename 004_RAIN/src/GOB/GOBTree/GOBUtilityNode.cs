@@ -15,23 +15,24 @@ namespace RAIN.GOB.GOBTree
 		/// </summary>
 		public const string NODETYPE = "utility";
 		private AssignmentExpression utility;
-		private float minValue;
-		private float maxValue;
+		private float minValue = float.MinValue;
+		private float maxValue = float.MaxValue;
 
 		public GOBUtilityNode(string nodeName) : base(nodeName) {}
 
 		public float MinValue
 		{
-			set {}
+			set { minValue = value; }
 		}
 		
 		public float MaxValue
 		{
-			set {}
+			set { maxValue = value; }
 		}
 
 		public void SetExpression(string expression)
 		{
+			utility = AssignmentExpressionParser.Parse(expression);
 		}
 
 		/// <summary>
@@ -39,6 +40,7 @@ namespace RAIN.GOB.GOBTree
 		/// </summary>
 		public void EvaluateAndStore(float deltaTime, ActionContext results)
 		{
+			utility.Evaluate(deltaTime, minValue, maxValue, actionContext, results);
 		}
 	}
 }
