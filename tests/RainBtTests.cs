@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using RAIN.Action;
+using RAIN.BehaviorTrees;
+using RAIN.Belief;
+using RAIN.Core;
+using RAIN.Minds;
+using Start;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class RainBtTests
+    {
+        /// <summary>Runs the tree written as node elements under one root for some frames and returns the mind's context.</summary>
+        private static ActionContext Tick(string nodes, int frames, params (string name, float value)[] variables)
+        {
+            Host.Reset();
+            RAINAgent rig = RainBtPart.CreateAgent("Agent", null, null);
+            foreach ((string name, float value) v in variables) rig.mind.actionContext.SetContextItem(v.name, v.value);
+            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root name='t'>" + nodes + "</root></trees>", "t"));
+            for (int i = 0; i < frames; i++) Host.Step(0.5f);
+            return rig.mind.actionContext;
+        }
+
+        private static string Node(string type, string attributes, params string[] children)
+        {
+            return "<node type='" + type + "' " + attributes + ">" + string.Concat(children) + "</node>";
+        }
+
+        private static string Assign(string expression) { return Node("action", "class='AssignVariableAction' expression='" + expression + "'"); }
+
+        private static string Result(string result) { return Node("action", "class='DebugAction' debugMessage='" + result + "' returnValue='" + result + "'"); }
+
+        private static float Get(ActionContext c, string name) { return c.GetContextItem<float>(name); }
+
+        private static string CaptureConsole(System.Action run)
+        {
+            TextWriter old = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try { run(); } finally { Console.SetOut(old); }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void SampleTreeFileIsLoadedByTheMindAndTickedEachFrame()
+        {
+            Host.Reset();
+            Application.dataPath = RainBtPart.DataPath();
+            RAINAgent rig = RainBtPart.CreateAgent("Guard", "sample.xml", "guard");
+            string output = CaptureConsole(() =>
+            {
+                Host.Step(0.5f);
+                Assert.Equal(1f, Get(rig.mind.actionContext, "rounds"));
+                Host.Step(0.5f);
+                Host.Step(0.5f);
+            });
+            Assert.Equal(0f, Get(rig.mind.actionContext, "rounds"));
+            Assert.Equal(new[] { "guard patrols", "guard patrols", "guard rests" }, output.Trim().Split(Environment.NewLine));
+        }
+
+        [Fact]
+        public void SequenceSelectorAndRandomRunTheirChildrenByResult()
+        {
+            ActionContext c = Tick(Node("sequencer", "", Assign("a = 1"), Result("FAILURE"), Assign("b = 1")), 1);
+            Assert.Equal((1f, false), (Get(c, "a"), c.ContextItemExists("b")));
+
+            // the sequence resumes at the child that was running: a is not counted again
+            c = Tick(Node("sequencer", "", Assign("a += 1"), Node("yield", ""), Assign("b += 1")), 2);
+            Assert.Equal((1f, 1f), (Get(c, "a"), Get(c, "b")));
+
+            c = Tick(Node("selector", "", Result("FAILURE"), Assign("a = 1"), Assign("b = 1")), 1);
+            Assert.Equal((1f, false), (Get(c, "a"), c.ContextItemExists("b")));
+
+            c = Tick(Node("sequencer", "", Node("random", "", Node("sequencer", "", Assign("a = 1"), Result("FAILURE")),
+                Node("sequencer", "", Assign("b = 1"), Result("FAILURE"))), Assign("done = 1")), 1);
+            Assert.Equal((1f, 1f, false), (Get(c, "a"), Get(c, "b"), c.ContextItemExists("done")));
+        }
+
+        [Theory]
+        [InlineData("failOnSingle='true'", "SUCCESS,FAILURE,SUCCESS", false)]
+        [InlineData("succeedOnSingle='true'", "FAILURE,SUCCESS,FAILURE", true)]
+        [InlineData("", "SUCCESS,FAILURE,SUCCESS", true)]
+        [InlineData("", "SUCCESS,FAILURE", true)]
+        [InlineData("failOnTie='true'", "SUCCESS,FAILURE", false)]
+        public void ParallelCombinesItsChildrenByItsFlags(string flags, string results, bool succeeds)
+        {
+            ActionContext c = Tick(Node("sequencer", "", Node("parallel", flags, Array.ConvertAll(results.Split(','), Result)), Assign("ok = 1")), 1);
+            Assert.Equal(succeeds, c.ContextItemExists("ok"));
+        }
+
+        [Fact]
+        public void ParallelRunsOnWhileAChildRunsWithoutRerunningFinishedOnes()
+        {
+            ActionContext c = Tick(Node("sequencer", "", Node("parallel", "", Node("yield", ""), Assign("a += 1")), Assign("ok = 1")), 1);
+            Assert.False(c.ContextItemExists("ok"));
+            c = Tick(Node("sequencer", "", Node("parallel", "", Node("yield", ""), Assign("a += 1")), Assign("ok = 1")), 2);
+            Assert.Equal((1f, 1f), (Get(c, "a"), Get(c, "ok")));
+        }
+
+        [Fact]
+        public void IteratorRepeaterTimerLastStateAndPreconditionCount()
+        {
+            ActionContext c = Tick(Node("iterator", "count='k + 1'", Assign("n += 1")), 1, ("k", 2));
+            Assert.Equal(3f, Get(c, "n"));
+
+            // the repeater runs its child once a frame until the child succeeds
+            string repeat = Node("sequencer", "", Node("repeater", "repeatUntilState='SUCCESS'",
+                Node("sequencer", "", Assign("n += 1"), Node("condition", "expression='n >= 3'"))), Assign("done += 1"));
+            c = Tick(repeat, 2);
+            Assert.Equal((2f, false), (Get(c, "n"), c.ContextItemExists("done")));
+            c = Tick(repeat, 3);
+            Assert.Equal((3f, 1f), (Get(c, "n"), Get(c, "done")));
+
+            // frames are 0.5 s: the timer fails until a second has passed, then lets the tree on once
+            string timer = Node("sequencer", "", Node("timer", "waitTime='1'"), Assign("fired += 1"));
+            Assert.False(Tick(timer, 1).ContextItemExists("fired"));
+            Assert.Equal(2f, Get(Tick(timer, 4), "fired"));
+
+            // the last-state node reports the child's last finished result while the child yields
+            c = Tick(Node("selector", "", Node("laststate", "lastState='FAILURE'", Node("yield", "")), Assign("other += 1")), 2);
+            Assert.Equal(1f, Get(c, "other"));
+
+            c = Tick(Node("selector", "", Assign("a = 1", "precondition='go &gt; 0'"), Assign("b = 1")), 1, ("go", 0));
+            Assert.Equal((false, 1f), (c.ContextItemExists("a"), Get(c, "b")));
+        }
+
+        private static string Assign(string expression, string more) { return Node("action", "class='AssignVariableAction' expression='" + expression + "' " + more); }
+
+        [Fact]
+        public void ExpressionsKeepPrecedenceAndBrackets()
+        {
+            ActionContext c = new ActionContext();
+            c.SetContextItem("x", 4);
+            Assert.Equal(11f, ExpressionParser.Parse("2 + 3 * 4 - 6 / 2").Evaluate(0, c));
+            Assert.Equal(20f, ExpressionParser.Parse("(2 + 3) * 4").Evaluate(0, c));
+            Assert.Equal(3f, ExpressionParser.Parse("10 - 4 - 3").Evaluate(0, c));
+            Assert.Equal(2f, ExpressionParser.Parse("8 / 2 / 2").Evaluate(0, c));
+            Assert.Equal(6.5f, ExpressionParser.Parse("2 * (x - 1.5) + time").Evaluate(1.5f, c));
+            Assert.Equal(-13f, ExpressionParser.Parse("1 - 2 * (x + 3)").Evaluate(0, c));
+        }
+
+        [Fact]
+        public void ConditionsCompareAndAssignmentsWriteTheContext()
+        {
+            ActionContext c = new ActionContext();
+            c.SetContextItem("hunger", 3);
+            c.SetContextItem("limit", 6f);
+            ConditionalExpression condition = new ConditionalExpression { ExpressionAsEntered = "hunger * 2 >= limit" };
+            Assert.True(condition.Evaluate(0, c));
+            c.SetContextItem("hunger", 2.5f);
+            Assert.False(condition.Evaluate(0, c));
+            Assert.True(ConditionalExpressionParser.Parse("hunger != limit").Evaluate(0, c));
+            Assert.True(ConditionalExpressionParser.Parse("0.1 + 0.2 ~= 0.3").Evaluate(0, c));
+
+            AssignmentExpressionParser.Parse("hunger *= limit - 4").Evaluate(0, 0, 4, c, c);
+            Assert.Equal(4f, Get(c, "hunger"));
+        }
+
+        [Fact]
+        public void UnparseableTextIsReportedAndNeverTrueOrWritten()
+        {
+            ActionContext c = new ActionContext();
+            float value = 1;
+            bool holds = true;
+            string output = CaptureConsole(() =>
+            {
+                value = ExpressionParser.Parse("3 + * 2").Evaluate(0, c);
+                holds = ConditionalExpressionParser.Parse("x >< 2").Evaluate(0, c);
+                AssignmentExpressionParser.Parse("2 = x").Evaluate(0, 0, 10, c, c);
+            });
+            Assert.Equal((0f, false), (value, holds));
+            Assert.Contains("Warning: Expression could not be parsed: 3 + * 2", output);
+            Assert.Contains("Warning: Condition could not be parsed: x >< 2", output);
+            Assert.Contains("Warning: Assignment could not be parsed: 2 = x", output);
+
+            c = Tick(Node("selector", "", Node("condition", "expression='(x'"), Assign("else = 1")), 1);
+            Assert.Equal(1f, Get(c, "else"));
+        }
+
+        [Fact]
+        public void GoalTreeRunsTheBestTaskForTheMostInsistentGoal()
+        {
+            string gob = Node("gob", "",
+                Node("goal", "name='hunger'", Node("insistence", "expression='food_need' minValue='0' maxValue='10'")),
+                Node("goal", "name='sleep'", Node("insistence", "expression='tiredness * 2' minValue='0' maxValue='10'")),
+                Node("task", "name='snack'", Node("utility", "expression='hunger -= 2'"), Assign("snacked += 1")),
+                Node("task", "name='dine'", Node("utility", "expression='hunger -= 6'"), Assign("dined += 1")),
+                Node("task", "name='feast'", Node("condition", "expression='money &gt; 0'"), Node("utility", "expression='hunger -= 9'"), Assign("feasted += 1")),
+                Node("task", "name='nap'", Node("utility", "expression='sleep -= 5'"), Assign("napped += 1")));
+
+            ActionContext c = Tick(gob, 1, ("food_need", 7), ("tiredness", 3), ("money", 0));
+            Assert.Equal((1f, false, false, false), (Get(c, "dined"), c.ContextItemExists("snacked"), c.ContextItemExists("feasted"), c.ContextItemExists("napped")));
+
+            c = Tick(gob, 1, ("food_need", 7), ("tiredness", 4), ("money", 0));
+            Assert.Equal((1f, false), (Get(c, "napped"), c.ContextItemExists("dined")));
+        }
+    }
+}
