@@ -180,6 +180,42 @@ namespace Tests
             Assert.Equal(1f, Get(c, "else"));
         }
 
+        /// <summary>An avatar's animation handler that keeps the requests it gets.</summary>
+        public class RecordingHandler : RAIN.Animation.AnimationRequestHandler
+        {
+            public System.Collections.Generic.List<RAIN.Animation.AnimationParams> requests = new System.Collections.Generic.List<RAIN.Animation.AnimationParams>();
+
+            public override void HandleAIAnimationStateTransition(RAIN.Animation.AnimationParams animparams) { requests.Add(animparams); }
+        }
+
+        [Fact]
+        public void AnimateAndPlayAudioActionsAskTheAvatarAndPlayAfterTheirDelay()
+        {
+            Host.Reset();
+            AudioSource speaker = new GameObject("Speaker").AddComponent<AudioSource>();
+            speaker.clip = AudioClip.Create("bark", 44100, 1, 44100, false);
+            RAINAgent rig = RainBtPart.CreateAgent("Agent", null, null);
+            RecordingHandler handler = rig.avatar.AddComponent<RecordingHandler>();
+            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("sequencer", "",
+                Node("action", "class='AnimateAction' animation='wave' layer='1' wrapMode='Loop' fadeIn='0.3'"),
+                Node("action", "class='PlayAudioAction' audioSourceName='Speaker' delay='1' waitUntilDone='true'"),
+                Assign("done = 1")) + "</root></trees>", null));
+
+            Host.Step(0.5f);
+            RAIN.Animation.AnimationParams request = Assert.Single(handler.requests);
+            Assert.Equal(("wave", RAIN.Animation.AnimationPlayRequest.FADEIN, 1, WrapMode.Loop, 0.3f),
+                (request.animationState, request.animationPlayRequest, request.animationLayer, request.animationWrapMode, request.animationFadeTime));
+            Assert.False(speaker.isPlaying);
+            Host.Step(0.5f);
+            Assert.False(speaker.isPlaying);
+            Host.Step(0.5f);
+            Assert.True(speaker.isPlaying);
+            Host.Step(0.5f);
+            Assert.False(rig.mind.actionContext.ContextItemExists("done"));
+            Host.Step(0.5f);
+            Assert.Equal(1f, Get(rig.mind.actionContext, "done"));
+        }
+
         [Fact]
         public void GoalTreeRunsTheBestTaskForTheMostInsistentGoal()
         {

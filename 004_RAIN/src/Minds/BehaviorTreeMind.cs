@@ -44,6 +44,7 @@ namespace RAIN.Minds
 			if (activationManager == null)
 				activationManager = (BTActivationManager)gameObject.AddComponent(Type.GetType(activationManagerTriggerClass));
 			activationManager.InitBehavior(agent);
+			LoadSensors(agent);
 			if (!string.IsNullOrEmpty(behaviorTreeFilename))
 				activationManager.LoadBehaviorTree(agent, behaviorTreeFilename, rootName);
 		}
