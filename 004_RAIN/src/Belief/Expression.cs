@@ -76,10 +76,13 @@ namespace RAIN.Belief
 			set
 			{
 				Expression parsed = ExpressionParser.Parse(value);
-				SetExpression(parsed.subExpr1, parsed.operatorType, parsed.subExpr2, parsed.isAtomic);
 				type = parsed.type;
 				constant = parsed.constant;
 				variable = parsed.variable;
+				subExpr1 = parsed.subExpr1;
+				subExpr2 = parsed.subExpr2;
+				operatorType = parsed.operatorType;
+				isAtomic = parsed.isAtomic;
 				expressionAsString = value;
 			}
 		}
