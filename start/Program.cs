@@ -17,6 +17,7 @@ namespace Start
             { "twitter", TwitterPart.Run },
             { "iap", IapPart.Run },
             { "rain-sense", RainSensePart.Run },
+            { "rain-bt", RainBtPart.Run },
         };
 
         public static int Main(string[] args)
