@@ -13,6 +13,7 @@ namespace Start
         {
             { "performance", PerformancePart.Run },
             { "rain", RainPart.Run },
+            { "rain-path", RainPathPart.Run },
         };
 
         public static int Main(string[] args)

@@ -128,7 +128,7 @@ namespace UnityEngine
                 for (int i = 0; i < 8; i++)
                 {
                     Vector3 corner = new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z);
-                    b.Encapsulate(b.center + transform.rotation * corner);
+                    b.Encapsulate(transform.TransformPoint(center) + transform.rotation * corner);
                 }
                 return b;
             }

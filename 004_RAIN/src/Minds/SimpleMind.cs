@@ -70,6 +70,14 @@ namespace RAIN.Minds
 			{
 				behavior.Act(agent, deltaTime);
 			}
+			if (autoMove)
+			{
+				// Moves along the path to the agent's move target, through its path manager.
+				PathManager pathManager = agent.Avatar.GetComponentInChildren<PathManager>() ?? GetComponentInChildren<PathManager>();
+				PathBase path;
+				if (pathManager != null)
+					pathManager.GetPathToMoveTarget(agent, deltaTime, true, out path);
+			}
 		}
 
 		/// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using RAIN.Core;
 
@@ -36,5 +37,66 @@ namespace RAIN.Path
         /// </summary>
         private int outcome = 0;
         private int cancelledCount = 0;
+
+        /// <summary>
+        /// Sets up the search from the node nearest the agent to the node nearest pathTarget.
+        /// </summary>
+        public override void Start(Agent agent)
+        {
+            foundPath = null;
+            outcome = 0;
+            inProgress = pathGraph != null && pathGraph.Size > 0 && pathTarget != null;
+            if (!inProgress)
+                return;
+            findPath = new LPAPathFinder(pathGraph);
+            findPath.SetStartAndGoal(NearestNode(agent.Kinematic.Position), NearestNode(pathTarget.Position));
+        }
+
+        /// <summary>
+        /// RUNNING while the search needs more than maxIterationsPerFrame steps, then SUCCESS with
+        /// foundPath set, or FAILURE when no path connects the two nodes.
+        /// </summary>
+        public override ActionResult Execute(Agent agent, float deltaTime)
+        {
+            if (inProgress)
+            {
+                if (!findPath.Search(maxIterationsPerFrame))
+                    return ActionResult.RUNNING;
+                inProgress = false;
+                outcome = -1;
+                if (findPath.PathFound)
+                {
+                    float cost;
+                    List<int> nodes = findPath.GetPath(out cost);
+                    foundPath = pathGraph.CreatePath(nodes, cost);
+                    outcome = 1;
+                }
+            }
+            return outcome > 0 ? ActionResult.SUCCESS : ActionResult.FAILURE;
+        }
+
+        public override void Stop(Agent agent)
+        {
+            if (inProgress)
+                cancelledCount++;
+            inProgress = false;
+        }
+
+        int NearestNode(Vector3 position)
+        {
+            int nearest = 0;
+            float best = float.PositiveInfinity;
+            for (int i = 0; i < pathGraph.Size; i++)
+            {
+                VectorPathNode node = pathGraph.GetNode(i) as VectorPathNode;
+                float distance = node == null ? float.PositiveInfinity : Vector3.Distance(node.position, position);
+                if (distance < best)
+                {
+                    best = distance;
+                    nearest = i;
+                }
+            }
+            return nearest;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace RAIN.Path
 {
@@ -26,15 +27,114 @@ namespace RAIN.Path
         /// Priority queue over this graph's PathNodeHelper entries.
         /// </summary>
         private PathGraphPriorityHeap pq;
+
+        private List<PathEdge>[] _incoming;   // edges leading into each node
+        private float _heuristicScale;         // smallest cost per unit of distance, so the estimate never overshoots
+        private bool _done;
         // Public Methods
 
 
         public LPAPathFinder(PathGraph graph)
         {
+            _graph = graph;
+            pq = new PathGraphPriorityHeap(graph);
+            _incoming = new List<PathEdge>[graph.Size];
+            for (int i = 0; i < graph.Size; i++)
+                _incoming[i] = new List<PathEdge>();
+            _heuristicScale = float.PositiveInfinity;
+            for (int i = 0; i < graph.Size; i++)
+            {
+                PathNode node = graph.GetNode(i);
+                if (node == null)
+                    continue;   // a grid cell that is not walkable
+                foreach (PathEdge edge in node.edges)
+                {
+                    _incoming[edge.To].Add(edge);
+                    float length = Vector3.Distance(Position(edge.From), Position(edge.To));
+                    if (length > 0) _heuristicScale = Mathf.Min(_heuristicScale, edge.Cost / length);
+                }
+            }
+            if (float.IsInfinity(_heuristicScale)) _heuristicScale = 0;
+        }
+
+        /// <summary>
+        /// Starts a new search between two node indices; Search then runs it.
+        /// </summary>
+        public void SetStartAndGoal(int startIndex, int goalIndex)
+        {
+            _openSetHelper.Clear();
+            pq.Reset();
+            _startIndex = startIndex;
+            _goalIndex = goalIndex;
+            _done = false;
+            CreateGHelper();
+            _startHelper = Helper(startIndex);
+            _startHelper.rhs = 0;
+            UpdateState(startIndex);
+        }
+
+        /// <summary>
+        /// Runs at most maxIterations node expansions; true once the search is over.
+        /// </summary>
+        public bool Search(int maxIterations)
+        {
+            for (int iterations = 0; !_done; iterations++)
+            {
+                LPAPathNodeHelper top = (LPAPathNodeHelper)pq.Top;
+                if (top == null || (top.key >= Key(_goalHelper) && _goalHelper.rhs == _goalHelper.g))
+                {
+                    _done = true;
+                    break;
+                }
+                if (iterations >= maxIterations)
+                    return false;
+                pq.Remove(top);
+                if (top.g > top.rhs)
+                    top.g = top.rhs;
+                else
+                {
+                    top.g = float.PositiveInfinity;
+                    UpdateState(top.nodeIndex);
+                }
+                foreach (PathEdge edge in _graph.GetNode(top.nodeIndex).edges)
+                    UpdateState(edge.To);
+            }
+            return true;
+        }
+
+        public bool PathFound
+        {
+            get { return _done && !float.IsInfinity(_goalHelper.g); }
+        }
+
+        /// <summary>
+        /// The node indices from start to goal, walking back over the cheapest predecessors.
+        /// </summary>
+        public List<int> GetPath(out float cost)
+        {
+            cost = _goalHelper.g;
+            List<int> nodes = new List<int>();
+            if (!PathFound)
+                return nodes;
+            int current = _goalIndex;
+            nodes.Add(current);
+            while (current != _startIndex && nodes.Count <= _graph.Size)
+            {
+                float best = float.PositiveInfinity;
+                foreach (PathEdge edge in _incoming[current])
+                {
+                    float g = G(edge.From) + edge.Cost;
+                    if (g < best) { best = g; current = edge.From; }
+                }
+                nodes.Add(current);
+            }
+            nodes.Reverse();
+            return nodes;
         }
 
         private void CreateGHelper()
         {
+            _goalHelper = Helper(_goalIndex);
         }
 
         /// <summary>
@@ -42,6 +142,51 @@ namespace RAIN.Path
         /// </summary>
         public void UpdateState(int index)
         {
+            LPAPathNodeHelper h = Helper(index);
+            if (index != _startIndex)
+            {
+                h.rhs = float.PositiveInfinity;
+                foreach (PathEdge edge in _incoming[index])
+                    h.rhs = Mathf.Min(h.rhs, G(edge.From) + edge.Cost);
+            }
+            if (h.g != h.rhs)
+            {
+                h.key = Key(h);
+                pq.Add(h);
+                maxHeapSize = Mathf.Max(maxHeapSize, pq.Size);
+            }
+            else
+                pq.Remove(h);
+        }
+
+        private LPAPathNodeHelper Helper(int index)
+        {
+            LPAPathNodeHelper h;
+            if (!_openSetHelper.TryGetValue(index, out h))
+            {
+                h = new LPAPathNodeHelper();
+                h.nodeIndex = index;
+                h.g = h.rhs = float.PositiveInfinity;
+                _openSetHelper[index] = h;
+            }
+            return h;
+        }
+
+        private float G(int index)
+        {
+            LPAPathNodeHelper h;
+            return _openSetHelper.TryGetValue(index, out h) ? h.g : float.PositiveInfinity;
+        }
+
+        private float Key(LPAPathNodeHelper h)
+        {
+            return Mathf.Min(h.g, h.rhs) + _heuristicScale * Vector3.Distance(Position(h.nodeIndex), Position(_goalIndex));
+        }
+
+        private Vector3 Position(int index)
+        {
+            VectorPathNode node = _graph.GetNode(index) as VectorPathNode;
+            return node == null ? Vector3.zero : node.position;
         }
     }
 }

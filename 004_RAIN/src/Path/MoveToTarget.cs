@@ -35,5 +35,54 @@ namespace RAIN.Path
         SB_Face face;
 
         Steering steering;
+
+        /// <summary>
+        /// Defaults match the path managers' closeEnoughDistance, closeEnoughAngle and
+        /// faceBeforeMoveAngle.
+        /// </summary>
+        public MoveToTarget()
+        {
+            timeToTarget = 0.1f;
+            slowDistance = 1f;
+            closeEnoughDistance = 0.25f;
+            timeToRotationTarget = 0.1f;
+            slowRadius = 30f;
+            closeEnoughRadius = 3f;
+            faceBeforeMoveAngle = 60f;
+        }
+
+        public override void Start(Agent agent)
+        {
+            arrive = new SB_Arrive(timeToTarget, slowDistance, closeEnoughDistance);
+            face = new SB_Face(timeToRotationTarget, slowRadius, closeEnoughRadius);
+            steering = new Steering();
+        }
+
+        /// <summary>
+        /// Turns toward the context's "pathMoveTarget" and arrives at it, moving only while it is
+        /// within faceBeforeMoveAngle of the heading; SUCCESS (and stopped) within
+        /// closeEnoughDistance.
+        /// </summary>
+        public override ActionResult Execute(Agent agent, float deltaTime)
+        {
+            if (arrive == null)
+                Start(agent);
+            if (!actionContext.ContextItemExists("pathMoveTarget"))
+                return ActionResult.FAILURE;
+            Kinematic kinematic = agent.Kinematic;
+            Kinematic target = new Kinematic();
+            target.Position = actionContext.GetContextItem<Vector3>("pathMoveTarget");
+            if (Vector3.Distance(kinematic.Position, target.Position) <= closeEnoughDistance)
+            {
+                kinematic.SetVelocity(Vector3.zero, Vector3.zero);
+                return ActionResult.SUCCESS;
+            }
+            Vector3 toTarget = target.Position - kinematic.Position;
+            toTarget.y = 0;
+            steering.AngularVelocity = face.Steer(kinematic, target, null).AngularVelocity;
+            steering.Velocity = Vector3.Angle(Quaternion.Euler(kinematic.Orientation) * Vector3.forward, toTarget) > faceBeforeMoveAngle ? Vector3.zero : arrive.Steer(kinematic, target, null).Velocity;
+            kinematic.SetVelocity(steering.Velocity, steering.AngularVelocity);
+            return ActionResult.RUNNING;
+        }
     }
 }

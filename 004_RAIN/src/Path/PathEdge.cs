@@ -10,6 +10,9 @@ namespace RAIN.Path
 
 		public PathEdge(int from, int to, float cost)
 		{
+			_from = from;
+			_to = to;
+			_cost = cost;
 		}
 
 		/// <summary>
@@ -17,14 +20,21 @@ namespace RAIN.Path
 		/// </summary>
 		public PathEdge(BinaryReader reader)
 		{
+			_from = reader.ReadInt32();
+			_to = reader.ReadInt32();
+			_cost = reader.ReadSingle();
 		}
 
-		public int From { get { return 0; } }
-		public int To { get { return 0; } }
+		public int From { get { return _from; } }
+		public int To { get { return _to; } }
+		public float Cost { get { return _cost; } }
 
 		// for serialization of graph edges
 		public virtual void Save(BinaryWriter writer)
 		{
+			writer.Write(_from);
+			writer.Write(_to);
+			writer.Write(_cost);
 		}
 	}
 }

@@ -20,20 +20,33 @@ namespace RAIN.Path
 
         public PathGraph()
         {
+            _minEdgeCost = float.PositiveInfinity;
         }
 
         /// <summary>
-        /// Write-only: there is no getter.
+        /// The cheapest edge added so far.
         /// </summary>
         public float MinEdgeCost
         {
+            get
+            {
+                return _minEdgeCost;
+            }
             set
             {
+                _minEdgeCost = value;
             }
         }
 
         public void AddEdge(int fromIndex, int toIndex, float staticCost)
         {
+            _pathNodes[fromIndex].edges.Add(new PathEdge(fromIndex, toIndex, staticCost));
+            if (staticCost < _minEdgeCost) MinEdgeCost = staticCost;
+        }
+
+        public PathNode GetNode(int index)
+        {
+            return _pathNodes[index];
         }
 
         /// <summary>
@@ -43,7 +56,7 @@ namespace RAIN.Path
         {
             get
             {
-                return 0;
+                return _nodeCount;
             }
         }
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 
 namespace RAIN.Path
@@ -7,6 +8,11 @@ namespace RAIN.Path
 	/// </summary>
 	public class PathNode
 	{
+		/// <summary>
+		/// Edges leading out of this node, filled by PathGraph.AddEdge.
+		/// </summary>
+		public List<PathEdge> edges = new List<PathEdge>();
+
 		public virtual void Save(BinaryWriter writer)
 		{
 		}

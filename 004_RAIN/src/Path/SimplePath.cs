@@ -27,6 +27,25 @@ namespace RAIN.Path
             _graph = graph;
             this.nodes = nodes;
             _cost = cost;
+            edgeLengths = new float[Mathf.Max(0, nodes.Length - 1)];
+            for (int i = 0; i < edgeLengths.Length; i++)
+            {
+                edgeLengths[i] = Vector3.Distance(GetWaypointPosition(i), GetWaypointPosition(i + 1));
+                _totalPathLength += edgeLengths[i];
+            }
+        }
+
+        public float Cost
+        {
+            get
+            {
+                return _cost;
+            }
+        }
+
+        public Vector3 GetWaypointPosition(int waypointIndex)
+        {
+            return ((VectorPathNode)_graph.GetNode(nodes[waypointIndex])).position;
         }
 
         public float GetLength()
@@ -66,6 +85,21 @@ namespace RAIN.Path
             lastWaypointIndex = 0;
             nextWaypointIndex = 0;
             percentAlongSegment = 0;
+            if (nodes.Length == 0)
+                return;
+            if (param >= _totalPathLength - closeEnoughDistance)
+            {
+                lastWaypointIndex = nextWaypointIndex = nodes.Length - 1;
+                percentAlongSegment = 1;
+                return;
+            }
+            float start = 0;
+            int segment = 0;
+            while (segment < edgeLengths.Length - 1 && param > start + edgeLengths[segment])
+                start += edgeLengths[segment++];
+            lastWaypointIndex = segment;
+            nextWaypointIndex = segment + 1;
+            percentAlongSegment = edgeLengths[segment] > 0 ? Mathf.Clamp01((param - start) / edgeLengths[segment]) : 1;
         }
     }
 }

@@ -24,6 +24,7 @@ namespace RAIN.Path
         /// </summary>
         public void AddEdge(int fromIndex, int toIndex)
         {
+            AddEdge(fromIndex, toIndex, Vector3.Distance(((VectorPathNode)_pathNodes[fromIndex]).position, ((VectorPathNode)_pathNodes[toIndex]).position));
         }
     }
 }

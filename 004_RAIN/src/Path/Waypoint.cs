@@ -40,22 +40,30 @@ namespace RAIN.Path
         //
         public int GraphIndex
         {
-            // Write-only: there is no getter.
+            get
+            {
+                return _graphIndex;
+            }
             set
             {
+                _graphIndex = value;
             }
         }
 
         public void AddConnection(GameObject neighbor)
         {
+            if (neighbor != gameObject && !neighbors.Contains(neighbor))
+                neighbors.Add(neighbor);
         }
 
         public void RemoveConnection(GameObject neighbor)
         {
+            neighbors.Remove(neighbor);
         }
 
         public void RemoveAllConnections()
         {
+            neighbors.Clear();
         }
 
         /// <summary>
@@ -63,10 +71,50 @@ namespace RAIN.Path
         /// </summary>
         public void RayCastNeighbors(GameObject[] potentialNeighbors, bool clearConnections, bool requireSymmetry)
         {
+            if (clearConnections)
+                RemoveAllConnections();
+            foreach (GameObject candidate in potentialNeighbors)
+            {
+                Waypoint other = candidate == null ? null : candidate.GetComponent<Waypoint>();
+                if (other == null || candidate == gameObject || !CanSee(other))
+                    continue;
+                if (!requireSymmetry)
+                    AddConnection(candidate);
+                else if (other.CanSee(this))
+                {
+                    AddConnection(candidate);
+                    other.AddConnection(gameObject);
+                }
+            }
+        }
+
+        // The link is clear when it is within raycastMaxDistance and no collider other than the two
+        // waypoints' own lies on its centre line or on the lines raycastPathRadius to either side.
+        bool CanSee(Waypoint other)
+        {
+            Vector3 from = transform.position, to = other.transform.position;
+            if (Vector3.Distance(from, to) > raycastMaxDistance)
+                return false;
+            Vector3 side = Vector3.Cross(to - from, Vector3.up).normalized * raycastPathRadius;
+            for (int i = -1; i <= 1; i++)
+            {
+                foreach (RaycastHit hit in Physics.RaycastAll(from + side * i, to - from, Vector3.Distance(from, to)))
+                    if (hit.collider.gameObject != gameObject && hit.collider.gameObject != other.gameObject)
+                        return false;
+            }
+            return true;
         }
 
         public void CastToCollider(Vector3 fromPos, Vector3 forward, float minDistance, float maxDistance)
         {
+            foreach (RaycastHit hit in Physics.RaycastAll(fromPos, forward, maxDistance))
+            {
+                if (hit.distance >= minDistance && hit.collider.gameObject != gameObject)
+                {
+                    transform.position = hit.point;
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -78,6 +126,7 @@ namespace RAIN.Path
 
         public void DropToCollider()
         {
+            CastToCollider(transform.position, Vector3.down, 0, float.PositiveInfinity);
         }
     }
 }

@@ -21,7 +21,29 @@ namespace RAIN.Path
 		FollowPath followPath;
 		public override void SetActionContext (Action.ActionContext context)
 		{
-			
+			base.SetActionContext(context);
+			if (followPath == null)
+			{
+				followPath = new FollowPath();
+				followPath.moveAction = new MoveToTarget();
+			}
+			followPath.chooseAction = chooseMoveTargetAction;
+			followPath.SetActionContext(context);
+		}
+
+		public override void Start (Agent agent)
+		{
+			followPath.Start(agent);
+		}
+
+		public override ActionResult Execute (Agent agent, float deltaTime)
+		{
+			return followPath.Execute(agent, deltaTime);
+		}
+
+		public override void Stop (Agent agent)
+		{
+			followPath.Stop(agent);
 		}
 	}
 }

@@ -19,7 +19,9 @@ namespace RAIN.Path
 		
 		public override void Save (BinaryWriter writer)
 		{
-			
+			base.Save(writer);
+			writer.Write(nodeid ?? "");
+			writer.Write(lookAheadDistance);
 		}
 	}
 }

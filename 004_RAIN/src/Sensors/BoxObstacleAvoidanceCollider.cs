@@ -19,7 +19,9 @@ namespace RAIN.Sensors
 		
 		public void Start ()
 		{
-		
+			_myBoxCollider = GetComponent<BoxCollider>();
+			_myBoxCollider.isTrigger = true;
+			IgnoreColliders(transform.root.GetComponentsInChildren<Collider>());
 		}
 		
 		void CalculateBounds()

@@ -37,20 +37,27 @@ namespace RAIN.Sensors
         
         public ObstacleAvoidanceCollider()
         {
+            obstacles = new Dictionary<Collider, PhysicalEntity>();
+            ignored = new List<Collider>();
         }
         
         public void IgnoreColliders(Collider[] colliders)
         {
+            foreach (Collider c in colliders)
+                IgnoreCollider(c);
         }
         
         public void IgnoreCollider(Collider c)
         {
-         
+            if (!ignored.Contains(c))
+                ignored.Add(c);
+            CullIgnoredColliders();
         }
         
         public void CullIgnoredColliders()
         {
-            
+            foreach (Collider c in ignored)
+                obstacles.Remove(c);
         }
 
          /// <summary>
@@ -66,18 +73,30 @@ namespace RAIN.Sensors
         
         public void OnTriggerEnter( Collider sensedObject)
         {
+            ObjectEnter(sensedObject);
         }
         
+        // The entity stands at the collider's centre with no radius; the avoiding agent moves it
+        // to the collider's point nearest itself.
         void ObjectEnter(Collider obj)
         {
+            if (ignored.Contains(obj) || obstacles.ContainsKey(obj))
+                return;
+            PhysicalEntity entity = new PhysicalEntity();
+            entity.Collider = obj;
+            entity.Kinematic = new Kinematic();
+            entity.Kinematic.Position = obj.bounds.center;
+            obstacles[obj] = entity;
         }
         
         public void OnTriggerExit( Collider sensedObject)
         {
+            ObjectExit(sensedObject);
         }
      
         void ObjectExit(Collider obj)
         {
+            obstacles.Remove(obj);
         }
     }
 }

@@ -18,7 +18,9 @@ namespace RAIN.Sensors
 		
 		public void Start()
 		{
-		
+			_mySphereCollider = GetComponent<SphereCollider>();
+			_mySphereCollider.isTrigger = true;
+			IgnoreColliders(transform.root.GetComponentsInChildren<Collider>());
 		}
 		
 		

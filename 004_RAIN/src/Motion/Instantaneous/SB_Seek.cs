@@ -11,5 +11,12 @@ namespace RAIN.Motion.Instantaneous
 		public SB_Seek()
 		{
 		}
+
+		public override Steering Steer(Kinematic agent, Kinematic target, System.Collections.Generic.ICollection<PhysicalEntity> obstacles)
+		{
+			Steering steering = new Steering();
+			steering.Velocity = (target.Position - agent.Position).normalized * agent.MaxSpeed;
+			return steering;
+		}
 	}
 }

@@ -10,24 +10,38 @@ namespace RAIN.Motion.Instantaneous
 	{
 		public static Steering Zero { get; private set; }
 
+		private Vector3 _velocity, _angularVelocity;
+
+		static Steering()
+		{
+			Zero = new Steering();
+		}
+
 		public Steering()
 		{
 		}
 
-		/// <summary>
-		/// Write-only: there is no getter on this property.
-		/// </summary>
 		public Vector3 Velocity
 		{
+			get
+			{
+				return _velocity;
+			}
 			set
 			{
+				_velocity = value;
 			}
 		}
 
 		public Vector3 AngularVelocity
 		{
+			get
+			{
+				return _angularVelocity;
+			}
 			set
 			{
+				_angularVelocity = value;
 			}
 		}
 	}
