@@ -67,6 +67,13 @@ namespace Tests
             Assert.Equal(new[] { P(0, 0), P(0, 6), P(10, 6), P(10, 0) }, Enumerable.Range(0, path.GetWaypointCount()).Select(path.GetWaypointPosition));
             Host.Step(0.1f);
             Assert.Equal(0f, rig.Agent.Kinematic.Speed);
+
+            // A new target starts the search over from where the agent stands.
+            rig.Agent.MoveTarget = new MoveLookTarget(P(0, 6));
+            for (frame = 0; frame < 200 && Vector3.Distance(rig.avatar.transform.position, P(0, 6)) > 0.3f; frame++) Host.Step(0.1f);
+            Assert.True(frame < 200, "did not arrive at the new target");
+            path = (SimplePath)rig.Agent.actionContext.GetContextItem<PathBase>("path");
+            Assert.Equal(new[] { P(10, 0), P(10, 6), P(0, 6) }, Enumerable.Range(0, path.GetWaypointCount()).Select(path.GetWaypointPosition));
         }
 
         [Fact]
@@ -131,6 +138,11 @@ namespace Tests
             GameObject collection = RainPathPart.WaypointCollection("Waypoints", new[] { P(0, 0), P(0, 6), P(10, 6), P(10, 0) });
             Waypoint first = collection.GetComponentsInChildren<Waypoint>()[0];
             Assert.Equal(new[] { "Waypoints1" }, first.neighbors.Select(n => n.name));
+            RainPathPart.Box("Floor", new Vector3(20f, -0.5f, 0f), new Vector3(2f, 1f, 2f));
+            GameObject drop = new GameObject("Drop");
+            drop.transform.position = new Vector3(20f, 3f, 0f);
+            drop.AddComponent<Waypoint>().DropToCollider();
+            Assert.Equal(new Vector3(20f, 0f, 0f), drop.transform.position);
 
             RAINPathManager manager = new GameObject("Manager").AddComponent<RAINPathManager>();
             manager.LoadWaypointGraphFromCollection(collection, false);
