@@ -219,6 +219,26 @@ namespace Tests
         }
 
         [Fact]
+        public void NavGridRegionsJoinAcrossTheirEdgeWhereTheStepIsLowEnough()
+        {
+            NavGridArray array = new NavGridArray();
+            array.regions = new[] { 0f, 0.3f, 1f }.Select((h, i) =>
+            {
+                NavGridRegion region = new NavGridRegion(2, 1, P(2 * i, 0), P(2 * i + 2, 1), 1f, 1f, true, true);
+                region.heightField = new[] { h, h };
+                region.connectionField = new byte[] { 255, 255 };
+                return region;
+            }).ToArray();
+            array.numberOfRegions = 3;
+            array.FixRegionIds();
+            NavGridMultiRegionGraph grid = new NavGridMultiRegionGraph(array);
+            grid.InitGraph();
+
+            Assert.Equal(new[] { 2, 0 }, grid.GetNode(1).edges.Select(e => e.To));
+            Assert.Equal(new[] { 2 }, grid.GetNode(3).edges.Select(e => e.To));
+        }
+
+        [Fact]
         public void ArriveSlowsInsideItsSlowRadiusAndStopsCloseEnough()
         {
             Kinematic agent = new Kinematic();

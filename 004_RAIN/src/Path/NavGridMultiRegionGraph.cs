@@ -75,7 +75,7 @@ namespace RAIN.Path
                         continue;
                     Vector3 center = region.GetCellCenter(cell);
                     region.GetNeighbors(cell, out n[0], out n[1], out n[2], out n[3], out n[4], out n[5], out n[6], out n[7]);
-                    for (int k = 0; k < NUMBER_OF_NEIGHBORS && k < 8; k++)
+                    for (int k = 0; k < n.Length; k++)
                     {
                         int to = n[k] >= 0 ? region.nodeOffset + n[k] : -1;
                         Vector3 step = center + new Vector3(DX[k] * region.XCellSize, 0, DZ[k] * region.ZCellSize);

@@ -65,11 +65,6 @@ namespace RAIN.Path
 				Fix(helper.heapIndex);
 				return;
 			}
-			if (count == capacity)
-			{
-				capacity = capacity * 2 + 1;
-				System.Array.Resize(ref _arr, capacity);
-			}
 			helper.heapIndex = count;
 			_arr[count++] = helper;
 			Fix(helper.heapIndex);
