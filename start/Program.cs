@@ -18,6 +18,7 @@ namespace Start
             { "iap", IapPart.Run },
             { "rain-sense", RainSensePart.Run },
             { "rain-bt", RainBtPart.Run },
+            { "rain-path", RainPathPart.Run },
         };
 
         public static int Main(string[] args)
