@@ -1,0 +1,259 @@
+// Stands in for the behaviour-tree runtime the generated trees are built against (namespace Behave.Runtime):
+// trees derive from, with the tick that drives them, the reset, and the forward binding helpers.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Behave.Runtime.Core;
+using Behave.Runtime.Extensions;
+using Behave.Runtime.Handlers;
+
+namespace Behave.Runtime
+{
+	/// <summary>
+	/// A behaviour tree for one agent. Tick() walks the tree's graph (Root, or the node list given
+	/// to LoadIndices); a tree with no graph is one leaf: its init and tick forwards bound through
+	/// the base Set*Forward for the active component, or else agent.Tick(tree, init).
+	/// Frequency is read as ticks per second when 1 or more, as seconds between ticks when below 1,
+	/// and 0 (or less) ticks on every call. The tree is reset before its first tick; the init flag
+	/// handed to agent.Tick is true on a node's first tick after a reset or after it finished, if
+	/// the tree's TickInit says so.
+	/// </summary>
+	public abstract class Tree : Node
+	{
+		protected IAgent _agent;
+		protected IAgent agent;
+		protected int _behaviour;
+		protected string _name;
+		protected float _frequency;
+		public Node Root;
+		protected Tree root;
+		protected Runnables.Context context;
+		protected int m_NumComponents;
+		/// <summary>Action and decorator ids of a component tree; large enough for any library's ids.</summary>
+		protected object[] m_Components = new object[32];
+		protected int lastTerminatedID = -1;
+		protected int reflectionID;
+		/// <summary>Names of the handlers a tickuration tree looks up on its target, by component index.</summary>
+		public string[] tickurations = new string[0];
+		protected int branchStarted;
+		public int priority;
+		protected object agentEventData;
+		protected string stringParameter;
+		protected float floatParameter;
+
+		static int s_Reflections;
+		static readonly List<ResetHandler> s_Resets = new List<ResetHandler>();
+		List<Node> m_Nodes;
+		bool m_WasReset;
+		float m_LastTick = float.NegativeInfinity;
+		int m_ActiveComponent;
+		object m_ReflectTarget;
+		readonly ForwardTable m_Forwards = new ForwardTable();
+
+		public Tree() { }
+		public Tree(int priority) { this.priority = priority; }
+		public Tree(IAgent agent) : this(agent, false) { }
+		public Tree(IAgent agent, int priority) : this(agent, priority, false) { }
+		public Tree(IAgent agent, int priority, bool reflectAgent) : this(agent, reflectAgent) { this.priority = priority; }
+		/// <summary>Keeps the agent; with reflectAgent, binds the agent's handlers through ReflectForwards.</summary>
+		public Tree(IAgent agent, bool reflectAgent)
+		{
+			_agent = this.agent = agent;
+			if (reflectAgent && agent != null) Reflect(agent);
+		}
+
+		public abstract int ActiveContext { get; }
+		public abstract float Frequency { get; }
+		public abstract string Name { get; }
+		public abstract bool TickInit { get; }
+		public abstract int LastTickedAction { set; }
+		public abstract int LastTickedDecorator { set; }
+		public abstract void Reset(IAgent agent, Tree sender, object data);
+		public abstract void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data);
+		public abstract void ReflectForwards(object target);
+
+		// The base forward table: what a tree hands to base.Set*Forward, by id.
+		public virtual void SetInitForward(int id, TickForward init) { m_Forwards.Init[id] = init; }
+		public virtual void SetInitForward(int id, TickForwardShort init) { m_Forwards.Init[id] = init; }
+		public virtual void SetTickForward(int id, TickForward tick) { m_Forwards.Tick[id] = tick; }
+		public virtual void SetTickForward(int id, TickForwardShort tick) { m_Forwards.Tick[id] = tick; }
+		public virtual void SetTickForward(int id, TickForwardProperty tick) { m_Forwards.Tick[id] = tick; }
+		public virtual void SetResetForward(int id, ResetForward reset) { m_Forwards.Reset[id] = reset; }
+		public virtual void SetResetForward(int id, ResetForwardShort reset) { m_Forwards.Reset[id] = reset; }
+		public virtual void SetResetForward(int id, ResetForwardProperty reset) { m_Forwards.Reset[id] = reset; }
+
+		/// <summary>Binds target's handlers into this tree (ReflectForwards) and numbers the pass.</summary>
+		public void Reflect(object target)
+		{
+			reflectionID = ++s_Reflections;
+			m_ReflectTarget = target;
+			ReflectForwards(target);
+		}
+
+		public void SetActiveComponent(int component) { m_ActiveComponent = component; }
+		public void SetRoot(Tree tree) { root = tree; }
+
+		/// <summary>Takes the tree's node list (node 0 is the root); with reflectAgent, binds the agent.</summary>
+		protected void LoadIndices(IAgent agent, List<Node> nodes, bool reflectAgent)
+		{
+			m_Nodes = nodes;
+			if (reflectAgent && agent != null) Reflect(agent);
+		}
+
+		// ---- ticking ----
+
+		public BehaveResult Tick() { return Tick(_agent, null); }
+
+		public BehaveResult Tick(IAgent agent, object data)
+		{
+			float now = UnityEngine.Time.time;
+			float f = Frequency;
+			float interval = f <= 0f ? 0f : f < 1f ? f : 1f / f;
+			if (now - m_LastTick < interval) return BehaveResult.Running;
+			m_LastTick = now;
+			if (!m_WasReset) ResetTree(agent, data);
+			Node start = Root ?? (m_Nodes != null && m_Nodes.Count > 0 ? m_Nodes[0] : null);
+			return start != null ? start.Tick(this, agent, data) : base.Tick(this, agent, data);
+		}
+
+		/// <summary>As a node of another tree, a tree ticks as a whole.</summary>
+		public override BehaveResult Tick(Tree tree, IAgent agent, object data) { return Tick(agent, data); }
+
+		/// <summary>The tree as one leaf: its forwards for the active component, else the agent.</summary>
+		protected override BehaveResult Gate(Tree tree, IAgent agent, bool init, object data)
+		{
+			LastTickedAction = m_ActiveComponent;
+			Delegate d;
+			BehaveResult r = BehaveResult.Success;
+			if (init && m_Forwards.Init.TryGetValue(m_ActiveComponent, out d)) r = CallTick(d, agent, data);
+			if (r != BehaveResult.Success) return r;
+			if (m_Forwards.Tick.TryGetValue(m_ActiveComponent, out d)) return Terminate(CallTick(d, agent, data));
+			return TickAgent(agent, init);
+		}
+
+		/// <summary>Asks the agent to act; the init flag goes through when the tree's TickInit says so.</summary>
+		public BehaveResult TickAgent(IAgent agent, bool init)
+		{
+			return Terminate(agent.Tick(this, init && TickInit));
+		}
+
+		BehaveResult Terminate(BehaveResult r)
+		{
+			if (r != BehaveResult.Running) lastTerminatedID = m_ActiveComponent;
+			return r;
+		}
+
+		BehaveResult CallTick(Delegate d, IAgent agent, object data)
+		{
+			if (d is TickForward) return ((TickForward)d)(agent, this, data);
+			if (d is TickForwardShort) return ((TickForwardShort)d)(agent, this, stringParameter, floatParameter, data);
+			return ((TickForwardProperty)d)(agent, this, new IAgent.Property(Name), data);
+		}
+
+		// ---- resetting ----
+
+		public void ResetTree() { ResetTree(_agent, null); }
+
+		/// <summary>
+		/// Puts every node back to fresh, runs the tree's own Reset, marks its library initialised
+		/// in TreePrototype.TreeTable and tells the agent.
+		/// </summary>
+		public void ResetTree(IAgent agent, object data)
+		{
+			m_WasReset = true;
+			Clear();
+			Reset(agent, this, data);
+			if (Name != null) TreePrototype.TreeTable[Name].Init = true;
+			foreach (Delegate d in m_Forwards.Reset.Values) CallReset(agent, d);
+			if (agent != null) agent.Reset(this);
+		}
+
+		public override void Clear()
+		{
+			base.Clear();
+			if (Root != null) Root.Clear();
+			if (m_Nodes != null) foreach (Node n in m_Nodes) if (n != null && n != this) n.Clear();
+		}
+
+		/// <summary>Registers a node reset for the zero-argument table `reset`; returns its index.</summary>
+		protected static int reg(ResetForward r)
+		{
+			Tree tree = r.Target as Tree;
+			s_Resets.Add(() => r(tree != null ? tree._agent : null, tree, null));
+			return s_Resets.Count - 1;
+		}
+
+		protected List<ResetHandler> reset { get { return s_Resets; } }
+
+		/// <summary>Calls a reset forward of any form for the agent, with this tree's event data.</summary>
+		protected void AssignActionInformation(IAgent agent, Delegate reset) { CallReset(agent, reset); }
+		protected void AssignDecoratorInformation(IAgent agent, Delegate reset) { CallReset(agent, reset); }
+
+		void CallReset(IAgent agent, Delegate d)
+		{
+			if (d is ResetForward) ((ResetForward)d)(agent, this, agentEventData);
+			else if (d is ResetForwardShort) ((ResetForwardShort)d)(agent, this, stringParameter, floatParameter, agentEventData);
+			else if (d is ResetForwardProperty) ((ResetForwardProperty)d)(agent, this, new IAgent.Property(d.Method.Name), agentEventData);
+		}
+
+		// ---- binding ----
+
+		protected Delegate ReflectFunction(object target, string name, Type type) { return BehaveUtility.GetDelegate(name, type, target); }
+
+		public static TickForward CreateInitForward(object target, string name) { return (TickForward)BehaveUtility.GetDelegate(name, typeof(TickForward), target); }
+		public static TickForwardShort CreateInitForwardShort(object target, string name) { return (TickForwardShort)BehaveUtility.GetDelegate(name, typeof(TickForwardShort), target); }
+		public static TickForward CreateTickForward(object target, string name) { return (TickForward)BehaveUtility.GetDelegate(name, typeof(TickForward), target); }
+		public static TickForwardShort CreateTickForwardShort(object target, string name) { return (TickForwardShort)BehaveUtility.GetDelegate(name, typeof(TickForwardShort), target); }
+		public static TickForwardProperty CreateTickForwardProperty(object target, string name) { return (TickForwardProperty)BehaveUtility.GetDelegate(name, typeof(TickForwardProperty), target); }
+		public static ResetForward CreateResetForward(object target, string name) { return (ResetForward)BehaveUtility.GetDelegate(name, typeof(ResetForward), target); }
+		public static ResetForwardShort CreateResetForwardShort(object target, string name) { return (ResetForwardShort)BehaveUtility.GetDelegate(name, typeof(ResetForwardShort), target); }
+		public static ResetForwardProperty CreateResetForwardProperty(object target, string name) { return (ResetForwardProperty)BehaveUtility.GetDelegate(name, typeof(ResetForwardProperty), target); }
+
+		/// <summary>
+		/// Binds one method of the reflected target into the slot its signature fits: the init slots
+		/// for a name starting "Init", else the tick slots; reset forms into the reset slots.
+		/// </summary>
+		protected void ReflectContextForward(MethodInfo method, ParameterInfo[] parameters, ref TickForward init, ref TickForwardShort initShort, ref TickForward tick, ref TickForwardShort tickShort, ref TickForwardProperty tickProperty, ref ResetForward reset, ref ResetForwardShort resetShort, ref ResetForwardProperty resetProperty)
+		{
+			object target = method.IsStatic ? null : m_ReflectTarget ?? _agent ?? agent;
+			bool isInit = method.Name.StartsWith("Init");
+			Delegate d;
+			if ((d = Binding.Bind(typeof(TickForward), target, method)) != null) { if (isInit) init = (TickForward)d; else tick = (TickForward)d; }
+			else if ((d = Binding.Bind(typeof(TickForwardShort), target, method)) != null) { if (isInit) initShort = (TickForwardShort)d; else tickShort = (TickForwardShort)d; }
+			else if ((d = Binding.Bind(typeof(TickForwardProperty), target, method)) != null) tickProperty = (TickForwardProperty)d;
+			else if ((d = Binding.Bind(typeof(ResetForward), target, method)) != null) reset = (ResetForward)d;
+			else if ((d = Binding.Bind(typeof(ResetForwardShort), target, method)) != null) resetShort = (ResetForwardShort)d;
+			else if ((d = Binding.Bind(typeof(ResetForwardProperty), target, method)) != null) resetProperty = (ResetForwardProperty)d;
+		}
+
+		protected void ReflectDecoratorForward(MethodInfo method, ParameterInfo[] parameters, ref TickForward init, ref TickForwardShort initShort, ref TickForward tick, ref TickForwardShort tickShort, ref TickForwardProperty tickProperty, ref ResetForward reset, ref ResetForwardShort resetShort, ref ResetForwardProperty resetProperty)
+		{
+			ReflectContextForward(method, parameters, ref init, ref initShort, ref tick, ref tickShort, ref tickProperty, ref reset, ref resetShort, ref resetProperty);
+		}
+
+	}
+}
+
+namespace Behave.Runtime.Extensions
+{
+	public static class Binding
+	{
+		/// <summary>A delegate of type for method on target, or null when the signature does not fit.</summary>
+		public static Delegate Bind(Type type, object target, MethodInfo method)
+		{
+			if (!method.IsStatic && target == null) return null;
+			return method.IsStatic ? Delegate.CreateDelegate(type, method, false) : Delegate.CreateDelegate(type, target, method, false);
+		}
+	}
+}
+
+namespace Behave.Runtime.Core
+{
+	/// <summary>Forwards handed to the Tree base, by id.</summary>
+	public class ForwardTable
+	{
+		public readonly Dictionary<int, Delegate> Init = new Dictionary<int, Delegate>();
+		public readonly Dictionary<int, Delegate> Tick = new Dictionary<int, Delegate>();
+		public readonly Dictionary<int, Delegate> Reset = new Dictionary<int, Delegate>();
+	}
+}
