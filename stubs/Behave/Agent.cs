@@ -1,5 +1,5 @@
 // Stands in for the behaviour-tree runtime the generated trees are built against (namespace Behave.Runtime):
-// delegates, the agent interface and the agent calls the generated trees make.
+// results, the six forward delegates, the agent interface and the agent calls the trees make.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

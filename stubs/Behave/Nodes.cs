@@ -1,5 +1,5 @@
 // Stands in for the behaviour-tree runtime the generated trees are built against (namespace Behave.Runtime):
-// made of, and how each one ticks and resets.
+// the nodes a tree's graph is made of, and how each one ticks and resets.
 using System.Collections.Generic;
 
 namespace Behave.Runtime

@@ -1,5 +1,5 @@
 // Stands in for the behaviour-tree runtime the generated trees are built against (namespace Behave.Runtime):
-// trees derive from, with the tick that drives them, the reset, and the forward binding helpers.
+// the Tree base the trees derive from, with the tick that drives them, the reset and the binding helpers.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
