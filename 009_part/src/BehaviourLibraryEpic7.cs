@@ -210,10 +210,8 @@ public partial class BTBehaviourLibraryEpicC0T7 : Behave.Runtime.Tree
 			Reset7(agent, sender, data);
 			break;
 		default:
-			// The sender is null-checked because a reset can arrive without a parent tree. The
-			// agent is cast with as, so a non-IComponent agent reaches Reset as null instead of
-			// throwing.
-			if (sender != null) sender.Reset(agent as IComponent);
+			// The sender is null-checked because a reset can arrive without a parent tree.
+			if (sender != null) sender.Reset(agent, this, data);
 			break;
 		}
 	}
@@ -740,7 +738,7 @@ public partial class BTBehaviourLibraryEpicC0T8 : Behave.Runtime.Tree
 			Reset2(agent, sender, data);
 			break;
 		default:
-			if (sender != null) sender.Reset(agent as IComponent);
+			if (sender != null) sender.Reset(agent, this, data);
 			break;
 		}
 	}
@@ -1108,7 +1106,7 @@ public partial class BTBehaviourLibraryEpicC0T9 : Behave.Runtime.Tree
 			Reset12(agent, sender, data);
 			break;
 		default:
-			if (sender != null) sender.Reset(agent as IComponent);
+			if (sender != null) sender.Reset(agent, this, data);
 			break;
 		}
 	}

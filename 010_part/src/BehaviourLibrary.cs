@@ -18,46 +18,46 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 	/// returns, so a forward that is never assigned leaves the node succeeding without side
 	/// effects.
 	/// </summary>
-	private TickForward AIFStartAnimation = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSStartAnimation = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFStartAnimation = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSStartAnimation = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPStartAnimation = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFStartAnimation = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSStartAnimation = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPStartAnimation = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFWalkRandomDir = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSWalkRandomDir = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFWalkRandomDir = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSWalkRandomDir = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPWalkRandomDir = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFWalkRandomDir = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSWalkRandomDir = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPWalkRandomDir = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFWait = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSWait = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFWait = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSWait = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPWait = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFWait = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSWait = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPWait = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFStop = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSStop = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFStop = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSStop = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPStop = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFStop = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSStop = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPStop = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward DIFDuration = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort DIFSDuration = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward DTFDuration = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort DTFSDuration = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty DTFPDuration = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward DRFDuration = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort DRFSDuration = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty DRFPDuration = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
+	private TickForward AIFStartAnimation = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSStartAnimation = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFStartAnimation = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSStartAnimation = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPStartAnimation = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFStartAnimation = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSStartAnimation = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPStartAnimation = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFWalkRandomDir = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSWalkRandomDir = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFWalkRandomDir = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSWalkRandomDir = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPWalkRandomDir = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFWalkRandomDir = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSWalkRandomDir = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPWalkRandomDir = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFWait = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSWait = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFWait = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSWait = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPWait = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFWait = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSWait = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPWait = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFStop = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSStop = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFStop = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSStop = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPStop = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFStop = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSStop = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPStop = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward DIFDuration = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort DIFSDuration = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward DTFDuration = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort DTFSDuration = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty DTFPDuration = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward DRFDuration = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort DRFSDuration = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty DRFPDuration = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
 	/// <summary>
 	/// initN and rstN flag per-node state by node number; the root sequence and the first inner
 	/// sequence start already set, and every other node starts cleared.
@@ -170,16 +170,16 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 	/// </summary>
 	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data) {
 		switch(id) {
-			case 0: this.ARFStartAnimation(sender, agent, data); break;
-			case 1: this.ARFSStartAnimation(sender, agent, stringParameter, floatParameter, data); break;
-			case 3: this.ARFWalkRandomDir(sender, agent, data); break;
-			case 4: this.ARFSWalkRandomDir(sender, agent, stringParameter, floatParameter, data); break;
-			case 6: this.ARFWait(sender, agent, data); break;
-			case 7: this.ARFSWait(sender, agent, stringParameter, floatParameter, data); break;
-			case 9: this.ARFStop(sender, agent, data); break;
-			case 10: this.ARFSStop(sender, agent, stringParameter, floatParameter, data); break;
-			case 18: this.DRFDuration(sender, agent, data); break;
-			case 19: this.DRFSDuration(sender, agent, stringParameter, floatParameter, data); break;
+			case 0: this.ARFStartAnimation(agent, sender, data); break;
+			case 1: this.ARFSStartAnimation(agent, sender, stringParameter, floatParameter, data); break;
+			case 3: this.ARFWalkRandomDir(agent, sender, data); break;
+			case 4: this.ARFSWalkRandomDir(agent, sender, stringParameter, floatParameter, data); break;
+			case 6: this.ARFWait(agent, sender, data); break;
+			case 7: this.ARFSWait(agent, sender, stringParameter, floatParameter, data); break;
+			case 9: this.ARFStop(agent, sender, data); break;
+			case 10: this.ARFSStop(agent, sender, stringParameter, floatParameter, data); break;
+			case 18: this.DRFDuration(agent, sender, data); break;
+			case 19: this.DRFSDuration(agent, sender, stringParameter, floatParameter, data); break;
 		}
 	}
 	/// <summary>
@@ -270,30 +270,30 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 			// string, float, IAgent, object); Invoke throws at reset time if the signature
 			// differs. A second overload with the same name makes GetMethod throw
 			// AmbiguousMatchException here.
-			this.ARFStartAnimation = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStartAnimation = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFStartAnimation = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStartAnimation = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetWalkRandomDirAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
 			// The plain form has no string or float of its own, so an empty string and 0.0f fill
 			// those slots in the argument array.
-			this.ARFWalkRandomDir = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSWalkRandomDir = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFWalkRandomDir = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSWalkRandomDir = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetWaitAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFWait = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSWait = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFWait = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSWait = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetStopAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFStop = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStop = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFStop = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStop = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetDurationDecorator", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.DRFDuration = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.DRFSDuration = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.DRFDuration = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.DRFSDuration = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 	}
 	/// <summary>
@@ -355,10 +355,10 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 	/// no-op.
 	/// </summary>
 	private void Reset5(IAgent agent, Tree sender, object data) {
-		this.ARFPStartAnimation(sender, agent, new IAgent.Property("StartAnimation"), data);
+		this.ARFPStartAnimation(agent, sender, new IAgent.Property("StartAnimation"), data);
 	}
 	private void Reset6(IAgent agent, Tree sender, object data) {
-		this.ARFPWalkRandomDir(sender, agent, new IAgent.Property("WalkRandomDir"), data);
+		this.ARFPWalkRandomDir(agent, sender, new IAgent.Property("WalkRandomDir"), data);
 	}
 	/// <summary>
 	/// Clears idx8 and rst8, neither of which belongs to selector 7's own children list; selector
@@ -369,10 +369,10 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 		this.rst8 = false;
 	}
 	private void Reset8(IAgent agent, Tree sender, object data) {
-		this.ARFPWait(sender, agent, new IAgent.Property("Wait"), data);
+		this.ARFPWait(agent, sender, new IAgent.Property("Wait"), data);
 	}
 	private void Reset9(IAgent agent, Tree sender, object data) {
-		this.ARFPStop(sender, agent, new IAgent.Property("Stop"), data);
+		this.ARFPStop(agent, sender, new IAgent.Property("Stop"), data);
 	}
 }
 public partial class BTBehaviourLibraryC0T1 : Tree {
@@ -387,46 +387,46 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 	private BLBehaviourLibrary.ActionType lastTickedAction = BLBehaviourLibrary.ActionType.None;
 	private BLBehaviourLibrary.DecoratorType lastTickedDecorator = BLBehaviourLibrary.DecoratorType.None;
 	private bool m_Init = false;
-	private TickForward AIFStartAnimation = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSStartAnimation = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFStartAnimation = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSStartAnimation = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPStartAnimation = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFStartAnimation = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSStartAnimation = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPStartAnimation = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFWait = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSWait = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFWait = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSWait = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPWait = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFWait = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSWait = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPWait = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFStop = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSStop = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFStop = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSStop = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPStop = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFStop = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSStop = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPStop = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFSeekTarget = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSSeekTarget = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFSeekTarget = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSSeekTarget = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPSeekTarget = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFSeekTarget = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSSeekTarget = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPSeekTarget = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
-	private TickForward AIFAttack = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort AIFSAttack = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForward ATFAttack = delegate(Tree sender, IAgent agent, object data) {return BehaveResult.Success;};
-	private TickForwardShort ATFSAttack = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
-	private TickForwardProperty ATFPAttack = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return BehaveResult.Success;};
-	private ResetForward ARFAttack = delegate(Tree sender, IAgent agent, object data) {return;};
-	private ResetForwardShort ARFSAttack = delegate(Tree sender, IAgent agent, string stringParameter, float floatParameter, object data) {return;};
-	private ResetForwardProperty ARFPAttack = delegate(Tree sender, IAgent agent, IAgent.Property key, object data) {return;};
+	private TickForward AIFStartAnimation = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSStartAnimation = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFStartAnimation = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSStartAnimation = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPStartAnimation = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFStartAnimation = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSStartAnimation = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPStartAnimation = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFWait = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSWait = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFWait = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSWait = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPWait = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFWait = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSWait = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPWait = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFStop = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSStop = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFStop = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSStop = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPStop = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFStop = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSStop = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPStop = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFSeekTarget = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSSeekTarget = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFSeekTarget = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSSeekTarget = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPSeekTarget = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFSeekTarget = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSSeekTarget = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPSeekTarget = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
+	private TickForward AIFAttack = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort AIFSAttack = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForward ATFAttack = delegate(IAgent agent, Tree sender, object data) {return BehaveResult.Success;};
+	private TickForwardShort ATFSAttack = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return BehaveResult.Success;};
+	private TickForwardProperty ATFPAttack = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return BehaveResult.Success;};
+	private ResetForward ARFAttack = delegate(IAgent agent, Tree sender, object data) {return;};
+	private ResetForwardShort ARFSAttack = delegate(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {return;};
+	private ResetForwardProperty ARFPAttack = delegate(IAgent agent, Tree sender, IAgent.Property key, object data) {return;};
 	private bool init0 = true;
 	private bool rst0 = true;
 	/// <summary>
@@ -528,16 +528,16 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 	/// </summary>
 	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data) {
 		switch(id) {
-			case 0: this.ARFStartAnimation(sender, agent, data); break;
-			case 1: this.ARFSStartAnimation(sender, agent, stringParameter, floatParameter, data); break;
-			case 6: this.ARFWait(sender, agent, data); break;
-			case 7: this.ARFSWait(sender, agent, stringParameter, floatParameter, data); break;
-			case 12: this.ARFStop(sender, agent, data); break;
-			case 13: this.ARFSStop(sender, agent, stringParameter, floatParameter, data); break;
-			case 16: this.ARFSeekTarget(sender, agent, data); break;
-			case 17: this.ARFSSeekTarget(sender, agent, stringParameter, floatParameter, data); break;
-			case 22: this.ARFAttack(sender, agent, data); break;
-			case 23: this.ARFSAttack(sender, agent, stringParameter, floatParameter, data); break;
+			case 0: this.ARFStartAnimation(agent, sender, data); break;
+			case 1: this.ARFSStartAnimation(agent, sender, stringParameter, floatParameter, data); break;
+			case 6: this.ARFWait(agent, sender, data); break;
+			case 7: this.ARFSWait(agent, sender, stringParameter, floatParameter, data); break;
+			case 12: this.ARFStop(agent, sender, data); break;
+			case 13: this.ARFSStop(agent, sender, stringParameter, floatParameter, data); break;
+			case 16: this.ARFSeekTarget(agent, sender, data); break;
+			case 17: this.ARFSSeekTarget(agent, sender, stringParameter, floatParameter, data); break;
+			case 22: this.ARFAttack(agent, sender, data); break;
+			case 23: this.ARFSAttack(agent, sender, stringParameter, floatParameter, data); break;
 		}
 	}
 	/// <summary>
@@ -610,28 +610,28 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 		MethodInfo methodInfo;
 		methodInfo = target.GetType().GetMethod("ResetStartAnimationAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFStartAnimation = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStartAnimation = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFStartAnimation = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStartAnimation = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetWaitAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFWait = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSWait = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFWait = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSWait = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetStopAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFStop = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStop = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFStop = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStop = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetSeekTargetAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFSeekTarget = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSSeekTarget = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFSeekTarget = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSSeekTarget = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetAttackAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 		if (methodInfo != null) {
-			this.ARFAttack = delegate (Tree t, IAgent a, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSAttack = delegate (Tree t, IAgent a, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFAttack = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSAttack = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 	}
 	/// <summary>
@@ -682,17 +682,17 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 		this.rst7 = false;
 	}
 	private void Reset6(IAgent agent, Tree sender, object data) {
-		this.ARFPStartAnimation(sender, agent, new IAgent.Property("StartAnimation"), data);
+		this.ARFPStartAnimation(agent, sender, new IAgent.Property("StartAnimation"), data);
 	}
 	/// <summary>
 	/// Leaves 6, 7 and 8 all reset through the StartAnimation property delegate, which stays a
 	/// no-op because nothing shown here rebinds it.
 	/// </summary>
 	private void Reset7(IAgent agent, Tree sender, object data) {
-		this.ARFPStartAnimation(sender, agent, new IAgent.Property("StartAnimation"), data);
+		this.ARFPStartAnimation(agent, sender, new IAgent.Property("StartAnimation"), data);
 	}
 	private void Reset8(IAgent agent, Tree sender, object data) {
-		this.ARFPStartAnimation(sender, agent, new IAgent.Property("StartAnimation"), data);
+		this.ARFPStartAnimation(agent, sender, new IAgent.Property("StartAnimation"), data);
 	}
 	/// <summary>
 	/// Selector 9 has one child, so clearing its index and resetting leaf 10 restores its whole
@@ -704,6 +704,6 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 		this.Reset10(agent, sender, data);
 	}
 	private void Reset10(IAgent agent, Tree sender, object data) {
-		this.ARFPWait(sender, agent, new IAgent.Property("Wait"), data);
+		this.ARFPWait(agent, sender, new IAgent.Property("Wait"), data);
 	}
 }
