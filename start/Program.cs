@@ -12,6 +12,7 @@ namespace Start
         private static readonly Dictionary<string, Action<string[]>> Parts = new Dictionary<string, Action<string[]>>
         {
             { "performance", PerformancePart.Run },
+            { "behave", BehavePart.Run },
         };
 
         public static int Main(string[] args)

@@ -97,4 +97,17 @@ public class BLBehaviourLibraryWildAngry
 		/// </summary>
 		Unknown = 0x16,
 	}
+
+	/// <summary>
+	/// The tree of the given type for the agent, its hooks reflected from the agent; null for a
+	/// type with no tree class here. C0T9 reports itself as WILD_BearBehaviour.
+	/// </summary>
+	public static Tree InstantiateTree(TreeType treeType, IAgent agent)
+	{
+		switch (treeType)
+		{
+			case TreeType.WILD_BearBehaviour: return new BTBehaviourLibraryWildAngryC0T9(agent, true);
+		}
+		return null;
+	}
 }

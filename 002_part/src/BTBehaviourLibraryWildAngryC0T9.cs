@@ -92,10 +92,10 @@ public class BTBehaviourLibraryWildAngryC0T9 : Tree
 	bool             rst14             = false;
 	
 	/// <summary>
-	/// The agent and the reflect flag are accepted but not stored or used here. No hooks are
-	/// reflected at construction.
+	/// The agent is kept by the base tree, which reflects its hooks when reflectAgent is set.
 	/// </summary>
 	internal BTBehaviourLibraryWildAngryC0T9(IAgent agent, bool reflectAgent)
+		: base(agent, reflectAgent)
 	{
 	}
 	
@@ -182,10 +182,9 @@ public class BTBehaviourLibraryWildAngryC0T9 : Tree
 		if (id < 0)
 			id = agent.GetInstanceID();
 		
-		// data must be a boxed int, or this cast throws. It is the base id of the tree's nodes. id
-		// minus that base picks the node to reset; for example, id 107 with base 100 resets node
-		// 7.
-		int nop = (int)data;
+		// data is a boxed int, the base id of the tree's nodes, or null for base 0. id minus that
+		// base picks the node to reset; for example, id 107 with base 100 resets node 7.
+		int nop = data != null ? (int)data : 0;
 		// Offsets outside 0..14 match no case. They change nothing, and activeComponent and
 		// activeID are left as they were.
 		switch (id - nop) {

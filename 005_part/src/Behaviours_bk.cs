@@ -129,6 +129,20 @@ public class BLBehaviourLibraryPrehistoric
 	{
 		Unknown = 0,
 	}
+
+	/// <summary>
+	/// The tree of the given type for the agent, its forwards reflected from the agent; null for a
+	/// type with no tree class here. Collection 1 starts at FLYING_DragonBehaviour (25), so C1T9 is
+	/// FLYING_DragonWanderFly.
+	/// </summary>
+	public static Tree InstantiateTree(TreeType treeType, IAgent agent)
+	{
+		switch (treeType)
+		{
+			case TreeType.FLYING_DragonWanderFly: return new BTBehaviourLibraryPrehistoricC1T9(agent, true);
+		}
+		return null;
+	}
 }
 
 /// <summary>
@@ -138,16 +152,16 @@ public class BTBehaviourLibraryPrehistoricC1T9 : Behave.Runtime.Tree
 {
 	
 	/// <summary>
-	/// All three constructors pass the same value, 2, to the base tree. They ignore the agent and
-	/// the reflectAgent flag, so an instance is built the same way whichever one is called.
+	/// All three constructors pass the same value, 2, to the base tree as its priority. The first
+	/// two hand the agent on; the first reflects its forwards when reflectAgent is set.
 	/// </summary>
 	internal BTBehaviourLibraryPrehistoricC1T9(Behave.Runtime.IAgent agent, bool reflectAgent) : 
-			base(2)
+			base(agent, 2, reflectAgent)
 	{
 	}
 	
 	internal BTBehaviourLibraryPrehistoricC1T9(Behave.Runtime.IAgent agent) : 
-			base(2)
+			base(agent, 2)
 	{
 	}
 	
@@ -398,103 +412,218 @@ public class BTBehaviourLibraryPrehistoricC1T9 : Behave.Runtime.Tree
 	private bool rst11;
 	
 	/// <summary>
-	/// This override leaves the tree's state unchanged, so calling it has no effect on any field
-	/// here.
+	/// Every node is reset in index order with this tree as sender.
 	/// </summary>
 	public override void Reset(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		Reset0(agent, this, data);
+		Reset1(agent, this, data);
+		Reset2(agent, this, data);
+		Reset3(agent, this, data);
+		Reset4(agent, this, data);
+		Reset5(agent, this, data);
+		Reset6(agent, this, data);
+		Reset7(agent, this, data);
+		Reset8(agent, this, data);
+		Reset9(agent, this, data);
+		Reset10(agent, this, data);
+		Reset11(agent, this, data);
 	}
 	
 	public override void ResetAgent(Behave.Runtime.IAgent agent, int id, Behave.Runtime.Tree sender, string stringParameter, float floatParameter, object data)
-	{
+	{		switch (id)
+		{
+			case 0: Reset0(agent, sender, data); break;
+			case 1: Reset1(agent, sender, data); break;
+			case 2: Reset2(agent, sender, data); break;
+			case 3: Reset3(agent, sender, data); break;
+			case 4: Reset4(agent, sender, data); break;
+			case 5: Reset5(agent, sender, data); break;
+			case 6: Reset6(agent, sender, data); break;
+			case 7: Reset7(agent, sender, data); break;
+			case 8: Reset8(agent, sender, data); break;
+			case 9: Reset9(agent, sender, data); break;
+			case 10: Reset10(agent, sender, data); break;
+			case 11: Reset11(agent, sender, data); break;
+		}
 	}
 	
 	/// <summary>
-	/// The Set*Forward overloads below store nothing, so the forward fields keep their default null
-	/// values.
+	/// The Set*Forward overloads below store a forward by its action or decorator id; any other id
+	/// is ignored.
 	/// </summary>
 	public override void SetInitForward(int id, Behave.Runtime.TickForward init)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: AIFStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: AIFStopFlying = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: AIFFlyRandomDir = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: AIFFlyRandomDirHorisontal = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DIFDuration = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DIFIfGrounded = init; break;
+		}
 	}
 	
 	public override void SetTickForward(int id, Behave.Runtime.TickForward tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: ATFStopFlying = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: ATFFlyRandomDir = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: ATFFlyRandomDirHorisontal = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DTFDuration = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DTFIfGrounded = tick; break;
+		}
 	}
 	
 	public override void SetResetForward(int id, Behave.Runtime.ResetForward reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: ARFStopFlying = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: ARFFlyRandomDir = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: ARFFlyRandomDirHorisontal = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DRFDuration = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DRFIfGrounded = reset; break;
+		}
 	}
 	
 	public override void SetInitForward(int id, Behave.Runtime.TickForwardShort init)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: AIFSStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: AIFSStopFlying = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: AIFSFlyRandomDir = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: AIFSFlyRandomDirHorisontal = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DIFSDuration = init; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DIFSIfGrounded = init; break;
+		}
 	}
 	
 	public override void SetTickForward(int id, Behave.Runtime.TickForwardShort tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: ATFSStopFlying = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: ATFSFlyRandomDir = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: ATFSFlyRandomDirHorisontal = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DTFSDuration = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DTFSIfGrounded = tick; break;
+		}
 	}
 	
 	public override void SetResetForward(int id, Behave.Runtime.ResetForwardShort reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: ARFSStopFlying = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: ARFSFlyRandomDir = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: ARFSFlyRandomDirHorisontal = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DRFSDuration = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DRFSIfGrounded = reset; break;
+		}
 	}
 	
 	public override void SetTickForward(int id, Behave.Runtime.TickForwardProperty tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: ATFPStopFlying = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: ATFPFlyRandomDir = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: ATFPFlyRandomDirHorisontal = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DTFPDuration = tick; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DTFPIfGrounded = tick; break;
+		}
 	}
 	
 	public override void SetResetForward(int id, Behave.Runtime.ResetForwardProperty reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying: ARFPStopFlying = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: ARFPFlyRandomDir = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal: ARFPFlyRandomDirHorisontal = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DRFPDuration = reset; break;
+			case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded: DRFPIfGrounded = reset; break;
+		}
 	}
 	
 	public override void ReflectForwards(object target)
 	{
+		AIFStartAnimation = (Behave.Runtime.TickForward)ReflectFunction(target, "ActionStartAnimation", typeof(Behave.Runtime.TickForward));
+		AIFStopFlying = (Behave.Runtime.TickForward)ReflectFunction(target, "ActionStopFlying", typeof(Behave.Runtime.TickForward));
+		AIFFlyRandomDir = (Behave.Runtime.TickForward)ReflectFunction(target, "ActionFlyRandomDir", typeof(Behave.Runtime.TickForward));
+		AIFFlyRandomDirHorisontal = (Behave.Runtime.TickForward)ReflectFunction(target, "ActionFlyRandomDirHorisontal", typeof(Behave.Runtime.TickForward));
+		DIFDuration = (Behave.Runtime.TickForward)ReflectFunction(target, "DecoratorDuration", typeof(Behave.Runtime.TickForward));
+		DIFIfGrounded = (Behave.Runtime.TickForward)ReflectFunction(target, "DecoratorIfGrounded", typeof(Behave.Runtime.TickForward));
 	}
 	
 	private void Reset0(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init0 = true;
+		rst0 = true;
 	}
 	
 	private void Reset1(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init1 = true;
+		rst1 = true;
 	}
 	
 	private void Reset2(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init2 = true;
+		rst2 = true;
 	}
 	
 	private void Reset3(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init3 = true;
+		rst3 = true;
 	}
 	
 	private void Reset4(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init4 = true;
+		rst4 = true;
 	}
 	
 	private void Reset5(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init5 = true;
+		rst5 = true;
 	}
 	
 	private void Reset6(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init6 = true;
+		idx6 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+		rst6 = true;
 	}
 	
 	private void Reset7(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		idx7 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+		rst7 = true;
 	}
 	
 	private void Reset8(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		idx8 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+		rst8 = true;
 	}
 	
 	private void Reset9(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init9 = true;
+		rst9 = true;
 	}
 	
 	private void Reset10(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		init10 = true;
+		rst10 = true;
 	}
 	
 	private void Reset11(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{
+	{		idx11 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+		rst11 = true;
 	}
 	
 }

@@ -97,7 +97,7 @@ public partial class BTBehaviourLibraryEpicC0T7 : Behave.Runtime.Tree
 	/// <summary>
 	/// When built with this constructor, the tree takes priority PriorityOutput1, which is 0.
 	/// </summary>
-	internal BTBehaviourLibraryEpicC0T7(Behave.Runtime.IAgent agent, bool reflectAgent)
+	internal BTBehaviourLibraryEpicC0T7(Behave.Runtime.IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 		priority = (int)BLBehaviourLibraryEpic.PriorityType.PriorityOutput1;
 	}
@@ -659,7 +659,7 @@ public partial class BTBehaviourLibraryEpicC0T8 : Behave.Runtime.Tree
 	/// <summary>
 	/// This tree runs at PriorityOutput3, which is the value 1.
 	/// </summary>
-	internal BTBehaviourLibraryEpicC0T8(Behave.Runtime.IAgent agent, bool reflectAgent)
+	internal BTBehaviourLibraryEpicC0T8(Behave.Runtime.IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 		priority = (int)BLBehaviourLibraryEpic.PriorityType.PriorityOutput3;
 	}
@@ -997,7 +997,7 @@ public partial class BTBehaviourLibraryEpicC0T9 : Behave.Runtime.Tree
 	/// <summary>
 	/// This tree runs at PriorityOutput2, which is the value 2.
 	/// </summary>
-	internal BTBehaviourLibraryEpicC0T9(Behave.Runtime.IAgent agent, bool reflectAgent)
+	internal BTBehaviourLibraryEpicC0T9(Behave.Runtime.IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 		priority = (int)BLBehaviourLibraryEpic.PriorityType.PriorityOutput2;
 	}
@@ -1520,5 +1520,20 @@ public class BLBehaviourLibraryEpic
 		/// it, and its value bumped to match.
 		/// </summary>
 		Unknown = 24
+	}
+
+	/// <summary>
+	/// The tree of the given type for the agent, its forwards reflected from the agent; null for a
+	/// type with no tree class here.
+	/// </summary>
+	public static Behave.Runtime.Tree InstantiateTree(TreeType treeType, Behave.Runtime.IAgent agent)
+	{
+		switch (treeType)
+		{
+			case TreeType.EPIC_BarlogDeath: return new BTBehaviourLibraryEpicC0T7(agent, true);
+			case TreeType.EPIC_BarlogEvade: return new BTBehaviourLibraryEpicC0T8(agent, true);
+			case TreeType.EPIC_BarlogWander: return new BTBehaviourLibraryEpicC0T9(agent, true);
+		}
+		return null;
 	}
 }

@@ -87,7 +87,7 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 	private bool rst8 = false;
 	private bool init9 = false;
 	private bool rst9 = false;
-	internal BTBehaviourLibraryC0T0(IAgent agent, bool reflectAgent) {
+	internal BTBehaviourLibraryC0T0(IAgent agent, bool reflectAgent) : base(agent, reflectAgent) {
 		// Tree shape: sequence 0 > sequence 1 > selector 2 > sequence 3, which holds selector 4
 		// (actions 5 and 6) followed by selector 7 (actions 8 and 9). All three constructors must
 		// build this same shape; they differ only in whether the agent and the reflectAgent flag
@@ -265,35 +265,35 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 	public override void ReflectForwards(object target) {
 		MethodInfo methodInfo;
 		methodInfo = target.GetType().GetMethod("ResetStartAnimationAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
 			// The match is by name only, so each hook's parameters must stay in the order (Tree,
 			// string, float, IAgent, object); Invoke throws at reset time if the signature
 			// differs. A second overload with the same name makes GetMethod throw
 			// AmbiguousMatchException here.
-			this.ARFStartAnimation = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStartAnimation = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFStartAnimation = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStartAnimation = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetWalkRandomDirAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
 			// The plain form has no string or float of its own, so an empty string and 0.0f fill
 			// those slots in the argument array.
-			this.ARFWalkRandomDir = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSWalkRandomDir = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+			this.ARFWalkRandomDir = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSWalkRandomDir = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetWaitAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFWait = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSWait = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFWait = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSWait = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetStopAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFStop = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStop = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFStop = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStop = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetDurationDecorator", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.DRFDuration = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.DRFSDuration = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.DRFDuration = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.DRFSDuration = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 	}
 	/// <summary>
@@ -453,7 +453,7 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 	private bool init10 = false;
 	private int idx10 = -1;
 	private bool rst10 = false;
-	internal BTBehaviourLibraryC0T1(IAgent agent, bool reflectAgent) {
+	internal BTBehaviourLibraryC0T1(IAgent agent, bool reflectAgent) : base(agent, reflectAgent) {
 		// Tree shape: sequence 0 > selector 1 > sequence 2 > selector 3. Selector 3 holds sequence
 		// 4 (selector 5 over actions 6 and 7, then action 8) and selector 9 (action 10). All three
 		// constructors must build this same shape.
@@ -609,29 +609,29 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 	public override void ReflectForwards(object target) {
 		MethodInfo methodInfo;
 		methodInfo = target.GetType().GetMethod("ResetStartAnimationAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFStartAnimation = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStartAnimation = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFStartAnimation = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStartAnimation = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetWaitAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFWait = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSWait = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFWait = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSWait = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetStopAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFStop = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSStop = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFStop = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSStop = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetSeekTargetAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFSeekTarget = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSSeekTarget = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFSeekTarget = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSSeekTarget = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 		methodInfo = target.GetType().GetMethod("ResetAttackAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-		if (methodInfo != null) {
-			this.ARFAttack = delegate (IAgent a, Tree t, object d) {methodInfo.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
-			this.ARFSAttack = delegate (IAgent a, Tree t, string s, float f, object d) {methodInfo.Invoke(target, new object[] {t, s, f, a, d}); };
+		if (methodInfo != null) { MethodInfo hook = methodInfo;
+			this.ARFAttack = delegate (IAgent a, Tree t, object d) {hook.Invoke(target, new object[] {t, "", 0.0f, a, d}); };
+			this.ARFSAttack = delegate (IAgent a, Tree t, string s, float f, object d) {hook.Invoke(target, new object[] {t, s, f, a, d}); };
 		}
 	}
 	/// <summary>

@@ -14,9 +14,10 @@ namespace Behave.Runtime
 	/// to LoadIndices); a tree with no graph is one leaf: its init and tick forwards bound through
 	/// the base Set*Forward for the active component, or else agent.Tick(tree, init).
 	/// Frequency is read as ticks per second when 1 or more, as seconds between ticks when below 1,
-	/// and 0 (or less) ticks on every call. The tree is reset before its first tick; the init flag
-	/// handed to agent.Tick is true on a node's first tick after a reset or after it finished, if
-	/// the tree's TickInit says so.
+	/// and 0 (or less) ticks on every call. TickInit tells whether the tree is initialised: the
+	/// tree is reset before its first tick, and again when its TickInit, once true, turns false.
+	/// The init flag handed to agent.Tick is true on a node's first tick after a reset or after it
+	/// finished.
 	/// </summary>
 	public abstract class Tree : Node
 	{
@@ -45,6 +46,7 @@ namespace Behave.Runtime
 		static readonly List<ResetHandler> s_Resets = new List<ResetHandler>();
 		List<Node> m_Nodes;
 		bool m_WasReset;
+		bool m_Initialised;
 		float m_LastTick = float.NegativeInfinity;
 		int m_ActiveComponent;
 		object m_ReflectTarget;
@@ -111,7 +113,8 @@ namespace Behave.Runtime
 			float interval = f <= 0f ? 0f : f < 1f ? f : 1f / f;
 			if (now - m_LastTick < interval) return BehaveResult.Running;
 			m_LastTick = now;
-			if (!m_WasReset) ResetTree(agent, data);
+			if (!m_WasReset || m_Initialised && !TickInit) ResetTree(agent, data);
+			m_Initialised = TickInit;
 			Node start = Root ?? (m_Nodes != null && m_Nodes.Count > 0 ? m_Nodes[0] : null);
 			return start != null ? start.Tick(this, agent, data) : base.Tick(this, agent, data);
 		}
@@ -131,10 +134,10 @@ namespace Behave.Runtime
 			return TickAgent(agent, init);
 		}
 
-		/// <summary>Asks the agent to act; the init flag goes through when the tree's TickInit says so.</summary>
+		/// <summary>Asks the agent to act, telling it whether this is the node's first tick.</summary>
 		public BehaveResult TickAgent(IAgent agent, bool init)
 		{
-			return Terminate(agent.Tick(this, init && TickInit));
+			return Terminate(agent.Tick(this, init));
 		}
 
 		BehaveResult Terminate(BehaveResult r)
