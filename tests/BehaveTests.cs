@@ -111,6 +111,24 @@ public class BehaveTests
         Assert.Single(agent.Log, l => l.StartsWith("Tick"));      // without converter the gate does not ask
     }
 
+    // A priority node offers its children's priorities (the epic Barlog trees: death 0, evade 1, wander 2) and ticks the one the agent picks;
+    // wander alone was reset beforehand, so a tick of another would show its first reset.
+    [Fact]
+    public void PriorityNodeTicksTheChildTheAgentSelects()
+    {
+        CreatureAgent agent = NewAgent();
+        agent.Priority = 2;
+        var host = new GateTree(agent, true);
+        Tree wander = BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_BarlogWander, agent);
+        host.Root = new BehavePriority(host, agent, null, null, null,
+            BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_BarlogDeath, agent),
+            BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_BarlogEvade, agent), wander);
+        wander.ResetTree(agent, null);
+        agent.Log.Clear();
+        Assert.Equal(BehaveResult.Running, host.Tick(agent, null));
+        Assert.Equal(new[] { "Reset gate", "SelectTopPriority 0,1,2 -> 2", "Tick BehaviourLibraryEpic (init) -> Running" }, agent.Log);
+    }
+
     // C0T0 reflected the agent's Reset*Action/Decorator hooks by name; ResetAgent picks one by node id.
     [Fact]
     public void ResetAgentReachesTheHandlerBoundByName()
