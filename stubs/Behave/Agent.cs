@@ -33,9 +33,6 @@ namespace Behave.Runtime
 		}
 	}
 
-	/// <summary>Anything a tree can be reset for.</summary>
-	public interface IComponent { }
-
 	/// <summary>Data handed to a property-form handler.</summary>
 	public interface ITickData<T>
 	{
