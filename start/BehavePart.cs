@@ -45,6 +45,8 @@ namespace Start
         public static void Run(string[] args)
         {
             int frames = args.Length > 2 ? int.Parse(args[2]) : 3;
+            if (args.Length > 0 && !Libraries.ContainsKey(args[0]))
+                Console.WriteLine("unknown library '" + args[0] + "'; libraries: " + string.Join(", ", Libraries.Keys));
             var tickers = new List<TreeTicker>();
             foreach (KeyValuePair<string, Library> library in Libraries)
             {

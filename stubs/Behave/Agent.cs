@@ -125,27 +125,15 @@ namespace Behave.Runtime
 		}
 	}
 
-	/// <summary>What the runtime knows of a library by name; Init is set once one of its trees has been reset.</summary>
+	/// <summary>
+	/// What the runtime knows of a library by name. A library is registered, with Init set, when
+	/// one of its trees is first reset; reading an unregistered name throws.
+	/// </summary>
 	public class TreePrototype
 	{
 		public bool Init;
 
-		public static readonly Table TreeTable = new Table();
-
-		public class Table
-		{
-			readonly Dictionary<string, TreePrototype> m_Table = new Dictionary<string, TreePrototype>();
-
-			public TreePrototype this[string name]
-			{
-				get
-				{
-					TreePrototype p;
-					if (!m_Table.TryGetValue(name, out p)) m_Table[name] = p = new TreePrototype();
-					return p;
-				}
-			}
-		}
+		public static readonly Dictionary<string, TreePrototype> TreeTable = new Dictionary<string, TreePrototype>();
 	}
 }
 

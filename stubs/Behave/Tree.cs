@@ -158,15 +158,16 @@ namespace Behave.Runtime
 		public void ResetTree() { ResetTree(_agent, null); }
 
 		/// <summary>
-		/// Puts every node back to fresh, runs the tree's own Reset, marks its library initialised
-		/// in TreePrototype.TreeTable and tells the agent.
+		/// Puts every node back to fresh, runs the tree's own Reset, registers its library (by the
+		/// tree's Name) initialised in TreePrototype.TreeTable and tells the agent.
 		/// </summary>
 		public void ResetTree(IAgent agent, object data)
 		{
 			m_WasReset = true;
 			Clear();
 			Reset(agent, this, data);
-			if (Name != null) TreePrototype.TreeTable[Name].Init = true;
+			TreePrototype prototype;
+			if (Name != null && !TreePrototype.TreeTable.TryGetValue(Name, out prototype)) TreePrototype.TreeTable[Name] = new TreePrototype { Init = true };
 			foreach (Delegate d in m_Forwards.Reset.Values) CallReset(agent, d);
 			if (agent != null) agent.Reset(this);
 		}
