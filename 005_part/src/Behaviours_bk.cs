@@ -415,7 +415,8 @@ public class BTBehaviourLibraryPrehistoricC1T9 : Behave.Runtime.Tree
 	/// Every node is reset in index order with this tree as sender.
 	/// </summary>
 	public override void Reset(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		Reset0(agent, this, data);
+	{
+		Reset0(agent, this, data);
 		Reset1(agent, this, data);
 		Reset2(agent, this, data);
 		Reset3(agent, this, data);
@@ -430,7 +431,8 @@ public class BTBehaviourLibraryPrehistoricC1T9 : Behave.Runtime.Tree
 	}
 	
 	public override void ResetAgent(Behave.Runtime.IAgent agent, int id, Behave.Runtime.Tree sender, string stringParameter, float floatParameter, object data)
-	{		switch (id)
+	{
+		switch (id)
 		{
 			case 0: Reset0(agent, sender, data); break;
 			case 1: Reset1(agent, sender, data); break;
@@ -566,63 +568,75 @@ public class BTBehaviourLibraryPrehistoricC1T9 : Behave.Runtime.Tree
 	}
 	
 	private void Reset0(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init0 = true;
+	{
+		init0 = true;
 		rst0 = true;
 	}
 	
 	private void Reset1(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init1 = true;
+	{
+		init1 = true;
 		rst1 = true;
 	}
 	
 	private void Reset2(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init2 = true;
+	{
+		init2 = true;
 		rst2 = true;
 	}
 	
 	private void Reset3(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init3 = true;
+	{
+		init3 = true;
 		rst3 = true;
 	}
 	
 	private void Reset4(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init4 = true;
+	{
+		init4 = true;
 		rst4 = true;
 	}
 	
 	private void Reset5(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init5 = true;
+	{
+		init5 = true;
 		rst5 = true;
 	}
 	
 	private void Reset6(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init6 = true;
+	{
+		init6 = true;
 		idx6 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
 		rst6 = true;
 	}
 	
 	private void Reset7(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		idx7 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+	{
+		idx7 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
 		rst7 = true;
 	}
 	
 	private void Reset8(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		idx8 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+	{
+		idx8 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
 		rst8 = true;
 	}
 	
 	private void Reset9(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init9 = true;
+	{
+		init9 = true;
 		rst9 = true;
 	}
 	
 	private void Reset10(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		init10 = true;
+	{
+		init10 = true;
 		rst10 = true;
 	}
 	
 	private void Reset11(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
-	{		idx11 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
+	{
+		idx11 = ((int)BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly);
 		rst11 = true;
 	}
 	
