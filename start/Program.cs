@@ -19,6 +19,7 @@ namespace Start
             { "rain-sense", RainSensePart.Run },
             { "rain-bt", RainBtPart.Run },
             { "rain-path", RainPathPart.Run },
+            { "behave", BehavePart.Run },
         };
 
         public static int Main(string[] args)
