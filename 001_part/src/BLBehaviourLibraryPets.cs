@@ -40,12 +40,20 @@ public class BLBehaviourLibraryPets
 		/// the two do not merge.
 		/// </summary>
 		stop = 24,
-		Unknown = 25
+		Unknown = 25,
+		Null = Unknown, None = Unknown, NONE = Unknown, INVALID = Unknown
 	}
 
 	public enum ContextType
 	{
-		Unknown = 0
+		Unknown = 0,
+		Null = Unknown, None = Unknown, NONE = Unknown, NORMAL = Unknown,
+		Stopped = (int)ActionType.Stop, StartAnimation = (int)ActionType.StartAnimation, DieEffect = (int)ActionType.DieEffect,
+		NotifyDeath = (int)ActionType.NotifyDeath, PetLoseExperience = (int)ActionType.PetLoseExperience, Wait = (int)ActionType.Wait,
+		Destroy = (int)ActionType.Destroy, StopFlying = (int)ActionType.StopFlying, DragonSeekPlayer = (int)ActionType.DragonSeekPlayer,
+		Jump = (int)ActionType.Jump, Fly = (int)ActionType.Fly, SeekPlayer = (int)ActionType.SeekPlayer, TeleportToPlayer = (int)ActionType.TeleportToPlayer,
+		Running = 42,
+		Finished = 43
 	}
 
 	/// <summary>
@@ -69,7 +77,13 @@ public class BLBehaviourLibraryPets
 		WhileNotHealth = 38,
 		WhileHealth = 39,
 		WhileNotCreative = 40,
-		Unknown = 41
+		Unknown = 41,
+		Null = Unknown, None = Unknown, NONE = Unknown, INVALID = Unknown
+	}
+
+	public enum BehaviourType
+	{
+		PetAgressive = 0
 	}
 
 	public enum PriorityType
@@ -137,4 +151,22 @@ public class BLBehaviourLibraryPets
 		Unknown = 47
 	}
 
+	/// <summary>
+	/// The library's default forwards, which the trees bind before the agent's own handlers are
+	/// reflected: an init or tick succeeds and a reset does nothing.
+	/// </summary>
+	static BehaveResult Succeed(IAgent agent, Tree sender, object data) { return BehaveResult.Success; }
+	static BehaveResult Succeed(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) { return BehaveResult.Success; }
+	static BehaveResult Succeed(IAgent agent, Tree sender, IAgent.Property key, object data) { return BehaveResult.Success; }
+	static void Ignore(IAgent agent, Tree sender, object data) {}
+	static void Ignore(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {}
+	static void Ignore(IAgent agent, Tree sender, IAgent.Property key, object data) {}
+	public static readonly TickForward AIF_BLBehaviourLibraryPetsStop = Succeed, AIF_BLBehaviourLibraryPetsStartAnimation = Succeed, AIF_BLBehaviourLibraryPetsDieEffect = Succeed, AIF_BLBehaviourLibraryPetsNotifyDeath = Succeed, AIF_BLBehaviourLibraryPetsPetLoseExperience = Succeed, AIF_BLBehaviourLibraryPetsWait = Succeed, AIF_BLBehaviourLibraryPetsDestroy = Succeed, AIF_BLBehaviourLibraryPetsWalkRandomDir = Succeed, AIF_BLBehaviourLibraryPetsstop = Succeed, AIF_BLBehaviourLibraryPetsSeekTarget = Succeed, AIF_BLBehaviourLibraryPetsEvadeTarget = Succeed, AIF_BLBehaviourLibraryPetsAttack = Succeed, AIF_BLBehaviourLibraryPetsPetExperience = Succeed, AIF_BLBehaviourLibraryPetsDuration = Succeed, AIF_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForwardShort AIFS_BLBehaviourLibraryPetsStop = Succeed, AIFS_BLBehaviourLibraryPetsStartAnimation = Succeed, AIFS_BLBehaviourLibraryPetsDieEffect = Succeed, AIFS_BLBehaviourLibraryPetsNotifyDeath = Succeed, AIFS_BLBehaviourLibraryPetsPetLoseExperience = Succeed, AIFS_BLBehaviourLibraryPetsWait = Succeed, AIFS_BLBehaviourLibraryPetsDestroy = Succeed, AIFS_BLBehaviourLibraryPetsWalkRandomDir = Succeed, AIFS_BLBehaviourLibraryPetsstop = Succeed, AIFS_BLBehaviourLibraryPetsSeekTarget = Succeed, AIFS_BLBehaviourLibraryPetsEvadeTarget = Succeed, AIFS_BLBehaviourLibraryPetsAttack = Succeed, AIFS_BLBehaviourLibraryPetsPetExperience = Succeed, AIFS_BLBehaviourLibraryPetsDuration = Succeed, AIFS_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForward ATF_BLBehaviourLibraryPetsStop = Succeed, ATF_BLBehaviourLibraryPetsStartAnimation = Succeed, ATF_BLBehaviourLibraryPetsDieEffect = Succeed, ATF_BLBehaviourLibraryPetsNotifyDeath = Succeed, ATF_BLBehaviourLibraryPetsPetLoseExperience = Succeed, ATF_BLBehaviourLibraryPetsWait = Succeed, ATF_BLBehaviourLibraryPetsDestroy = Succeed, ATF_BLBehaviourLibraryPetsWalkRandomDir = Succeed, ATF_BLBehaviourLibraryPetsstop = Succeed, ATF_BLBehaviourLibraryPetsSeekTarget = Succeed, ATF_BLBehaviourLibraryPetsEvadeTarget = Succeed, ATF_BLBehaviourLibraryPetsAttack = Succeed, ATF_BLBehaviourLibraryPetsPetExperience = Succeed, ATF_BLBehaviourLibraryPetsDuration = Succeed, ATF_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForwardShort ATFS_BLBehaviourLibraryPetsStop = Succeed, ATFS_BLBehaviourLibraryPetsStartAnimation = Succeed, ATFS_BLBehaviourLibraryPetsDieEffect = Succeed, ATFS_BLBehaviourLibraryPetsNotifyDeath = Succeed, ATFS_BLBehaviourLibraryPetsPetLoseExperience = Succeed, ATFS_BLBehaviourLibraryPetsWait = Succeed, ATFS_BLBehaviourLibraryPetsDestroy = Succeed, ATFS_BLBehaviourLibraryPetsWalkRandomDir = Succeed, ATFS_BLBehaviourLibraryPetsstop = Succeed, ATFS_BLBehaviourLibraryPetsSeekTarget = Succeed, ATFS_BLBehaviourLibraryPetsEvadeTarget = Succeed, ATFS_BLBehaviourLibraryPetsAttack = Succeed, ATFS_BLBehaviourLibraryPetsPetExperience = Succeed, ATFS_BLBehaviourLibraryPetsDuration = Succeed, ATFS_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForwardProperty ATFP_BLBehaviourLibraryPetsStop = Succeed, ATFP_BLBehaviourLibraryPetsStartAnimation = Succeed, ATFP_BLBehaviourLibraryPetsDieEffect = Succeed, ATFP_BLBehaviourLibraryPetsNotifyDeath = Succeed, ATFP_BLBehaviourLibraryPetsPetLoseExperience = Succeed, ATFP_BLBehaviourLibraryPetsWait = Succeed, ATFP_BLBehaviourLibraryPetsDestroy = Succeed, ATFP_BLBehaviourLibraryPetsWalkRandomDir = Succeed, ATFP_BLBehaviourLibraryPetsstop = Succeed, ATFP_BLBehaviourLibraryPetsSeekTarget = Succeed, ATFP_BLBehaviourLibraryPetsEvadeTarget = Succeed, ATFP_BLBehaviourLibraryPetsAttack = Succeed, ATFP_BLBehaviourLibraryPetsPetExperience = Succeed, ATFP_BLBehaviourLibraryPetsDuration = Succeed, ATFP_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly ResetForward ARF_BLBehaviourLibraryPetsStop = Ignore, ARF_BLBehaviourLibraryPetsStartAnimation = Ignore, ARF_BLBehaviourLibraryPetsDieEffect = Ignore, ARF_BLBehaviourLibraryPetsNotifyDeath = Ignore, ARF_BLBehaviourLibraryPetsPetLoseExperience = Ignore, ARF_BLBehaviourLibraryPetsWait = Ignore, ARF_BLBehaviourLibraryPetsDestroy = Ignore, ARF_BLBehaviourLibraryPetsWalkRandomDir = Ignore, ARF_BLBehaviourLibraryPetsstop = Ignore, ARF_BLBehaviourLibraryPetsSeekTarget = Ignore, ARF_BLBehaviourLibraryPetsEvadeTarget = Ignore, ARF_BLBehaviourLibraryPetsAttack = Ignore, ARF_BLBehaviourLibraryPetsPetExperience = Ignore, ARF_BLBehaviourLibraryPetsDuration = Ignore, ARF_BLBehaviourLibraryPetsIfRandom = Ignore;
+	public static readonly ResetForwardShort ARFS_BLBehaviourLibraryPetsStop = Ignore, ARFS_BLBehaviourLibraryPetsStartAnimation = Ignore, ARFS_BLBehaviourLibraryPetsDieEffect = Ignore, ARFS_BLBehaviourLibraryPetsNotifyDeath = Ignore, ARFS_BLBehaviourLibraryPetsPetLoseExperience = Ignore, ARFS_BLBehaviourLibraryPetsWait = Ignore, ARFS_BLBehaviourLibraryPetsDestroy = Ignore, ARFS_BLBehaviourLibraryPetsWalkRandomDir = Ignore, ARFS_BLBehaviourLibraryPetsstop = Ignore, ARFS_BLBehaviourLibraryPetsSeekTarget = Ignore, ARFS_BLBehaviourLibraryPetsEvadeTarget = Ignore, ARFS_BLBehaviourLibraryPetsAttack = Ignore, ARFS_BLBehaviourLibraryPetsPetExperience = Ignore, ARFS_BLBehaviourLibraryPetsDuration = Ignore, ARFS_BLBehaviourLibraryPetsIfRandom = Ignore;
+	public static readonly ResetForwardProperty ARFP_BLBehaviourLibraryPetsStop = Ignore, ARFP_BLBehaviourLibraryPetsStartAnimation = Ignore, ARFP_BLBehaviourLibraryPetsDieEffect = Ignore, ARFP_BLBehaviourLibraryPetsNotifyDeath = Ignore, ARFP_BLBehaviourLibraryPetsPetLoseExperience = Ignore, ARFP_BLBehaviourLibraryPetsWait = Ignore, ARFP_BLBehaviourLibraryPetsDestroy = Ignore, ARFP_BLBehaviourLibraryPetsWalkRandomDir = Ignore, ARFP_BLBehaviourLibraryPetsstop = Ignore, ARFP_BLBehaviourLibraryPetsSeekTarget = Ignore, ARFP_BLBehaviourLibraryPetsEvadeTarget = Ignore, ARFP_BLBehaviourLibraryPetsAttack = Ignore, ARFP_BLBehaviourLibraryPetsPetExperience = Ignore, ARFP_BLBehaviourLibraryPetsDuration = Ignore, ARFP_BLBehaviourLibraryPetsIfRandom = Ignore;
 }

@@ -217,6 +217,7 @@ public class BTBehaviourLibraryPetsC0T13 : Behave.Runtime.Tree
     private bool rst22;
     private bool init23;
     private bool rst23;
+    private bool achieving11, achieving13, achieving14, achieving21, achieving22, achieving23;
 
     public override int ActiveContext
     {

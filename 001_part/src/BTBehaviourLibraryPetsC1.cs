@@ -539,6 +539,14 @@ public class BTBehaviourLibraryPetsC1T0 : Tree
 			DRFSWhileNotCreative = Delegate.CreateDelegate(typeof(ResetForwardShort), agent, "WhileNotCreative", false, false) as ResetForwardShort;
 			DRFPWhileNotCreative = Delegate.CreateDelegate(typeof(ResetForwardProperty), agent, "WhileNotCreative", false, false) as ResetForwardProperty;
 		}
+		ref10 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref11 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref12 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref13 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref14 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref15 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref25 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
+		ref29 = new BTBehaviourLibraryPetsC1T1(agent, reflectAgent);
 	}
 	/// <summary>
 	/// Convenience overload that always binds forwards by reflection on the agent.

@@ -749,4 +749,58 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
         this.ref29 = default(Behave.Runtime.Tree);
         this.rst29 = false;
     }
+
+    private void Reset20(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.idx20 = 0;
+        this.rst20 = false;
+    }
+
+    private void Reset21(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.rst21 = false;
+        if(init21 == true) {
+            this.init21 = false;
+            this.rst21 = true;
+        }
+    }
+
+    private void Reset22(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.ref22 = default(Behave.Runtime.Tree);
+        this.rst22 = false;
+    }
+
+    private void Reset23(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.ref23 = default(Behave.Runtime.Tree);
+        this.rst23 = false;
+    }
+
+    private void Reset24(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.ref24 = default(Behave.Runtime.Tree);
+        this.rst24 = false;
+    }
+
+    private void Reset26(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.idx26 = 0;
+        this.rst26 = false;
+    }
+
+    private void Reset27(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.rst27 = false;
+        if(init27 == true) {
+            this.init27 = false;
+            this.rst27 = true;
+        }
+    }
+
+    private void Reset28(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.rst28 = false;
+        if(init28 == true) {
+            this.init28 = false;
+            this.rst28 = true;
+        }
+    }
+
+    private void Reset29(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.ref29 = default(Behave.Runtime.Tree);
+        this.rst29 = false;
+    }
 }

@@ -1,5 +1,6 @@
 using Behave.Runtime;
 using Behave.Runtime.Handlers;
+using static BLBehaviourLibraryPets;
 
 /// <summary>
 /// Wander tree built from Stop, StartAnimation, Wait, WalkRandomDir, a lowercase stop action and a
@@ -462,7 +463,7 @@ public class BTBehaviourLibraryPetsC2T2 : Tree
 				}
 				catch
 				{
-					SetInitForward(1 + i, (agent) => (Behave.Runtime.BehaveResult)mths.Invoke(target, 
+					SetInitForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mths.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mtht != null)
@@ -482,7 +483,7 @@ public class BTBehaviourLibraryPetsC2T2 : Tree
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, backProperty) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
+					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
 						                         new object[]{ agent, backProperty  }));
 				}
 			if (mthstp != null)
@@ -492,7 +493,7 @@ public class BTBehaviourLibraryPetsC2T2 : Tree
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
+					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mthr != null)
@@ -512,7 +513,7 @@ public class BTBehaviourLibraryPetsC2T2 : Tree
 				}
 				catch
 				{
-					SetResetForward(0 + i, (agent) => mthsr.Invoke(target, 
+					SetResetForward(0 + i, (agent, tree, s, f, data) => mthsr.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mthspr != null)
@@ -522,7 +523,7 @@ public class BTBehaviourLibraryPetsC2T2 : Tree
 				}
 				catch
 				{
-					SetResetForward(0 + i, (agent, forwardProperty) => mthspr.Invoke(target, 
+					SetResetForward(0 + i, (agent, tree, forwardProperty, data) => mthspr.Invoke(target, 
 						                         new object[]{ agent, forwardProperty  }));
 				}
 		}

@@ -1,5 +1,6 @@
 using Behave.Runtime;
 using Behave.Runtime.Handlers;
+using static BLBehaviourLibraryPets;
 
 /// <summary>
 /// Combat tree with Stop, StartAnimation, Attack, PetExperience, EvadeTarget and SeekTarget, gated
@@ -420,7 +421,7 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 				}
 				catch
 				{
-					SetInitForward(1 + i, (agent) => (Behave.Runtime.BehaveResult)mths.Invoke(target, 
+					SetInitForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mths.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mtht != null)
@@ -440,7 +441,7 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, backProperty) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
+					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
 						                         new object[]{ agent, backProperty  }));
 				}
 			if (mthstp != null)
@@ -450,7 +451,7 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
+					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mthr != null)
@@ -470,7 +471,7 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 				}
 				catch
 				{
-					SetResetForward(0 + i, (agent) => mthsr.Invoke(target, 
+					SetResetForward(0 + i, (agent, tree, s, f, data) => mthsr.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mthspr != null)
@@ -480,7 +481,7 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 				}
 				catch
 				{
-					SetResetForward(0 + i, (agent, forwardProperty) => mthspr.Invoke(target, 
+					SetResetForward(0 + i, (agent, tree, forwardProperty, data) => mthspr.Invoke(target, 
 						                         new object[]{ agent, forwardProperty  }));
 				}
 		}

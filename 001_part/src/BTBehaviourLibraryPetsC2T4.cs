@@ -1,5 +1,6 @@
 using Behave.Runtime;
 using Behave.Runtime.Handlers;
+using static BLBehaviourLibraryPets;
 
 /// <summary>
 /// Fight-or-flee tree with Stop, StartAnimation, EvadeTarget, Attack and PetExperience, plus the
@@ -431,7 +432,7 @@ public class BTBehaviourLibraryPetsC2T4 : Tree
 				}
 				catch
 				{
-					SetInitForward(1 + i, (agent) => (Behave.Runtime.BehaveResult)mths.Invoke(target, 
+					SetInitForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mths.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mtht != null)
@@ -451,7 +452,7 @@ public class BTBehaviourLibraryPetsC2T4 : Tree
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, backProperty) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
+					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
 						                         new object[]{ agent, backProperty  }));
 				}
 			if (mthstp != null)
@@ -461,7 +462,7 @@ public class BTBehaviourLibraryPetsC2T4 : Tree
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
+					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mthr != null)
@@ -481,7 +482,7 @@ public class BTBehaviourLibraryPetsC2T4 : Tree
 				}
 				catch
 				{
-					SetResetForward(0 + i, (agent) => mthsr.Invoke(target, 
+					SetResetForward(0 + i, (agent, tree, s, f, data) => mthsr.Invoke(target, 
 						                         new object[]{ agent  }));
 				}
 			if (mthspr != null)
@@ -491,7 +492,7 @@ public class BTBehaviourLibraryPetsC2T4 : Tree
 				}
 				catch
 				{
-					SetResetForward(0 + i, (agent, forwardProperty) => mthspr.Invoke(target, 
+					SetResetForward(0 + i, (agent, tree, forwardProperty, data) => mthspr.Invoke(target, 
 						                         new object[]{ agent, forwardProperty  }));
 				}
 		}

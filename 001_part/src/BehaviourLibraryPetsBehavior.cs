@@ -580,14 +580,13 @@ public class BTBehaviourLibraryPetsC0T14 : Tree
         rst0 = true;
         init1 = true;
         rst1 = true;
-        // Referenced subtrees keep their own state, so they must be reset here as well. These
-        // fields must already be assigned before a reset runs, because they are dereferenced
-        // without a check.
-        ref2.Reset(agent, sender, data);
+        // Referenced subtrees keep their own state, so they must be reset here as well. A field
+        // with no subtree assigned has nothing to reset.
+        ref2?.Reset(agent, sender, data);
         init3 = true;
         rst3 = true;
-        ref4.Reset(agent, sender, data);
-        ref5.Reset(agent, sender, data);
+        ref4?.Reset(agent, sender, data);
+        ref5?.Reset(agent, sender, data);
         init6 = true;
         rst6 = true;
         idx7 = -1;
@@ -600,8 +599,8 @@ public class BTBehaviourLibraryPetsC0T14 : Tree
         rst10 = true;
         idx11 = -1;
         rst11 = true;
-        ref12.Reset(agent, sender, data);
-        ref13.Reset(agent, sender, data);
+        ref12?.Reset(agent, sender, data);
+        ref13?.Reset(agent, sender, data);
         // Clears the record of which branch was running, so no branch is treated as already in
         // progress after the reset.
         branchStarted = -1;

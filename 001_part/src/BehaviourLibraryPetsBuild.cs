@@ -1141,7 +1141,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 			// Resets the nested tree held in ref13 with this tree's agent, sender and data, so it
 			// starts over with this tree. This runs only the first time; after that rst13 stays
 			// set and later calls do nothing.
-			ref13.Reset(agent, sender, data);
+			ref13?.Reset(agent, sender, data);
 			rst13 = true;
 		}
 	}
@@ -1165,7 +1165,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst15)
 		{
-			ref15.Reset(agent, sender, data);
+			ref15?.Reset(agent, sender, data);
 			rst15 = true;
 		}
 	}
@@ -1176,7 +1176,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst16)
 		{
-			ref16.Reset(agent, sender, data);
+			ref16?.Reset(agent, sender, data);
 			rst16 = true;
 		}
 	}
@@ -1224,7 +1224,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst20)
 		{
-			ref20.Reset(agent, sender, data);
+			ref20?.Reset(agent, sender, data);
 			rst20 = true;
 		}
 	}
@@ -1235,7 +1235,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst21)
 		{
-			ref21.Reset(agent, sender, data);
+			ref21?.Reset(agent, sender, data);
 			rst21 = true;
 		}
 	}
@@ -1246,13 +1246,21 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst22)
 		{
-			ref22.Reset(agent, sender, data);
+			ref22?.Reset(agent, sender, data);
 			rst22 = true;
 		}
 	}
 
 	Tree ref23;
 	bool rst23;
+	void Reset23(IAgent agent, Tree sender, object data)
+	{
+		if(!rst23)
+		{
+			ref23?.Reset(agent, sender, data);
+			rst23 = true;
+		}
+	}
 
 	/// <summary>
 	/// Nodes 24 and 25 are not called by Reset or ResetAgent in this class.
