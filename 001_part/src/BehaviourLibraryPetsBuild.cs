@@ -991,9 +991,9 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst1)
 		{
-			// Forwards the reset to the sender tree's first handler slot instead of handling it
+			// Forwards the reset to the reset handler bound in slot 0 instead of handling it
 			// here. This lets the object that owns the handlers clear its own state for this node.
-			sender.Reset0(agent, data);
+			ARFStop?.Invoke(agent, sender, data);
 			// Clearing init1 makes the node's init handler run again on its next tick, not just
 			// its tick handler.
 			init1 = false;
@@ -1007,7 +1007,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst2)
 		{
-			sender.Reset1(agent, data);
+			ARFStartAnimation?.Invoke(agent, sender, data);
 			rst2 = true;
 		}
 	}
@@ -1018,7 +1018,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst3)
 		{
-			sender.Reset2(agent, data);
+			ARFWait?.Invoke(agent, sender, data);
 			init3 = false;
 			rst3 = true;
 		}
@@ -1030,7 +1030,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst4)
 		{
-			sender.Reset3(agent, data);
+			ARFWalkRandomDir?.Invoke(agent, sender, data);
 			rst4 = true;
 		}
 	}
@@ -1041,7 +1041,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst5)
 		{
-			sender.Reset4(agent, data);
+			ARFEvadeTarget?.Invoke(agent, sender, data);
 			init5 = false;
 			rst5 = true;
 		}
@@ -1053,7 +1053,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst6)
 		{
-			sender.Reset5(agent, data);
+			ARFSeekPlayer?.Invoke(agent, sender, data);
 			rst6 = true;
 		}
 	}
@@ -1064,7 +1064,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst7)
 		{
-			sender.Reset6(agent, data);
+			ARFDieEffect?.Invoke(agent, sender, data);
 			init7 = false;
 			rst7 = true;
 		}
@@ -1076,7 +1076,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst8)
 		{
-			sender.Reset7(agent, data);
+			ARFTeleportToPlayer?.Invoke(agent, sender, data);
 			rst8 = true;
 		}
 	}
@@ -1087,7 +1087,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst9)
 		{
-			sender.Reset8(agent, data);
+			ARFNotifyDeath?.Invoke(agent, sender, data);
 			init9 = false;
 			rst9 = true;
 		}
@@ -1099,7 +1099,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst10)
 		{
-			sender.Reset9(agent, data);
+			ARFPetLoseExperience?.Invoke(agent, sender, data);
 			init10 = false;
 			rst10 = true;
 		}
@@ -1111,7 +1111,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst11)
 		{
-			sender.Reset10(agent, data);
+			ARFDestroy?.Invoke(agent, sender, data);
 			init11 = false;
 			rst11 = true;
 		}
@@ -1123,7 +1123,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst12)
 		{
-			sender.Reset11(agent, data);
+			ARFFacePlayer?.Invoke(agent, sender, data);
 			init12 = false;
 			rst12 = true;
 		}
@@ -1187,7 +1187,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst17)
 		{
-			sender.Reset16(agent, data);
+			DRFWhileTargetInRange?.Invoke(agent, sender, data);
 			init17 = false;
 			rst17 = true;
 		}
@@ -1271,7 +1271,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst24)
 		{
-			sender.Reset23(agent, data);
+			sender.ResetAgent(agent, 23, this, "", 0f, data);
 			init24 = false;
 			rst24 = true;
 		}
@@ -1283,7 +1283,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst25)
 		{
-			sender.Reset24(agent, data);
+			sender.ResetAgent(agent, 24, this, "", 0f, data);
 			init25 = false;
 			rst25 = true;
 		}
@@ -1716,7 +1716,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst1)
 		{
-			sender.Reset0(agent, data);
+			ARFStop?.Invoke(agent, sender, data);
 			init1 = false;
 			rst1 = true;
 		}
@@ -1728,7 +1728,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst2)
 		{
-			sender.Reset1(agent, data);
+			ARFDieEffect?.Invoke(agent, sender, data);
 			init2 = false;
 			rst2 = true;
 		}
@@ -1740,7 +1740,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst3)
 		{
-			sender.Reset2(agent, data);
+			ARFNotifyDeath?.Invoke(agent, sender, data);
 			init3 = false;
 			rst3 = true;
 		}
@@ -1752,7 +1752,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst4)
 		{
-			sender.Reset3(agent, data);
+			ARFPetLoseExperience?.Invoke(agent, sender, data);
 			init4 = false;
 			rst4 = true;
 		}
@@ -1764,7 +1764,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst5)
 		{
-			sender.Reset4(agent, data);
+			ARFWait?.Invoke(agent, sender, data);
 			init5 = false;
 			rst5 = true;
 		}
@@ -1776,7 +1776,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst6)
 		{
-			sender.Reset5(agent, data);
+			ARFDestroy?.Invoke(agent, sender, data);
 			init6 = false;
 			rst6 = true;
 		}
@@ -2158,7 +2158,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst1)
 		{
-			sender.Reset0(agent, data);
+			ARFStop?.Invoke(agent, sender, data);
 			init1 = false;
 			rst1 = true;
 		}
@@ -2170,7 +2170,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst2)
 		{
-			sender.Reset1(agent, data);
+			ARFStartAnimation?.Invoke(agent, sender, data);
 			init2 = false;
 			rst2 = true;
 		}
@@ -2182,7 +2182,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst3)
 		{
-			sender.Reset2(agent, data);
+			ARFWait?.Invoke(agent, sender, data);
 			init3 = false;
 			rst3 = true;
 		}
@@ -2194,7 +2194,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst4)
 		{
-			sender.Reset3(agent, data);
+			ARFWalkRandomDir?.Invoke(agent, sender, data);
 			init4 = false;
 			rst4 = true;
 		}
@@ -2216,7 +2216,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst6)
 		{
-			sender.Reset6(agent, data);
+			sender.ResetAgent(agent, 6, this, "", 0f, data);
 			init6 = false;
 			rst6 = true;
 		}
@@ -2228,7 +2228,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst7)
 		{
-			sender.Reset7(agent, data);
+			sender.ResetAgent(agent, 7, this, "", 0f, data);
 			init7 = false;
 			rst7 = true;
 		}
@@ -2240,7 +2240,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst8)
 		{
-			sender.Reset8(agent, data);
+			sender.ResetAgent(agent, 8, this, "", 0f, data);
 			init8 = false;
 			rst8 = true;
 		}
@@ -2252,7 +2252,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst9)
 		{
-			sender.Reset9(agent, data);
+			sender.ResetAgent(agent, 9, this, "", 0f, data);
 			init9 = false;
 			rst9 = true;
 		}
@@ -2264,7 +2264,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst10)
 		{
-			sender.Reset10(agent, data);
+			sender.ResetAgent(agent, 10, this, "", 0f, data);
 			init10 = false;
 			rst10 = true;
 		}
@@ -2285,7 +2285,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst11)
 		{
-			sender.Reset12(agent, data);
+			sender.ResetAgent(agent, 12, this, "", 0f, data);
 			init11 = false;
 			rst11 = true;
 		}
@@ -2306,7 +2306,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst12)
 		{
-			sender.Reset13(agent, data);
+			sender.ResetAgent(agent, 13, this, "", 0f, data);
 			init12 = false;
 			rst12 = true;
 		}
