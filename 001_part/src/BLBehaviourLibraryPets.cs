@@ -152,6 +152,65 @@ public class BLBehaviourLibraryPets
 	}
 
 	/// <summary>
+	/// The library's entry point: a new tree of the given type for the agent, with the agent's
+	/// handlers bound. Tree class BTBehaviourLibraryPetsCxTy serves TreeType {C0: 0, C1: 17, C2: 26,
+	/// C3: 35, C4: 41} + y; a type with no tree class here gives null, as Unknown does. The component
+	/// trees (C1T7, C1T8, C2T0) bind nothing by reflection and are built through the constructor
+	/// that sets up their context.
+	/// </summary>
+	public static Tree InstantiateTree(TreeType type, IAgent agent)
+	{
+		switch (type)
+		{
+			case TreeType.FLYING_DragonDeath: return new BTBehaviourLibraryPetsC0T1(agent, true);
+			case TreeType.FLYING_DragonWander: return new BTBehaviourLibraryPetsC0T2(agent, true);
+			case TreeType.FLYING_DragonChaseEnemy: return new BTBehaviourLibraryPetsC0T3(agent, true);
+			case TreeType.FLYING_DragonWanderFly: return new BTBehaviourLibraryPetsC0T4(agent, true);
+			case TreeType.FLYING_DragonChaseEnemyFly: return new BTBehaviourLibraryPetsC0T5(agent, true);
+			case TreeType.FLYING_DragonAttack: return new BTBehaviourLibraryPetsC0T6(agent, true);
+			case TreeType.FLYING_DragonSpecialAction: return new BTBehaviourLibraryPetsC0T7(agent, true);
+			case TreeType.FLYING_DragonFollowPlayer: return new BTBehaviourLibraryPetsC0T10(agent, true);
+			case TreeType.FLYING_DragonFollowPlayerFly: return new BTBehaviourLibraryPetsC0T11(agent, true);
+			case TreeType.FLYING_TeleportToPlayer: return new BTBehaviourLibraryPetsC0T12(agent, true);
+			case TreeType.FLYING_PlayerInRange: return new BTBehaviourLibraryPetsC0T13(agent, true);
+			case TreeType.FLYING_MobInRange: return new BTBehaviourLibraryPetsC0T14(agent, true);
+			case TreeType.FLYING_DragonEvadeEnemy: return new BTBehaviourLibraryPetsC0T15(agent, true);
+			case TreeType.FLYING_DragonEvadeEnemyFly: return new BTBehaviourLibraryPetsC0T16(agent, true);
+			case TreeType.SPIDER_SpiderBehaviour: return new BTBehaviourLibraryPetsC1T0(agent, true);
+			case TreeType.SPIDER_SpiderDeath: return new BTBehaviourLibraryPetsC1T1(agent, true);
+			case TreeType.SPIDER_SpiderWander: return new BTBehaviourLibraryPetsC1T2(agent, true);
+			case TreeType.SPIDER_SpiderChaseEnemy: return new BTBehaviourLibraryPetsC1T3(agent, true);
+			case TreeType.SPIDER_SpiderAttack: return new BTBehaviourLibraryPetsC1T4(agent, true);
+			case TreeType.SPIDER_SpiderSpecialAction: return new BTBehaviourLibraryPetsC1T5(agent, true);
+			case TreeType.SPIDER_SpiderFollowPlayer: return new BTBehaviourLibraryPetsC1T6(agent, true);
+			case TreeType.SPIDER_TeleportToPlayer: return new BTBehaviourLibraryPetsC1T7(agent);
+			case TreeType.SPIDER_SpiderEvadeEnemy: return new BTBehaviourLibraryPetsC1T8(agent);
+			case TreeType.ALIENDOG_AlienDogBehaviour: return new BTBehaviourLibraryPetsC2T0(agent);
+			case TreeType.ALIENDOG_Death: return new BTBehaviourLibraryPetsC2T1(agent, true);
+			case TreeType.ALIENDOG_Wander: return new BTBehaviourLibraryPetsC2T2(agent, true);
+			case TreeType.ALIENDOG_ChaseEnemy: return new BTBehaviourLibraryPetsC2T3(agent, true);
+			case TreeType.ALIENDOG_Attack: return new BTBehaviourLibraryPetsC2T4(agent, true);
+			case TreeType.ALIENDOG_SpecialAction: return new BTBehaviourLibraryPetsC2T5(agent, true);
+			case TreeType.ALIENDOG_FollowPlayer: return new BTBehaviourLibraryPetsC2T6(agent, true);
+			case TreeType.ALIENDOG_TeleportToPlayer: return new BTBehaviourLibraryPetsC2T7(agent, true);
+			case TreeType.ALIENDOG_EvadeEnemy: return new BTBehaviourLibraryPetsC2T8(agent, true);
+			case TreeType.DOG_DogBehaviour: return new BTBehaviourLibraryPetsC3T0(agent, true);
+			case TreeType.DOG_Death: return new BTBehaviourLibraryPetsC3T1(agent, true);
+			case TreeType.DOG_Wander: return new BTBehaviourLibraryPetsC3T2(agent, true);
+			case TreeType.DOG_FollowPlayer: return new BTBehaviourLibraryPetsC3T3(agent, true);
+			case TreeType.DOG_TeleportToPlayer: return new BTBehaviourLibraryPetsC3T4(agent, true);
+			case TreeType.DOG_EvadeEnemy: return new BTBehaviourLibraryPetsC3T5(agent, true);
+			case TreeType.CAT_CatBehaviour: return new BTBehaviourLibraryPetsC4T0(agent, true);
+			case TreeType.CAT_Death: return new BTBehaviourLibraryPetsC4T1(agent, true);
+			case TreeType.CAT_Wander: return new BTBehaviourLibraryPetsC4T2(agent, true);
+			case TreeType.CAT_FollowPlayer: return new BTBehaviourLibraryPetsC4T3(agent, true);
+			case TreeType.CAT_TeleportToPlayer: return new BTBehaviourLibraryPetsC4T4(agent, true);
+			case TreeType.CAT_EvadeEnemy: return new BTBehaviourLibraryPetsC4T5(agent, true);
+			default: return null;
+		}
+	}
+
+	/// <summary>
 	/// The library's default forwards, which the trees bind before the agent's own handlers are
 	/// reflected: an init or tick succeeds and a reset does nothing.
 	/// </summary>

@@ -118,6 +118,7 @@ public class BTBehaviourLibraryPetsC1T4 : Tree
 		node.SetReset(Reset8);
 		node = nodes[11] = new MemSeqNode(0, 3, 14, 3);
 		node.SetReset(Reset11);
+		node = nodes[14] = new MemSeqNode(11, 3, 5, 3);
 		nodes[0].Init(null, nodes[11]);
 		(node = nodes[5]).Init(nodes[4], nodes[8]);
 		node.SetConverter(reflectAgent);

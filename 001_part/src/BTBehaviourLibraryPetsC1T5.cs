@@ -71,6 +71,7 @@ public class BTBehaviourLibraryPetsC1T5 : Tree
 		// this class.
 		node = nodes[7] = new LoopLimitNode(0, 8, 11, 1);
 		node = nodes[11] = new MemSeqNode(7, 3, 14, 3);
+		node = nodes[14] = new MemSeqNode(11, 3, -1, 3);
 		// The root is given a child count of 3 but its TickNodes are never filled, so its children
 		// depend on LoadIndices.
 		nodes[0].Init(null, 3);

@@ -50,6 +50,7 @@ public class BTBehaviourLibraryPetsC1T6 : Tree
 		// The random sequence has two slots, and both point at the same node 7, so either pick
 		// ticks that node.
 		node = nodes[5] = new RandomSequenceNode(0, 3, 7, 2);
+		node = nodes[7] = new MemSeqNode(5, 3, -1, 3);
 		nodes[0].Init(null, 2);
 		(node = nodes[5]).Init(nodes[0], 2);
 		(node.TickNodes[0] = nodes[7]).Init(nodes[5], 0);

@@ -1271,7 +1271,6 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst24)
 		{
-			sender.ResetAgent(agent, 23, this, "", 0f, data);
 			init24 = false;
 			rst24 = true;
 		}
@@ -1283,7 +1282,6 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst25)
 		{
-			sender.ResetAgent(agent, 24, this, "", 0f, data);
 			init25 = false;
 			rst25 = true;
 		}
@@ -2216,7 +2214,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst6)
 		{
-			sender.ResetAgent(agent, 6, this, "", 0f, data);
 			init6 = false;
 			rst6 = true;
 		}
@@ -2228,7 +2225,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst7)
 		{
-			sender.ResetAgent(agent, 7, this, "", 0f, data);
 			init7 = false;
 			rst7 = true;
 		}
@@ -2240,7 +2236,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst8)
 		{
-			sender.ResetAgent(agent, 8, this, "", 0f, data);
 			init8 = false;
 			rst8 = true;
 		}
@@ -2252,7 +2247,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst9)
 		{
-			sender.ResetAgent(agent, 9, this, "", 0f, data);
 			init9 = false;
 			rst9 = true;
 		}
@@ -2264,7 +2258,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst10)
 		{
-			sender.ResetAgent(agent, 10, this, "", 0f, data);
 			init10 = false;
 			rst10 = true;
 		}
@@ -2285,7 +2278,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst11)
 		{
-			sender.ResetAgent(agent, 12, this, "", 0f, data);
 			init11 = false;
 			rst11 = true;
 		}
@@ -2306,7 +2298,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst12)
 		{
-			sender.ResetAgent(agent, 13, this, "", 0f, data);
 			init12 = false;
 			rst12 = true;
 		}

@@ -22,7 +22,8 @@ namespace Behave.Runtime
 		protected int m_Id = -1;
 
 		public void Init(Node parent, Node child) { m_Parent = parent; m_Child = child; }
-		public void Init(Node parent, int n) { m_Parent = parent; TickNodes = new Node[n]; Indices = new int[n]; }
+		// The generated graphs fill three child slots whatever n says (pets C1T4-C1T6), so a node has at least three.
+		public void Init(Node parent, int n) { m_Parent = parent; TickNodes = new Node[System.Math.Max(n, 3)]; Indices = new int[System.Math.Max(n, 3)]; }
 		public void SetReset(ResetForward reset) { m_OnReset = reset; }
 		public void SetResetP(ResetForward reset) { m_OnReset = reset; }
 		/// <summary>Whether a decorator turns the agent's answer into its result; without, it passes to its child.</summary>
