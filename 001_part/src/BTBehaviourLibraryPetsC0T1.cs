@@ -180,6 +180,19 @@ public class BTBehaviourLibraryPetsC0T1 : Tree
 	/// </summary>
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
+		Reset0(agent, sender, data);
+		Reset1(agent, sender, data);
+		Reset2(agent, sender, data);
+		Reset3(agent, sender, data);
+		Reset4(agent, sender, data);
+		Reset5(agent, sender, data);
+		Reset6(agent, sender, data);
+		Reset7(agent, sender, data);
+		Reset8(agent, sender, data);
+		Reset9(agent, sender, data);
+		Reset10(agent, sender, data);
+		Reset11(agent, sender, data);
+		Reset12(agent, sender, data);
 	}
 
 	

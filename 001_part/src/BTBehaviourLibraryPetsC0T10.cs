@@ -104,6 +104,13 @@ public class BTBehaviourLibraryPetsC0T10 : Tree
     
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
+		Reset0(agent, sender, data);
+		Reset1(agent, sender, data);
+		Reset2(agent, sender, data);
+		Reset3(agent, sender, data);
+		Reset4(agent, sender, data);
+		Reset5(agent, sender, data);
+		Reset6(agent, sender, data);
 	}
 
 	

@@ -90,6 +90,11 @@ public class BTBehaviourLibraryPetsC0T12 : Tree
     
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
+		Reset0(agent, sender, data);
+		Reset1(agent, sender, data);
+		Reset2(agent, sender, data);
+		Reset3(agent, sender, data);
+		Reset4(agent, sender, data);
 	}
 
 	

@@ -127,7 +127,24 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 		init6 = true;
 	}
 
-	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){}
+	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){
+		switch (id){
+			case 0: Reset0(agent, sender, data);
+				break;
+			case 1: Reset1(agent, sender, data);
+				break;
+			case 2: Reset2(agent, sender, data);
+				break;
+			case 3: Reset3(agent, sender, data);
+				break;
+			case 4: Reset4(agent, sender, data);
+				break;
+			case 5: Reset5(agent, sender, data);
+				break;
+			case 6: Reset6(agent, sender, data);
+				break;
+		}
+	}
 
 	/// <summary>
 	/// Ids that no case matches are dropped silently, so a delegate registered under an unlisted id

@@ -134,7 +134,40 @@ public class BTBehaviourLibraryPetsC4T2 : Tree
 		init14 = true;
 	}
 
-	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){}
+	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){
+		switch (id){
+			case 0: Reset0(agent, sender, data);
+				break;
+			case 1: Reset1(agent, sender, data);
+				break;
+			case 2: Reset2(agent, sender, data);
+				break;
+			case 3: Reset3(agent, sender, data);
+				break;
+			case 4: Reset4(agent, sender, data);
+				break;
+			case 5: Reset5(agent, sender, data);
+				break;
+			case 6: Reset6(agent, sender, data);
+				break;
+			case 7: Reset7(agent, sender, data);
+				break;
+			case 8: Reset8(agent, sender, data);
+				break;
+			case 9: Reset9(agent, sender, data);
+				break;
+			case 10: Reset10(agent, sender, data);
+				break;
+			case 11: Reset11(agent, sender, data);
+				break;
+			case 12: Reset12(agent, sender, data);
+				break;
+			case 13: Reset13(agent, sender, data);
+				break;
+			case 14: Reset14(agent, sender, data);
+				break;
+		}
+	}
 
 	public override void SetInitForward(int id, TickForward init){
 		switch (id){

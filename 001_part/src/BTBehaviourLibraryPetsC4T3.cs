@@ -68,7 +68,16 @@ public class BTBehaviourLibraryPetsC4T3 : Tree
 		init2 = true;
 	}
 
-	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){}
+	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){
+		switch (id){
+			case 0: Reset0(agent, sender, data);
+				break;
+			case 1: Reset1(agent, sender, data);
+				break;
+			case 2: Reset2(agent, sender, data);
+				break;
+		}
+	}
 
 	/// <summary>
 	/// Only ids 2 and 14 are kept. Registrations under any other id are ignored.

@@ -90,7 +90,20 @@ public class BTBehaviourLibraryPetsC4T4 : Tree
 		init4 = true;
 	}
 
-	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){}
+	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data){
+		switch (id){
+			case 0: Reset0(agent, sender, data);
+				break;
+			case 1: Reset1(agent, sender, data);
+				break;
+			case 2: Reset2(agent, sender, data);
+				break;
+			case 3: Reset3(agent, sender, data);
+				break;
+			case 4: Reset4(agent, sender, data);
+				break;
+		}
+	}
 
 	/// <summary>
 	/// An id of 3 binds DieEffect here, and 15 binds TeleportToPlayer. Other ids are dropped.
