@@ -27,7 +27,7 @@ namespace Start
 
         public static readonly Dictionary<string, Library> Libraries = new Dictionary<string, Library>
         {
-            // "pets" (001) joins here with its own entry.
+            { "pets", Of<BLBehaviourLibraryPets.TreeType>(BLBehaviourLibraryPets.InstantiateTree, Enum.GetValues<BLBehaviourLibraryPets.TreeType>().Except(new[] { BLBehaviourLibraryPets.TreeType.FLYING_DragonBehaviour, BLBehaviourLibraryPets.TreeType.FLYING_DragonAttackFly, BLBehaviourLibraryPets.TreeType.FLYING_DragonSpecialActionFly, BLBehaviourLibraryPets.TreeType.Unknown }).ToArray()) },
             { "wildangry", Of<BLBehaviourLibraryWildAngry.TreeType>(BLBehaviourLibraryWildAngry.InstantiateTree, BLBehaviourLibraryWildAngry.TreeType.WILD_BearBehaviour) },
             { "prehistoric", Of<BLBehaviourLibraryPrehistoric.TreeType>(BLBehaviourLibraryPrehistoric.InstantiateTree, BLBehaviourLibraryPrehistoric.TreeType.FLYING_DragonWanderFly) },
             { "epic", Of<BLBehaviourLibraryEpic.TreeType>(BLBehaviourLibraryEpic.InstantiateTree, BLBehaviourLibraryEpic.TreeType.EPIC_BarlogDeath, BLBehaviourLibraryEpic.TreeType.EPIC_BarlogEvade, BLBehaviourLibraryEpic.TreeType.EPIC_BarlogWander) },

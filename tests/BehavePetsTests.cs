@@ -1,55 +1,55 @@
-using System;
-using System.Collections.Generic;
+using System.Linq;
 using Behave.Runtime;
+using Start;
+using UnityEngine;
 using Xunit;
 using Pets = BLBehaviourLibraryPets;
 
-namespace Tests
+public class BehavePetsTests
 {
-    public class BehavePetsTests
+    // The start's creature, with the reset handler the dog death tree binds by name for its slot 0 (Stop).
+    public class PetAgent : CreatureAgent
     {
-        class Agent : IAgent
-        {
-            public readonly List<string> Log = new List<string>();
-            public BehaveResult Tick(Tree sender, bool init) { Log.Add("tick"); return BehaveResult.Success; }
-            public void Reset(Tree sender) { Log.Add("reset"); }
-            public int SelectTopPriority(Tree sender, params int[] ids) { return ids.Length > 0 ? ids[0] : -1; }
-            // Bound by name through the dog death tree's ReflectForwards (slot 0, Stop).
-            public void ARFStop(IAgent agent, Tree sender, object data) { Log.Add("ARFStop"); }
-        }
+        public void ARFStop(IAgent agent, Tree sender, object data) { Log.Add("ARFStop"); }
+    }
 
-        [Fact]
-        public void InstantiatedPetTreeTicksItsAgentAndResetReachesTheBoundResetHandler()
-        {
-            Agent agent = new Agent();
-            Tree tree = Pets.InstantiateTree(Pets.TreeType.DOG_Death, agent);
-            Assert.IsType<BTBehaviourLibraryPetsC3T1>(tree);
+    static PetAgent NewAgent()
+    {
+        Host.Reset();
+        return new GameObject("pet").AddComponent<PetAgent>();
+    }
 
-            Assert.Equal(BehaveResult.Success, tree.Tick(agent, null));
-            Assert.Equal(new[] { "ARFStop", "reset", "tick" }, agent.Log);
-        }
+    [Fact]
+    public void InstantiatedPetTreeTicksItsAgentAndItsResetReachesTheBoundHandlerAndTheAgent()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = BehavePart.Libraries["pets"].Create("DOG_Death", agent);
+        Assert.IsType<BTBehaviourLibraryPetsC3T1>(tree);
 
-        [Fact]
-        public void EveryPetTreeTypeWithAClassIsCreatedTickedAndReset()
+        Assert.Equal(BehaveResult.Running, tree.Tick(agent, null));
+        Assert.Equal(new[] { "ARFStop", "Reset BehaviourLibraryPets", "Tick BehaviourLibraryPets (init) -> Running" }, agent.Log);
+        agent.Log.Clear();
+        tree.ResetTree(agent, null);
+        Assert.Equal(new[] { "Reset BehaviourLibraryPets" }, agent.Log);   // node resets run once per tree
+    }
+
+    [Fact]
+    public void EveryPetTreeTypeWithAClassIsCreatedTickedAndReset()
+    {
+        Pets.TreeType[] none = { Pets.TreeType.FLYING_DragonBehaviour, Pets.TreeType.FLYING_DragonAttackFly, Pets.TreeType.FLYING_DragonSpecialActionFly, Pets.TreeType.Unknown };
+        foreach (Pets.TreeType type in System.Enum.GetValues<Pets.TreeType>())
         {
-            int made = 0;
-            foreach (Pets.TreeType type in Enum.GetValues(typeof(Pets.TreeType)))
-            {
-                Agent agent = new Agent();
-                Tree tree = Pets.InstantiateTree(type, agent);
-                bool hasClass = type != Pets.TreeType.FLYING_DragonBehaviour && type != Pets.TreeType.FLYING_DragonAttackFly
-                    && type != Pets.TreeType.FLYING_DragonSpecialActionFly && type != Pets.TreeType.Unknown;
-                Assert.True(hasClass == (tree != null), type.ToString());
-                if (tree == null) continue;
-                made++;
-                tree.Tick(agent, null);
-                tree.ResetTree(agent, null);
-                for (int id = -1; id <= 47; id++) tree.ResetAgent(agent, id, tree, "", 0f, null);
-                tree.Tick(agent, null);
-                Assert.Contains("tick", agent.Log);
-                Assert.Contains("reset", agent.Log);
-            }
-            Assert.Equal(44, made);
+            PetAgent agent = NewAgent();
+            agent.Answer = BehaveResult.Success;
+            Tree tree = Pets.InstantiateTree(type, agent);
+            Assert.True(none.Contains(type) == (tree == null), type.ToString());
+            if (tree == null) continue;
+            tree.Tick(agent, null);
+            tree.ResetTree(agent, null);
+            for (int id = -1; id <= (int)Pets.TreeType.Unknown; id++) tree.ResetAgent(agent, id, tree, "", 0f, null);
+            tree.Tick(agent, null);
+            Assert.Contains(agent.Log, l => l.StartsWith("Tick "));
+            Assert.Contains(agent.Log, l => l.StartsWith("Reset "));
         }
     }
 }
