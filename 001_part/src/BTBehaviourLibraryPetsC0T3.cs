@@ -374,10 +374,114 @@ public class BTBehaviourLibraryPetsC0T3 : Tree
     }
     
     /// <summary>
-    /// Empty, so only the explicit setters install callbacks.
+    /// Binds every forward to the target's member of the same name, or to null when it has none.
     /// </summary>
     public override void ReflectForwards(System.Object target)
     {
+        AIFStop = (TickForward)BehaveUtility.GetDelegate("AIFStop", typeof(TickForward), target);
+        AIFSStop = (TickForwardShort)BehaveUtility.GetDelegate("AIFSStop", typeof(TickForwardShort), target);
+        ATFStop = (TickForward)BehaveUtility.GetDelegate("ATFStop", typeof(TickForward), target);
+        ATFSStop = (TickForwardShort)BehaveUtility.GetDelegate("ATFSStop", typeof(TickForwardShort), target);
+        ATFPStop = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPStop", typeof(TickForwardProperty), target);
+        ARFStop = (ResetForward)BehaveUtility.GetDelegate("ARFStop", typeof(ResetForward), target);
+        ARFSStop = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSStop", typeof(ResetForwardShort), target);
+        ARFPStop = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPStop", typeof(ResetForwardProperty), target);
+        AIFStartAnimation = (TickForward)BehaveUtility.GetDelegate("AIFStartAnimation", typeof(TickForward), target);
+        AIFSStartAnimation = (TickForwardShort)BehaveUtility.GetDelegate("AIFSStartAnimation", typeof(TickForwardShort), target);
+        ATFStartAnimation = (TickForward)BehaveUtility.GetDelegate("ATFStartAnimation", typeof(TickForward), target);
+        ATFSStartAnimation = (TickForwardShort)BehaveUtility.GetDelegate("ATFSStartAnimation", typeof(TickForwardShort), target);
+        ATFPStartAnimation = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPStartAnimation", typeof(TickForwardProperty), target);
+        ARFStartAnimation = (ResetForward)BehaveUtility.GetDelegate("ARFStartAnimation", typeof(ResetForward), target);
+        ARFSStartAnimation = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSStartAnimation", typeof(ResetForwardShort), target);
+        ARFPStartAnimation = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPStartAnimation", typeof(ResetForwardProperty), target);
+        AIFWait = (TickForward)BehaveUtility.GetDelegate("AIFWait", typeof(TickForward), target);
+        AIFSWait = (TickForwardShort)BehaveUtility.GetDelegate("AIFSWait", typeof(TickForwardShort), target);
+        ATFWait = (TickForward)BehaveUtility.GetDelegate("ATFWait", typeof(TickForward), target);
+        ATFSWait = (TickForwardShort)BehaveUtility.GetDelegate("ATFSWait", typeof(TickForwardShort), target);
+        ATFPWait = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPWait", typeof(TickForwardProperty), target);
+        ARFWait = (ResetForward)BehaveUtility.GetDelegate("ARFWait", typeof(ResetForward), target);
+        ARFSWait = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSWait", typeof(ResetForwardShort), target);
+        ARFPWait = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPWait", typeof(ResetForwardProperty), target);
+        AIFEnableBreath = (TickForward)BehaveUtility.GetDelegate("AIFEnableBreath", typeof(TickForward), target);
+        AIFSEnableBreath = (TickForwardShort)BehaveUtility.GetDelegate("AIFSEnableBreath", typeof(TickForwardShort), target);
+        ATFEnableBreath = (TickForward)BehaveUtility.GetDelegate("ATFEnableBreath", typeof(TickForward), target);
+        ATFSEnableBreath = (TickForwardShort)BehaveUtility.GetDelegate("ATFSEnableBreath", typeof(TickForwardShort), target);
+        ATFPEnableBreath = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPEnableBreath", typeof(TickForwardProperty), target);
+        ARFEnableBreath = (ResetForward)BehaveUtility.GetDelegate("ARFEnableBreath", typeof(ResetForward), target);
+        ARFSEnableBreath = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSEnableBreath", typeof(ResetForwardShort), target);
+        ARFPEnableBreath = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPEnableBreath", typeof(ResetForwardProperty), target);
+        AIFAttack = (TickForward)BehaveUtility.GetDelegate("AIFAttack", typeof(TickForward), target);
+        AIFSAttack = (TickForwardShort)BehaveUtility.GetDelegate("AIFSAttack", typeof(TickForwardShort), target);
+        ATFAttack = (TickForward)BehaveUtility.GetDelegate("ATFAttack", typeof(TickForward), target);
+        ATFSAttack = (TickForwardShort)BehaveUtility.GetDelegate("ATFSAttack", typeof(TickForwardShort), target);
+        ATFPAttack = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPAttack", typeof(TickForwardProperty), target);
+        ARFAttack = (ResetForward)BehaveUtility.GetDelegate("ARFAttack", typeof(ResetForward), target);
+        ARFSAttack = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSAttack", typeof(ResetForwardShort), target);
+        ARFPAttack = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPAttack", typeof(ResetForwardProperty), target);
+        AIFPetExperience = (TickForward)BehaveUtility.GetDelegate("AIFPetExperience", typeof(TickForward), target);
+        AIFSPetExperience = (TickForwardShort)BehaveUtility.GetDelegate("AIFSPetExperience", typeof(TickForwardShort), target);
+        ATFPetExperience = (TickForward)BehaveUtility.GetDelegate("ATFPetExperience", typeof(TickForward), target);
+        ATFSPetExperience = (TickForwardShort)BehaveUtility.GetDelegate("ATFSPetExperience", typeof(TickForwardShort), target);
+        ATFPPetExperience = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPPetExperience", typeof(TickForwardProperty), target);
+        ARFPetExperience = (ResetForward)BehaveUtility.GetDelegate("ARFPetExperience", typeof(ResetForward), target);
+        ARFSPetExperience = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSPetExperience", typeof(ResetForwardShort), target);
+        ARFPPetExperience = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPPetExperience", typeof(ResetForwardProperty), target);
+        AIFJump = (TickForward)BehaveUtility.GetDelegate("AIFJump", typeof(TickForward), target);
+        AIFSJump = (TickForwardShort)BehaveUtility.GetDelegate("AIFSJump", typeof(TickForwardShort), target);
+        ATFJump = (TickForward)BehaveUtility.GetDelegate("ATFJump", typeof(TickForward), target);
+        ATFSJump = (TickForwardShort)BehaveUtility.GetDelegate("ATFSJump", typeof(TickForwardShort), target);
+        ATFPJump = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPJump", typeof(TickForwardProperty), target);
+        ARFJump = (ResetForward)BehaveUtility.GetDelegate("ARFJump", typeof(ResetForward), target);
+        ARFSJump = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSJump", typeof(ResetForwardShort), target);
+        ARFPJump = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPJump", typeof(ResetForwardProperty), target);
+        AIFFly = (TickForward)BehaveUtility.GetDelegate("AIFFly", typeof(TickForward), target);
+        AIFSFly = (TickForwardShort)BehaveUtility.GetDelegate("AIFSFly", typeof(TickForwardShort), target);
+        ATFFly = (TickForward)BehaveUtility.GetDelegate("ATFFly", typeof(TickForward), target);
+        ATFSFly = (TickForwardShort)BehaveUtility.GetDelegate("ATFSFly", typeof(TickForwardShort), target);
+        ATFPFly = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPFly", typeof(TickForwardProperty), target);
+        ARFFly = (ResetForward)BehaveUtility.GetDelegate("ARFFly", typeof(ResetForward), target);
+        ARFSFly = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSFly", typeof(ResetForwardShort), target);
+        ARFPFly = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPFly", typeof(ResetForwardProperty), target);
+        AIFEvadeTarget = (TickForward)BehaveUtility.GetDelegate("AIFEvadeTarget", typeof(TickForward), target);
+        AIFSEvadeTarget = (TickForwardShort)BehaveUtility.GetDelegate("AIFSEvadeTarget", typeof(TickForwardShort), target);
+        ATFEvadeTarget = (TickForward)BehaveUtility.GetDelegate("ATFEvadeTarget", typeof(TickForward), target);
+        ATFSEvadeTarget = (TickForwardShort)BehaveUtility.GetDelegate("ATFSEvadeTarget", typeof(TickForwardShort), target);
+        ATFPEvadeTarget = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPEvadeTarget", typeof(TickForwardProperty), target);
+        ARFEvadeTarget = (ResetForward)BehaveUtility.GetDelegate("ARFEvadeTarget", typeof(ResetForward), target);
+        ARFSEvadeTarget = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSEvadeTarget", typeof(ResetForwardShort), target);
+        ARFPEvadeTarget = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPEvadeTarget", typeof(ResetForwardProperty), target);
+        AIFDragonSeekTarget = (TickForward)BehaveUtility.GetDelegate("AIFDragonSeekTarget", typeof(TickForward), target);
+        AIFSDragonSeekTarget = (TickForwardShort)BehaveUtility.GetDelegate("AIFSDragonSeekTarget", typeof(TickForwardShort), target);
+        ATFDragonSeekTarget = (TickForward)BehaveUtility.GetDelegate("ATFDragonSeekTarget", typeof(TickForward), target);
+        ATFSDragonSeekTarget = (TickForwardShort)BehaveUtility.GetDelegate("ATFSDragonSeekTarget", typeof(TickForwardShort), target);
+        ATFPDragonSeekTarget = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPDragonSeekTarget", typeof(TickForwardProperty), target);
+        ARFDragonSeekTarget = (ResetForward)BehaveUtility.GetDelegate("ARFDragonSeekTarget", typeof(ResetForward), target);
+        ARFSDragonSeekTarget = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSDragonSeekTarget", typeof(ResetForwardShort), target);
+        ARFPDragonSeekTarget = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPDragonSeekTarget", typeof(ResetForwardProperty), target);
+        DIFIfRandom = (TickForward)BehaveUtility.GetDelegate("DIFIfRandom", typeof(TickForward), target);
+        DIFSIfRandom = (TickForwardShort)BehaveUtility.GetDelegate("DIFSIfRandom", typeof(TickForwardShort), target);
+        DTFIfRandom = (TickForward)BehaveUtility.GetDelegate("DTFIfRandom", typeof(TickForward), target);
+        DTFSIfRandom = (TickForwardShort)BehaveUtility.GetDelegate("DTFSIfRandom", typeof(TickForwardShort), target);
+        DTFPIfRandom = (TickForwardProperty)BehaveUtility.GetDelegate("DTFPIfRandom", typeof(TickForwardProperty), target);
+        DRFIfRandom = (ResetForward)BehaveUtility.GetDelegate("DRFIfRandom", typeof(ResetForward), target);
+        DRFSIfRandom = (ResetForwardShort)BehaveUtility.GetDelegate("DRFSIfRandom", typeof(ResetForwardShort), target);
+        DRFPIfRandom = (ResetForwardProperty)BehaveUtility.GetDelegate("DRFPIfRandom", typeof(ResetForwardProperty), target);
+        DIFDuration = (TickForward)BehaveUtility.GetDelegate("DIFDuration", typeof(TickForward), target);
+        DIFSDuration = (TickForwardShort)BehaveUtility.GetDelegate("DIFSDuration", typeof(TickForwardShort), target);
+        DTFDuration = (TickForward)BehaveUtility.GetDelegate("DTFDuration", typeof(TickForward), target);
+        DTFSDuration = (TickForwardShort)BehaveUtility.GetDelegate("DTFSDuration", typeof(TickForwardShort), target);
+        DTFPDuration = (TickForwardProperty)BehaveUtility.GetDelegate("DTFPDuration", typeof(TickForwardProperty), target);
+        DRFDuration = (ResetForward)BehaveUtility.GetDelegate("DRFDuration", typeof(ResetForward), target);
+        DRFSDuration = (ResetForwardShort)BehaveUtility.GetDelegate("DRFSDuration", typeof(ResetForwardShort), target);
+        DRFPDuration = (ResetForwardProperty)BehaveUtility.GetDelegate("DRFPDuration", typeof(ResetForwardProperty), target);
+        DIFIfMobHigh = (TickForward)BehaveUtility.GetDelegate("DIFIfMobHigh", typeof(TickForward), target);
+        DIFSIfMobHigh = (TickForwardShort)BehaveUtility.GetDelegate("DIFSIfMobHigh", typeof(TickForwardShort), target);
+        DTFIfMobHigh = (TickForward)BehaveUtility.GetDelegate("DTFIfMobHigh", typeof(TickForward), target);
+        DTFSIfMobHigh = (TickForwardShort)BehaveUtility.GetDelegate("DTFSIfMobHigh", typeof(TickForwardShort), target);
+        DTFPIfMobHigh = (TickForwardProperty)BehaveUtility.GetDelegate("DTFPIfMobHigh", typeof(TickForwardProperty), target);
+        DRFIfMobHigh = (ResetForward)BehaveUtility.GetDelegate("DRFIfMobHigh", typeof(ResetForward), target);
+        DRFSIfMobHigh = (ResetForwardShort)BehaveUtility.GetDelegate("DRFSIfMobHigh", typeof(ResetForwardShort), target);
+        DRFPIfMobHigh = (ResetForwardProperty)BehaveUtility.GetDelegate("DRFPIfMobHigh", typeof(ResetForwardProperty), target);
     }
     
     #endregion

@@ -166,10 +166,13 @@ public class BTBehaviourLibraryPetsC0T6 : Tree
     // Constructors
     internal BTBehaviourLibraryPetsC0T6(IAgent agent, bool reflectAgent)
     {
+        _agent = this.agent = agent;
+        if (reflectAgent) Reflect(agent);
     } //BTBehaviourLibraryPetsC0T6
 
     internal BTBehaviourLibraryPetsC0T6(IAgent agent)
     {
+        _agent = this.agent = agent;
     } //BTBehaviourLibraryPetsC0T6
 
     internal BTBehaviourLibraryPetsC0T6()
@@ -200,6 +203,24 @@ public class BTBehaviourLibraryPetsC0T6 : Tree
     // Methods
     public override void Reset(IAgent agent, Tree sender, object data)
     {
+        Reset0(agent, sender, data);
+        Reset1(agent, sender, data);
+        Reset2(agent, sender, data);
+        Reset3(agent, sender, data);
+        Reset4(agent, sender, data);
+        Reset5(agent, sender, data);
+        Reset6(agent, sender, data);
+        Reset7(agent, sender, data);
+        Reset8(agent, sender, data);
+        Reset9(agent, sender, data);
+        Reset10(agent, sender, data);
+        Reset11(agent, sender, data);
+        Reset12(agent, sender, data);
+        Reset13(agent, sender, data);
+        Reset14(agent, sender, data);
+        Reset15(agent, sender, data);
+        Reset16(agent, sender, data);
+        Reset17(agent, sender, data);
     } //Reset
 
     /// <summary>
@@ -208,28 +229,265 @@ public class BTBehaviourLibraryPetsC0T6 : Tree
     /// </summary>
     public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data)
     {
+        switch (id)
+        {
+            case 0: Reset0(agent, sender, data); break;
+            case 1: Reset1(agent, sender, data); break;
+            case 2: Reset2(agent, sender, data); break;
+            case 3: Reset3(agent, sender, data); break;
+            case 4: Reset4(agent, sender, data); break;
+            case 5: Reset5(agent, sender, data); break;
+            case 6: Reset6(agent, sender, data); break;
+            case 7: Reset7(agent, sender, data); break;
+            case 8: Reset8(agent, sender, data); break;
+            case 9: Reset9(agent, sender, data); break;
+            case 10: Reset10(agent, sender, data); break;
+            case 11: Reset11(agent, sender, data); break;
+            case 12: Reset12(agent, sender, data); break;
+            case 13: Reset13(agent, sender, data); break;
+            case 14: Reset14(agent, sender, data); break;
+            case 15: Reset15(agent, sender, data); break;
+            case 16: Reset16(agent, sender, data); break;
+            case 17: Reset17(agent, sender, data); break;
+        }
     } //ResetAgent
 
 
     // Switchers
-    public override void SetInitForward(int id, TickForward init) {  }
+    public override void SetInitForward(int id, TickForward init)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: AIFJump = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: AIFFly = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: AIFEnableBreath = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: AIFAttack = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: AIFPetExperience = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFDuration = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DIFIfRandom = init; break;
+        }
+    }
     /// <summary>
     /// The overloads mirror C0T5. Only the set of ids behind them differs.
     /// </summary>
-    public override void SetTickForward(int id, TickForward tick) { }
-    public override void SetResetForward(int id, ResetForward reset) { }
+    public override void SetTickForward(int id, TickForward tick)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ATFJump = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ATFFly = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: ATFEnableBreath = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ATFAttack = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: ATFPetExperience = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFDuration = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DTFIfRandom = tick; break;
+        }
+    }
+    public override void SetResetForward(int id, ResetForward reset)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ARFJump = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ARFFly = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: ARFEnableBreath = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ARFAttack = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: ARFPetExperience = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFDuration = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DRFIfRandom = reset; break;
+        }
+    }
 
-    public override void SetInitForward(int id, TickForwardShort init) { }
-    public override void SetTickForward(int id, TickForwardShort tick) { }
-    public override void SetResetForward(int id, ResetForwardShort reset) { }
+    public override void SetInitForward(int id, TickForwardShort init)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFSStop = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: AIFSJump = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: AIFSFly = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFSEvadeTarget = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFSWait = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: AIFSEnableBreath = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: AIFSAttack = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: AIFSPetExperience = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFSDuration = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DIFSIfRandom = init; break;
+        }
+    }
+    public override void SetTickForward(int id, TickForwardShort tick)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFSStop = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ATFSJump = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ATFSFly = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFSEvadeTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFSWait = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: ATFSEnableBreath = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ATFSAttack = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: ATFSPetExperience = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFSDuration = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DTFSIfRandom = tick; break;
+        }
+    }
+    public override void SetResetForward(int id, ResetForwardShort reset)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFSStop = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ARFSJump = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ARFSFly = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFSEvadeTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFSWait = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: ARFSEnableBreath = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ARFSAttack = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: ARFSPetExperience = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFSDuration = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DRFSIfRandom = reset; break;
+        }
+    }
     
-    public override void SetTickForward(int id, TickForwardProperty tick) { }
-    public override void SetResetForward(int id, ResetForwardProperty reset) { }
+    public override void SetTickForward(int id, TickForwardProperty tick)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFPStop = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ATFPJump = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ATFPFly = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFPEvadeTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFPWait = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: ATFPEnableBreath = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ATFPAttack = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: ATFPPetExperience = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFPDuration = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DTFPIfRandom = tick; break;
+        }
+    }
+    public override void SetResetForward(int id, ResetForwardProperty reset)
+    {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFPStop = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ARFPJump = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ARFPFly = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFPEvadeTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFPWait = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: ARFPEnableBreath = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ARFPAttack = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetExperience: ARFPPetExperience = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFPDuration = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DRFPIfRandom = reset; break;
+        }
+    }
 
 
     // Reflector
     public override void ReflectForwards(object target)
     {
+        AIFStop = Tree.CreateInitForward(target, "AIFStop");
+        AIFSStop = Tree.CreateInitForwardShort(target, "AIFSStop");
+        ATFStop = Tree.CreateTickForward(target, "ATFStop");
+        ATFSStop = Tree.CreateTickForwardShort(target, "ATFSStop");
+        ATFPStop = Tree.CreateTickForwardProperty(target, "ATFPStop");
+        ARFStop = Tree.CreateResetForward(target, "ARFStop");
+        ARFSStop = Tree.CreateResetForwardShort(target, "ARFSStop");
+        ARFPStop = Tree.CreateResetForwardProperty(target, "ARFPStop");
+        AIFStartAnimation = Tree.CreateInitForward(target, "AIFStartAnimation");
+        AIFSStartAnimation = Tree.CreateInitForwardShort(target, "AIFSStartAnimation");
+        ATFStartAnimation = Tree.CreateTickForward(target, "ATFStartAnimation");
+        ATFSStartAnimation = Tree.CreateTickForwardShort(target, "ATFSStartAnimation");
+        ATFPStartAnimation = Tree.CreateTickForwardProperty(target, "ATFPStartAnimation");
+        ARFStartAnimation = Tree.CreateResetForward(target, "ARFStartAnimation");
+        ARFSStartAnimation = Tree.CreateResetForwardShort(target, "ARFSStartAnimation");
+        ARFPStartAnimation = Tree.CreateResetForwardProperty(target, "ARFPStartAnimation");
+        AIFJump = Tree.CreateInitForward(target, "AIFJump");
+        AIFSJump = Tree.CreateInitForwardShort(target, "AIFSJump");
+        ATFJump = Tree.CreateTickForward(target, "ATFJump");
+        ATFSJump = Tree.CreateTickForwardShort(target, "ATFSJump");
+        ATFPJump = Tree.CreateTickForwardProperty(target, "ATFPJump");
+        ARFJump = Tree.CreateResetForward(target, "ARFJump");
+        ARFSJump = Tree.CreateResetForwardShort(target, "ARFSJump");
+        ARFPJump = Tree.CreateResetForwardProperty(target, "ARFPJump");
+        AIFFly = Tree.CreateInitForward(target, "AIFFly");
+        AIFSFly = Tree.CreateInitForwardShort(target, "AIFSFly");
+        ATFFly = Tree.CreateTickForward(target, "ATFFly");
+        ATFSFly = Tree.CreateTickForwardShort(target, "ATFSFly");
+        ATFPFly = Tree.CreateTickForwardProperty(target, "ATFPFly");
+        ARFFly = Tree.CreateResetForward(target, "ARFFly");
+        ARFSFly = Tree.CreateResetForwardShort(target, "ARFSFly");
+        ARFPFly = Tree.CreateResetForwardProperty(target, "ARFPFly");
+        AIFEvadeTarget = Tree.CreateInitForward(target, "AIFEvadeTarget");
+        AIFSEvadeTarget = Tree.CreateInitForwardShort(target, "AIFSEvadeTarget");
+        ATFEvadeTarget = Tree.CreateTickForward(target, "ATFEvadeTarget");
+        ATFSEvadeTarget = Tree.CreateTickForwardShort(target, "ATFSEvadeTarget");
+        ATFPEvadeTarget = Tree.CreateTickForwardProperty(target, "ATFPEvadeTarget");
+        ARFEvadeTarget = Tree.CreateResetForward(target, "ARFEvadeTarget");
+        ARFSEvadeTarget = Tree.CreateResetForwardShort(target, "ARFSEvadeTarget");
+        ARFPEvadeTarget = Tree.CreateResetForwardProperty(target, "ARFPEvadeTarget");
+        AIFWait = Tree.CreateInitForward(target, "AIFWait");
+        AIFSWait = Tree.CreateInitForwardShort(target, "AIFSWait");
+        ATFWait = Tree.CreateTickForward(target, "ATFWait");
+        ATFSWait = Tree.CreateTickForwardShort(target, "ATFSWait");
+        ATFPWait = Tree.CreateTickForwardProperty(target, "ATFPWait");
+        ARFWait = Tree.CreateResetForward(target, "ARFWait");
+        ARFSWait = Tree.CreateResetForwardShort(target, "ARFSWait");
+        ARFPWait = Tree.CreateResetForwardProperty(target, "ARFPWait");
+        AIFEnableBreath = Tree.CreateInitForward(target, "AIFEnableBreath");
+        AIFSEnableBreath = Tree.CreateInitForwardShort(target, "AIFSEnableBreath");
+        ATFEnableBreath = Tree.CreateTickForward(target, "ATFEnableBreath");
+        ATFSEnableBreath = Tree.CreateTickForwardShort(target, "ATFSEnableBreath");
+        ATFPEnableBreath = Tree.CreateTickForwardProperty(target, "ATFPEnableBreath");
+        ARFEnableBreath = Tree.CreateResetForward(target, "ARFEnableBreath");
+        ARFSEnableBreath = Tree.CreateResetForwardShort(target, "ARFSEnableBreath");
+        ARFPEnableBreath = Tree.CreateResetForwardProperty(target, "ARFPEnableBreath");
+        AIFAttack = Tree.CreateInitForward(target, "AIFAttack");
+        AIFSAttack = Tree.CreateInitForwardShort(target, "AIFSAttack");
+        ATFAttack = Tree.CreateTickForward(target, "ATFAttack");
+        ATFSAttack = Tree.CreateTickForwardShort(target, "ATFSAttack");
+        ATFPAttack = Tree.CreateTickForwardProperty(target, "ATFPAttack");
+        ARFAttack = Tree.CreateResetForward(target, "ARFAttack");
+        ARFSAttack = Tree.CreateResetForwardShort(target, "ARFSAttack");
+        ARFPAttack = Tree.CreateResetForwardProperty(target, "ARFPAttack");
+        AIFPetExperience = Tree.CreateInitForward(target, "AIFPetExperience");
+        AIFSPetExperience = Tree.CreateInitForwardShort(target, "AIFSPetExperience");
+        ATFPetExperience = Tree.CreateTickForward(target, "ATFPetExperience");
+        ATFSPetExperience = Tree.CreateTickForwardShort(target, "ATFSPetExperience");
+        ATFPPetExperience = Tree.CreateTickForwardProperty(target, "ATFPPetExperience");
+        ARFPetExperience = Tree.CreateResetForward(target, "ARFPetExperience");
+        ARFSPetExperience = Tree.CreateResetForwardShort(target, "ARFSPetExperience");
+        ARFPPetExperience = Tree.CreateResetForwardProperty(target, "ARFPPetExperience");
+        DIFDuration = Tree.CreateInitForward(target, "DIFDuration");
+        DIFSDuration = Tree.CreateInitForwardShort(target, "DIFSDuration");
+        DTFDuration = Tree.CreateTickForward(target, "DTFDuration");
+        DTFSDuration = Tree.CreateTickForwardShort(target, "DTFSDuration");
+        DTFPDuration = Tree.CreateTickForwardProperty(target, "DTFPDuration");
+        DRFDuration = Tree.CreateResetForward(target, "DRFDuration");
+        DRFSDuration = Tree.CreateResetForwardShort(target, "DRFSDuration");
+        DRFPDuration = Tree.CreateResetForwardProperty(target, "DRFPDuration");
+        DIFIfRandom = Tree.CreateInitForward(target, "DIFIfRandom");
+        DIFSIfRandom = Tree.CreateInitForwardShort(target, "DIFSIfRandom");
+        DTFIfRandom = Tree.CreateTickForward(target, "DTFIfRandom");
+        DTFSIfRandom = Tree.CreateTickForwardShort(target, "DTFSIfRandom");
+        DTFPIfRandom = Tree.CreateTickForwardProperty(target, "DTFPIfRandom");
+        DRFIfRandom = Tree.CreateResetForward(target, "DRFIfRandom");
+        DRFSIfRandom = Tree.CreateResetForwardShort(target, "DRFSIfRandom");
+        DRFPIfRandom = Tree.CreateResetForwardProperty(target, "DRFPIfRandom");
     }
 
 	/// <summary>
@@ -237,73 +495,110 @@ public class BTBehaviourLibraryPetsC0T6 : Tree
 	/// </summary>
 	void Reset0 (IAgent agent, Tree sender, object data)
 	{
+		idx0 = 0;
+		rst0 = true;
 	} //Reset0
 
 	void Reset1 (IAgent agent, Tree sender, object data)
 	{
+		init1 = false;
+		rst1 = true;
 	} //Reset1
 
 	void Reset2 (IAgent agent, Tree sender, object data)
 	{
+		init2 = false;
+		rst2 = true;
 	} //Reset2
 
 	void Reset3 (IAgent agent, Tree sender, object data)
 	{
+		init3 = false;
+		rst3 = true;
 	} //Reset3
 
 	void Reset4 (IAgent agent, Tree sender, object data)
 	{
+		init4 = false;
+		rst4 = true;
 	} //Reset4
 
 	void Reset5 (IAgent agent, Tree sender, object data)
 	{
+		init5 = false;
+		rst5 = true;
 	} //Reset5
 
 	void Reset6 (IAgent agent, Tree sender, object data)
 	{
+		idx6 = 0;
+		rst6 = true;
 	} //Reset6
 
 	void Reset7 (IAgent agent, Tree sender, object data)
 	{
+		init7 = false;
+		rst7 = true;
 	} //Reset7
 
 	void Reset8 (IAgent agent, Tree sender, object data)
 	{
+		init8 = false;
+		rst8 = true;
 	} //Reset8
 
 	void Reset9 (IAgent agent, Tree sender, object data)
 	{
+		init9 = false;
+		rst9 = true;
 	} //Reset9
 
 	void Reset10 (IAgent agent, Tree sender, object data)
 	{
+		idx10 = 0;
+		rst10 = true;
 	} //Reset10
 
 	void Reset11 (IAgent agent, Tree sender, object data)
 	{
+		init11 = false;
+		rst11 = true;
 	} //Reset11
 
 	void Reset12 (IAgent agent, Tree sender, object data)
 	{
+		idx12 = 0;
+		rst12 = true;
 	} //Reset12
 
 	void Reset13 (IAgent agent, Tree sender, object data)
 	{
+		init13 = false;
+		rst13 = true;
 	} //Reset13
 
 	void Reset14 (IAgent agent, Tree sender, object data)
 	{
+		ref14?.Reset(agent, sender, data);
+		rst14 = true;
 	} //Reset14
 
 	void Reset15 (IAgent agent, Tree sender, object data)
 	{
+		init15 = false;
+		rst15 = true;
 	} //Reset15
 
 	void Reset16 (IAgent agent, Tree sender, object data)
 	{
+		init16 = false;
+		rst16 = true;
 	} //Reset16
 
 	void Reset17 (IAgent agent, Tree sender, object data)
 	{
+		init17 = false;
+		idx17 = 0;
+		rst17 = true;
 	} //Reset17
 }

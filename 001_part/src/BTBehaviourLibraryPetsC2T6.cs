@@ -55,10 +55,13 @@ public class BTBehaviourLibraryPetsC2T6 : Tree
     /// </summary>
     internal BTBehaviourLibraryPetsC2T6(IAgent agent, bool reflectAgent)
     {
+        _agent = this.agent = agent;
+        if (reflectAgent) Reflect(agent);
     }
 
     internal BTBehaviourLibraryPetsC2T6(IAgent agent)
     {
+        _agent = this.agent = agent;
     }
 
     internal BTBehaviourLibraryPetsC2T6()
@@ -89,46 +92,115 @@ public class BTBehaviourLibraryPetsC2T6 : Tree
 
     public override void Reset(IAgent agent, Tree sender, object data)
     {
+        Reset0(agent, sender, data);
+        Reset1(agent, sender, data);
+        Reset2(agent, sender, data);
+        Reset3(agent, sender, data);
+        Reset4(agent, sender, data);
     }
 
     public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data)
     {
+        switch (id)
+        {
+            case 0: Reset0(agent, sender, data); break;
+            case 1: Reset1(agent, sender, data); break;
+            case 2: Reset2(agent, sender, data); break;
+            case 3: Reset3(agent, sender, data); break;
+            case 4: Reset4(agent, sender, data); break;
+        }
     }
 
     public override void SetInitForward(int id, TickForward init)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init; break;
+        }
     }
 
     public override void SetTickForward(int id, TickForward tick)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick; break;
+        }
     }
 
     public override void SetResetForward(int id, ResetForward reset)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset; break;
+        }
     }
 
     public override void SetInitForward(int id, TickForwardShort init)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSSeekPlayer = init; break;
+        }
     }
 
     public override void SetTickForward(int id, TickForwardShort tick)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSSeekPlayer = tick; break;
+        }
     }
 
     public override void SetResetForward(int id, ResetForwardShort reset)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSSeekPlayer = reset; break;
+        }
     }
 
     public override void SetTickForward(int id, TickForwardProperty tick)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFPSeekPlayer = tick; break;
+        }
     }
 
     public override void SetResetForward(int id, ResetForwardProperty reset)
     {
+        switch (id)
+        {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFPSeekPlayer = reset; break;
+        }
     }
 
     public override void ReflectForwards(System.Object target)
     {
+        AIFStartAnimation = Tree.CreateInitForward(target, "AIFStartAnimation");
+        AIFSStartAnimation = Tree.CreateInitForwardShort(target, "AIFSStartAnimation");
+        ATFStartAnimation = Tree.CreateTickForward(target, "ATFStartAnimation");
+        ATFSStartAnimation = Tree.CreateTickForwardShort(target, "ATFSStartAnimation");
+        ATFPStartAnimation = Tree.CreateTickForwardProperty(target, "ATFPStartAnimation");
+        ARFStartAnimation = Tree.CreateResetForward(target, "ARFStartAnimation");
+        ARFSStartAnimation = Tree.CreateResetForwardShort(target, "ARFSStartAnimation");
+        ARFPStartAnimation = Tree.CreateResetForwardProperty(target, "ARFPStartAnimation");
+        AIFSeekPlayer = Tree.CreateInitForward(target, "AIFSeekPlayer");
+        AIFSSeekPlayer = Tree.CreateInitForwardShort(target, "AIFSSeekPlayer");
+        ATFSeekPlayer = Tree.CreateTickForward(target, "ATFSeekPlayer");
+        ATFSSeekPlayer = Tree.CreateTickForwardShort(target, "ATFSSeekPlayer");
+        ATFPSeekPlayer = Tree.CreateTickForwardProperty(target, "ATFPSeekPlayer");
+        ARFSeekPlayer = Tree.CreateResetForward(target, "ARFSeekPlayer");
+        ARFSSeekPlayer = Tree.CreateResetForwardShort(target, "ARFSSeekPlayer");
+        ARFPSeekPlayer = Tree.CreateResetForwardProperty(target, "ARFPSeekPlayer");
     }
 
     /// <summary>
@@ -136,21 +208,32 @@ public class BTBehaviourLibraryPetsC2T6 : Tree
     /// </summary>
     void Reset0(IAgent agent, Tree sender, object data)
     {
+        idx0 = 0;
+        rst0 = true;
     }
 
     void Reset1(IAgent agent, Tree sender, object data)
     {
+        init1 = false;
+        rst1 = true;
     }
 
     void Reset2(IAgent agent, Tree sender, object data)
     {
+        init2 = false;
+        rst2 = true;
     }
 
     void Reset3(IAgent agent, Tree sender, object data)
     {
+        init3 = false;
+        idx3 = 0;
+        rst3 = true;
     }
 
     void Reset4(IAgent agent, Tree sender, object data)
     {
+        init4 = false;
+        rst4 = true;
     }
 }

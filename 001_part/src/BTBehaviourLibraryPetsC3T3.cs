@@ -1,8 +1,8 @@
 using Behave.Runtime;
 
 /// <summary>
-/// Behaviour tree for the StartAnimation and SeekPlayer actions. Method bodies are empty, so every
-/// override here returns defaults and ticks nothing.
+/// Behaviour tree for the StartAnimation and SeekPlayer actions. Its read-only overrides return
+/// defaults.
 /// </summary>
 public class BTBehaviourLibraryPetsC3T3 : Tree
 {
@@ -48,9 +48,12 @@ public class BTBehaviourLibraryPetsC3T3 : Tree
 
 	internal BTBehaviourLibraryPetsC3T3(IAgent agent, bool reflectAgent)
 	{
+		_agent = this.agent = agent;
+		if (reflectAgent) Reflect(agent);
 	}
 	internal BTBehaviourLibraryPetsC3T3(IAgent agent)
 	{
+		_agent = this.agent = agent;
 	}
 	internal BTBehaviourLibraryPetsC3T3()
 	{
@@ -81,47 +84,118 @@ public class BTBehaviourLibraryPetsC3T3 : Tree
 	}
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
+		Reset0(agent, sender, data);
+		Reset1(agent, sender, data);
+		Reset2(agent, sender, data);
 	}
 	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data)
 	{
+		switch (id)
+		{
+			case 0: Reset0(agent, sender, data); break;
+			case 1: Reset1(agent, sender, data); break;
+			case 2: Reset2(agent, sender, data); break;
+		}
 	}
 	public override void SetInitForward(int id, TickForward init)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init; break;
+		}
 	}
 	public override void SetTickForward(int id, TickForward tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick; break;
+		}
 	}
 	public override void SetResetForward(int id, ResetForward reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset; break;
+		}
 	}
 	public override void SetInitForward(int id, TickForwardShort init)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSSeekPlayer = init; break;
+		}
 	}
 	public override void SetTickForward(int id, TickForwardShort tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSSeekPlayer = tick; break;
+		}
 	}
 	public override void SetResetForward(int id, ResetForwardShort reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSSeekPlayer = reset; break;
+		}
 	}
 	public override void SetTickForward(int id, TickForwardProperty tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFPSeekPlayer = tick; break;
+		}
 	}
 	public override void SetResetForward(int id, ResetForwardProperty reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFPSeekPlayer = reset; break;
+		}
 	}
 	public override void ReflectForwards(object target)
 	{
+		AIFStartAnimation = Tree.CreateInitForward(target, "AIFStartAnimation");
+		AIFSStartAnimation = Tree.CreateInitForwardShort(target, "AIFSStartAnimation");
+		ATFStartAnimation = Tree.CreateTickForward(target, "ATFStartAnimation");
+		ATFSStartAnimation = Tree.CreateTickForwardShort(target, "ATFSStartAnimation");
+		ATFPStartAnimation = Tree.CreateTickForwardProperty(target, "ATFPStartAnimation");
+		ARFStartAnimation = Tree.CreateResetForward(target, "ARFStartAnimation");
+		ARFSStartAnimation = Tree.CreateResetForwardShort(target, "ARFSStartAnimation");
+		ARFPStartAnimation = Tree.CreateResetForwardProperty(target, "ARFPStartAnimation");
+		AIFSeekPlayer = Tree.CreateInitForward(target, "AIFSeekPlayer");
+		AIFSSeekPlayer = Tree.CreateInitForwardShort(target, "AIFSSeekPlayer");
+		ATFSeekPlayer = Tree.CreateTickForward(target, "ATFSeekPlayer");
+		ATFSSeekPlayer = Tree.CreateTickForwardShort(target, "ATFSSeekPlayer");
+		ATFPSeekPlayer = Tree.CreateTickForwardProperty(target, "ATFPSeekPlayer");
+		ARFSeekPlayer = Tree.CreateResetForward(target, "ARFSeekPlayer");
+		ARFSSeekPlayer = Tree.CreateResetForwardShort(target, "ARFSSeekPlayer");
+		ARFPSeekPlayer = Tree.CreateResetForwardProperty(target, "ARFPSeekPlayer");
 	}
 	/// <summary>
 	/// One reset method per numbered node, three here to match rst0 to rst2.
 	/// </summary>
 	private void Reset0(IAgent agent, Tree sender, object data)
 	{
+		idx0 = 0;
+		rst0 = true;
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
+		init1 = false;
+		rst1 = true;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
+		init2 = false;
+		rst2 = true;
 	}
 }

@@ -43,9 +43,12 @@ public class BTBehaviourLibraryPetsC3T5 : Tree
 
 	internal BTBehaviourLibraryPetsC3T5(IAgent agent, bool reflectAgent)
 	{
+		_agent = this.agent = agent;
+		if (reflectAgent) Reflect(agent);
 	}
 	internal BTBehaviourLibraryPetsC3T5(IAgent agent)
 	{
+		_agent = this.agent = agent;
 	}
 	internal BTBehaviourLibraryPetsC3T5()
 	{
@@ -76,50 +79,121 @@ public class BTBehaviourLibraryPetsC3T5 : Tree
 	}
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
+		Reset0(agent, sender, data);
+		Reset1(agent, sender, data);
+		Reset2(agent, sender, data);
 	}
 	public override void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data)
 	{
+		switch (id)
+		{
+			case 0: Reset0(agent, sender, data); break;
+			case 1: Reset1(agent, sender, data); break;
+			case 2: Reset2(agent, sender, data); break;
+		}
 	}
 	public override void SetInitForward(int id, TickForward init)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
+		}
 	}
 	public override void SetTickForward(int id, TickForward tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
+		}
 	}
 	public override void SetResetForward(int id, ResetForward reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
+		}
 	}
 	public override void SetInitForward(int id, TickForwardShort init)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFSEvadeTarget = init; break;
+		}
 	}
 	public override void SetTickForward(int id, TickForwardShort tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFSEvadeTarget = tick; break;
+		}
 	}
 	public override void SetResetForward(int id, ResetForwardShort reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFSEvadeTarget = reset; break;
+		}
 	}
 	public override void SetTickForward(int id, TickForwardProperty tick)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFPEvadeTarget = tick; break;
+		}
 	}
 	public override void SetResetForward(int id, ResetForwardProperty reset)
 	{
+		switch (id)
+		{
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFPEvadeTarget = reset; break;
+		}
 	}
 	/// <summary>
-	/// ReflectForwards is empty, so passing a target object binds no handlers.
+	/// ReflectForwards binds each forward to the target's member of the same name, or to null.
 	/// </summary>
 	public override void ReflectForwards(object target)
 	{
+		AIFStartAnimation = Tree.CreateInitForward(target, "AIFStartAnimation");
+		AIFSStartAnimation = Tree.CreateInitForwardShort(target, "AIFSStartAnimation");
+		ATFStartAnimation = Tree.CreateTickForward(target, "ATFStartAnimation");
+		ATFSStartAnimation = Tree.CreateTickForwardShort(target, "ATFSStartAnimation");
+		ATFPStartAnimation = Tree.CreateTickForwardProperty(target, "ATFPStartAnimation");
+		ARFStartAnimation = Tree.CreateResetForward(target, "ARFStartAnimation");
+		ARFSStartAnimation = Tree.CreateResetForwardShort(target, "ARFSStartAnimation");
+		ARFPStartAnimation = Tree.CreateResetForwardProperty(target, "ARFPStartAnimation");
+		AIFEvadeTarget = Tree.CreateInitForward(target, "AIFEvadeTarget");
+		AIFSEvadeTarget = Tree.CreateInitForwardShort(target, "AIFSEvadeTarget");
+		ATFEvadeTarget = Tree.CreateTickForward(target, "ATFEvadeTarget");
+		ATFSEvadeTarget = Tree.CreateTickForwardShort(target, "ATFSEvadeTarget");
+		ATFPEvadeTarget = Tree.CreateTickForwardProperty(target, "ATFPEvadeTarget");
+		ARFEvadeTarget = Tree.CreateResetForward(target, "ARFEvadeTarget");
+		ARFSEvadeTarget = Tree.CreateResetForwardShort(target, "ARFSEvadeTarget");
+		ARFPEvadeTarget = Tree.CreateResetForwardProperty(target, "ARFPEvadeTarget");
 	}
 	/// <summary>
 	/// Reset methods for nodes 0 to 2.
 	/// </summary>
 	private void Reset0(IAgent agent, Tree sender, object data)
 	{
+		idx0 = 0;
+		rst0 = true;
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
+		init1 = false;
+		rst1 = true;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
+		init2 = false;
+		rst2 = true;
 	}
 }
