@@ -40,12 +40,20 @@ public class BLBehaviourLibraryPets
 		/// the two do not merge.
 		/// </summary>
 		stop = 24,
-		Unknown = 25
+		Unknown = 25,
+		Null = Unknown, None = Unknown, NONE = Unknown, INVALID = Unknown
 	}
 
 	public enum ContextType
 	{
-		Unknown = 0
+		Unknown = 0,
+		Null = Unknown, None = Unknown, NONE = Unknown, NORMAL = Unknown,
+		Stopped = (int)ActionType.Stop, StartAnimation = (int)ActionType.StartAnimation, DieEffect = (int)ActionType.DieEffect,
+		NotifyDeath = (int)ActionType.NotifyDeath, PetLoseExperience = (int)ActionType.PetLoseExperience, Wait = (int)ActionType.Wait,
+		Destroy = (int)ActionType.Destroy, StopFlying = (int)ActionType.StopFlying, DragonSeekPlayer = (int)ActionType.DragonSeekPlayer,
+		Jump = (int)ActionType.Jump, Fly = (int)ActionType.Fly, SeekPlayer = (int)ActionType.SeekPlayer, TeleportToPlayer = (int)ActionType.TeleportToPlayer,
+		Running = 42,
+		Finished = 43
 	}
 
 	/// <summary>
@@ -69,7 +77,13 @@ public class BLBehaviourLibraryPets
 		WhileNotHealth = 38,
 		WhileHealth = 39,
 		WhileNotCreative = 40,
-		Unknown = 41
+		Unknown = 41,
+		Null = Unknown, None = Unknown, NONE = Unknown, INVALID = Unknown
+	}
+
+	public enum BehaviourType
+	{
+		PetAgressive = 0
 	}
 
 	public enum PriorityType
@@ -137,4 +151,81 @@ public class BLBehaviourLibraryPets
 		Unknown = 47
 	}
 
+	/// <summary>
+	/// The library's entry point: a new tree of the given type for the agent, with the agent's
+	/// handlers bound. Tree class BTBehaviourLibraryPetsCxTy serves TreeType {C0: 0, C1: 17, C2: 26,
+	/// C3: 35, C4: 41} + y; a type with no tree class here gives null, as Unknown does. The component
+	/// trees (C1T7, C1T8, C2T0) bind nothing by reflection and are built through the constructor
+	/// that sets up their context.
+	/// </summary>
+	public static Tree InstantiateTree(TreeType type, IAgent agent)
+	{
+		switch (type)
+		{
+			case TreeType.FLYING_DragonDeath: return new BTBehaviourLibraryPetsC0T1(agent, true);
+			case TreeType.FLYING_DragonWander: return new BTBehaviourLibraryPetsC0T2(agent, true);
+			case TreeType.FLYING_DragonChaseEnemy: return new BTBehaviourLibraryPetsC0T3(agent, true);
+			case TreeType.FLYING_DragonWanderFly: return new BTBehaviourLibraryPetsC0T4(agent, true);
+			case TreeType.FLYING_DragonChaseEnemyFly: return new BTBehaviourLibraryPetsC0T5(agent, true);
+			case TreeType.FLYING_DragonAttack: return new BTBehaviourLibraryPetsC0T6(agent, true);
+			case TreeType.FLYING_DragonSpecialAction: return new BTBehaviourLibraryPetsC0T7(agent, true);
+			case TreeType.FLYING_DragonFollowPlayer: return new BTBehaviourLibraryPetsC0T10(agent, true);
+			case TreeType.FLYING_DragonFollowPlayerFly: return new BTBehaviourLibraryPetsC0T11(agent, true);
+			case TreeType.FLYING_TeleportToPlayer: return new BTBehaviourLibraryPetsC0T12(agent, true);
+			case TreeType.FLYING_PlayerInRange: return new BTBehaviourLibraryPetsC0T13(agent, true);
+			case TreeType.FLYING_MobInRange: return new BTBehaviourLibraryPetsC0T14(agent, true);
+			case TreeType.FLYING_DragonEvadeEnemy: return new BTBehaviourLibraryPetsC0T15(agent, true);
+			case TreeType.FLYING_DragonEvadeEnemyFly: return new BTBehaviourLibraryPetsC0T16(agent, true);
+			case TreeType.SPIDER_SpiderBehaviour: return new BTBehaviourLibraryPetsC1T0(agent, true);
+			case TreeType.SPIDER_SpiderDeath: return new BTBehaviourLibraryPetsC1T1(agent, true);
+			case TreeType.SPIDER_SpiderWander: return new BTBehaviourLibraryPetsC1T2(agent, true);
+			case TreeType.SPIDER_SpiderChaseEnemy: return new BTBehaviourLibraryPetsC1T3(agent, true);
+			case TreeType.SPIDER_SpiderAttack: return new BTBehaviourLibraryPetsC1T4(agent, true);
+			case TreeType.SPIDER_SpiderSpecialAction: return new BTBehaviourLibraryPetsC1T5(agent, true);
+			case TreeType.SPIDER_SpiderFollowPlayer: return new BTBehaviourLibraryPetsC1T6(agent, true);
+			case TreeType.SPIDER_TeleportToPlayer: return new BTBehaviourLibraryPetsC1T7(agent);
+			case TreeType.SPIDER_SpiderEvadeEnemy: return new BTBehaviourLibraryPetsC1T8(agent);
+			case TreeType.ALIENDOG_AlienDogBehaviour: return new BTBehaviourLibraryPetsC2T0(agent);
+			case TreeType.ALIENDOG_Death: return new BTBehaviourLibraryPetsC2T1(agent, true);
+			case TreeType.ALIENDOG_Wander: return new BTBehaviourLibraryPetsC2T2(agent, true);
+			case TreeType.ALIENDOG_ChaseEnemy: return new BTBehaviourLibraryPetsC2T3(agent, true);
+			case TreeType.ALIENDOG_Attack: return new BTBehaviourLibraryPetsC2T4(agent, true);
+			case TreeType.ALIENDOG_SpecialAction: return new BTBehaviourLibraryPetsC2T5(agent, true);
+			case TreeType.ALIENDOG_FollowPlayer: return new BTBehaviourLibraryPetsC2T6(agent, true);
+			case TreeType.ALIENDOG_TeleportToPlayer: return new BTBehaviourLibraryPetsC2T7(agent, true);
+			case TreeType.ALIENDOG_EvadeEnemy: return new BTBehaviourLibraryPetsC2T8(agent, true);
+			case TreeType.DOG_DogBehaviour: return new BTBehaviourLibraryPetsC3T0(agent, true);
+			case TreeType.DOG_Death: return new BTBehaviourLibraryPetsC3T1(agent, true);
+			case TreeType.DOG_Wander: return new BTBehaviourLibraryPetsC3T2(agent, true);
+			case TreeType.DOG_FollowPlayer: return new BTBehaviourLibraryPetsC3T3(agent, true);
+			case TreeType.DOG_TeleportToPlayer: return new BTBehaviourLibraryPetsC3T4(agent, true);
+			case TreeType.DOG_EvadeEnemy: return new BTBehaviourLibraryPetsC3T5(agent, true);
+			case TreeType.CAT_CatBehaviour: return new BTBehaviourLibraryPetsC4T0(agent, true);
+			case TreeType.CAT_Death: return new BTBehaviourLibraryPetsC4T1(agent, true);
+			case TreeType.CAT_Wander: return new BTBehaviourLibraryPetsC4T2(agent, true);
+			case TreeType.CAT_FollowPlayer: return new BTBehaviourLibraryPetsC4T3(agent, true);
+			case TreeType.CAT_TeleportToPlayer: return new BTBehaviourLibraryPetsC4T4(agent, true);
+			case TreeType.CAT_EvadeEnemy: return new BTBehaviourLibraryPetsC4T5(agent, true);
+			default: return null;
+		}
+	}
+
+	/// <summary>
+	/// The library's default forwards, which the trees bind before the agent's own handlers are
+	/// reflected: an init or tick succeeds and a reset does nothing.
+	/// </summary>
+	static BehaveResult Succeed(IAgent agent, Tree sender, object data) { return BehaveResult.Success; }
+	static BehaveResult Succeed(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) { return BehaveResult.Success; }
+	static BehaveResult Succeed(IAgent agent, Tree sender, IAgent.Property key, object data) { return BehaveResult.Success; }
+	static void Ignore(IAgent agent, Tree sender, object data) {}
+	static void Ignore(IAgent agent, Tree sender, string stringParameter, float floatParameter, object data) {}
+	static void Ignore(IAgent agent, Tree sender, IAgent.Property key, object data) {}
+	public static readonly TickForward AIF_BLBehaviourLibraryPetsStop = Succeed, AIF_BLBehaviourLibraryPetsStartAnimation = Succeed, AIF_BLBehaviourLibraryPetsDieEffect = Succeed, AIF_BLBehaviourLibraryPetsNotifyDeath = Succeed, AIF_BLBehaviourLibraryPetsPetLoseExperience = Succeed, AIF_BLBehaviourLibraryPetsWait = Succeed, AIF_BLBehaviourLibraryPetsDestroy = Succeed, AIF_BLBehaviourLibraryPetsWalkRandomDir = Succeed, AIF_BLBehaviourLibraryPetsstop = Succeed, AIF_BLBehaviourLibraryPetsSeekTarget = Succeed, AIF_BLBehaviourLibraryPetsEvadeTarget = Succeed, AIF_BLBehaviourLibraryPetsAttack = Succeed, AIF_BLBehaviourLibraryPetsPetExperience = Succeed, AIF_BLBehaviourLibraryPetsDuration = Succeed, AIF_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForwardShort AIFS_BLBehaviourLibraryPetsStop = Succeed, AIFS_BLBehaviourLibraryPetsStartAnimation = Succeed, AIFS_BLBehaviourLibraryPetsDieEffect = Succeed, AIFS_BLBehaviourLibraryPetsNotifyDeath = Succeed, AIFS_BLBehaviourLibraryPetsPetLoseExperience = Succeed, AIFS_BLBehaviourLibraryPetsWait = Succeed, AIFS_BLBehaviourLibraryPetsDestroy = Succeed, AIFS_BLBehaviourLibraryPetsWalkRandomDir = Succeed, AIFS_BLBehaviourLibraryPetsstop = Succeed, AIFS_BLBehaviourLibraryPetsSeekTarget = Succeed, AIFS_BLBehaviourLibraryPetsEvadeTarget = Succeed, AIFS_BLBehaviourLibraryPetsAttack = Succeed, AIFS_BLBehaviourLibraryPetsPetExperience = Succeed, AIFS_BLBehaviourLibraryPetsDuration = Succeed, AIFS_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForward ATF_BLBehaviourLibraryPetsStop = Succeed, ATF_BLBehaviourLibraryPetsStartAnimation = Succeed, ATF_BLBehaviourLibraryPetsDieEffect = Succeed, ATF_BLBehaviourLibraryPetsNotifyDeath = Succeed, ATF_BLBehaviourLibraryPetsPetLoseExperience = Succeed, ATF_BLBehaviourLibraryPetsWait = Succeed, ATF_BLBehaviourLibraryPetsDestroy = Succeed, ATF_BLBehaviourLibraryPetsWalkRandomDir = Succeed, ATF_BLBehaviourLibraryPetsstop = Succeed, ATF_BLBehaviourLibraryPetsSeekTarget = Succeed, ATF_BLBehaviourLibraryPetsEvadeTarget = Succeed, ATF_BLBehaviourLibraryPetsAttack = Succeed, ATF_BLBehaviourLibraryPetsPetExperience = Succeed, ATF_BLBehaviourLibraryPetsDuration = Succeed, ATF_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForwardShort ATFS_BLBehaviourLibraryPetsStop = Succeed, ATFS_BLBehaviourLibraryPetsStartAnimation = Succeed, ATFS_BLBehaviourLibraryPetsDieEffect = Succeed, ATFS_BLBehaviourLibraryPetsNotifyDeath = Succeed, ATFS_BLBehaviourLibraryPetsPetLoseExperience = Succeed, ATFS_BLBehaviourLibraryPetsWait = Succeed, ATFS_BLBehaviourLibraryPetsDestroy = Succeed, ATFS_BLBehaviourLibraryPetsWalkRandomDir = Succeed, ATFS_BLBehaviourLibraryPetsstop = Succeed, ATFS_BLBehaviourLibraryPetsSeekTarget = Succeed, ATFS_BLBehaviourLibraryPetsEvadeTarget = Succeed, ATFS_BLBehaviourLibraryPetsAttack = Succeed, ATFS_BLBehaviourLibraryPetsPetExperience = Succeed, ATFS_BLBehaviourLibraryPetsDuration = Succeed, ATFS_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly TickForwardProperty ATFP_BLBehaviourLibraryPetsStop = Succeed, ATFP_BLBehaviourLibraryPetsStartAnimation = Succeed, ATFP_BLBehaviourLibraryPetsDieEffect = Succeed, ATFP_BLBehaviourLibraryPetsNotifyDeath = Succeed, ATFP_BLBehaviourLibraryPetsPetLoseExperience = Succeed, ATFP_BLBehaviourLibraryPetsWait = Succeed, ATFP_BLBehaviourLibraryPetsDestroy = Succeed, ATFP_BLBehaviourLibraryPetsWalkRandomDir = Succeed, ATFP_BLBehaviourLibraryPetsstop = Succeed, ATFP_BLBehaviourLibraryPetsSeekTarget = Succeed, ATFP_BLBehaviourLibraryPetsEvadeTarget = Succeed, ATFP_BLBehaviourLibraryPetsAttack = Succeed, ATFP_BLBehaviourLibraryPetsPetExperience = Succeed, ATFP_BLBehaviourLibraryPetsDuration = Succeed, ATFP_BLBehaviourLibraryPetsIfRandom = Succeed;
+	public static readonly ResetForward ARF_BLBehaviourLibraryPetsStop = Ignore, ARF_BLBehaviourLibraryPetsStartAnimation = Ignore, ARF_BLBehaviourLibraryPetsDieEffect = Ignore, ARF_BLBehaviourLibraryPetsNotifyDeath = Ignore, ARF_BLBehaviourLibraryPetsPetLoseExperience = Ignore, ARF_BLBehaviourLibraryPetsWait = Ignore, ARF_BLBehaviourLibraryPetsDestroy = Ignore, ARF_BLBehaviourLibraryPetsWalkRandomDir = Ignore, ARF_BLBehaviourLibraryPetsstop = Ignore, ARF_BLBehaviourLibraryPetsSeekTarget = Ignore, ARF_BLBehaviourLibraryPetsEvadeTarget = Ignore, ARF_BLBehaviourLibraryPetsAttack = Ignore, ARF_BLBehaviourLibraryPetsPetExperience = Ignore, ARF_BLBehaviourLibraryPetsDuration = Ignore, ARF_BLBehaviourLibraryPetsIfRandom = Ignore;
+	public static readonly ResetForwardShort ARFS_BLBehaviourLibraryPetsStop = Ignore, ARFS_BLBehaviourLibraryPetsStartAnimation = Ignore, ARFS_BLBehaviourLibraryPetsDieEffect = Ignore, ARFS_BLBehaviourLibraryPetsNotifyDeath = Ignore, ARFS_BLBehaviourLibraryPetsPetLoseExperience = Ignore, ARFS_BLBehaviourLibraryPetsWait = Ignore, ARFS_BLBehaviourLibraryPetsDestroy = Ignore, ARFS_BLBehaviourLibraryPetsWalkRandomDir = Ignore, ARFS_BLBehaviourLibraryPetsstop = Ignore, ARFS_BLBehaviourLibraryPetsSeekTarget = Ignore, ARFS_BLBehaviourLibraryPetsEvadeTarget = Ignore, ARFS_BLBehaviourLibraryPetsAttack = Ignore, ARFS_BLBehaviourLibraryPetsPetExperience = Ignore, ARFS_BLBehaviourLibraryPetsDuration = Ignore, ARFS_BLBehaviourLibraryPetsIfRandom = Ignore;
+	public static readonly ResetForwardProperty ARFP_BLBehaviourLibraryPetsStop = Ignore, ARFP_BLBehaviourLibraryPetsStartAnimation = Ignore, ARFP_BLBehaviourLibraryPetsDieEffect = Ignore, ARFP_BLBehaviourLibraryPetsNotifyDeath = Ignore, ARFP_BLBehaviourLibraryPetsPetLoseExperience = Ignore, ARFP_BLBehaviourLibraryPetsWait = Ignore, ARFP_BLBehaviourLibraryPetsDestroy = Ignore, ARFP_BLBehaviourLibraryPetsWalkRandomDir = Ignore, ARFP_BLBehaviourLibraryPetsstop = Ignore, ARFP_BLBehaviourLibraryPetsSeekTarget = Ignore, ARFP_BLBehaviourLibraryPetsEvadeTarget = Ignore, ARFP_BLBehaviourLibraryPetsAttack = Ignore, ARFP_BLBehaviourLibraryPetsPetExperience = Ignore, ARFP_BLBehaviourLibraryPetsDuration = Ignore, ARFP_BLBehaviourLibraryPetsIfRandom = Ignore;
 }

@@ -991,9 +991,9 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst1)
 		{
-			// Forwards the reset to the sender tree's first handler slot instead of handling it
+			// Forwards the reset to the reset handler bound in slot 0 instead of handling it
 			// here. This lets the object that owns the handlers clear its own state for this node.
-			sender.Reset0(agent, data);
+			ARFStop?.Invoke(agent, sender, data);
 			// Clearing init1 makes the node's init handler run again on its next tick, not just
 			// its tick handler.
 			init1 = false;
@@ -1007,7 +1007,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst2)
 		{
-			sender.Reset1(agent, data);
+			ARFStartAnimation?.Invoke(agent, sender, data);
 			rst2 = true;
 		}
 	}
@@ -1018,7 +1018,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst3)
 		{
-			sender.Reset2(agent, data);
+			ARFWait?.Invoke(agent, sender, data);
 			init3 = false;
 			rst3 = true;
 		}
@@ -1030,7 +1030,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst4)
 		{
-			sender.Reset3(agent, data);
+			ARFWalkRandomDir?.Invoke(agent, sender, data);
 			rst4 = true;
 		}
 	}
@@ -1041,7 +1041,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst5)
 		{
-			sender.Reset4(agent, data);
+			ARFEvadeTarget?.Invoke(agent, sender, data);
 			init5 = false;
 			rst5 = true;
 		}
@@ -1053,7 +1053,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst6)
 		{
-			sender.Reset5(agent, data);
+			ARFSeekPlayer?.Invoke(agent, sender, data);
 			rst6 = true;
 		}
 	}
@@ -1064,7 +1064,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst7)
 		{
-			sender.Reset6(agent, data);
+			ARFDieEffect?.Invoke(agent, sender, data);
 			init7 = false;
 			rst7 = true;
 		}
@@ -1076,7 +1076,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst8)
 		{
-			sender.Reset7(agent, data);
+			ARFTeleportToPlayer?.Invoke(agent, sender, data);
 			rst8 = true;
 		}
 	}
@@ -1087,7 +1087,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst9)
 		{
-			sender.Reset8(agent, data);
+			ARFNotifyDeath?.Invoke(agent, sender, data);
 			init9 = false;
 			rst9 = true;
 		}
@@ -1099,7 +1099,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst10)
 		{
-			sender.Reset9(agent, data);
+			ARFPetLoseExperience?.Invoke(agent, sender, data);
 			init10 = false;
 			rst10 = true;
 		}
@@ -1111,7 +1111,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst11)
 		{
-			sender.Reset10(agent, data);
+			ARFDestroy?.Invoke(agent, sender, data);
 			init11 = false;
 			rst11 = true;
 		}
@@ -1123,7 +1123,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst12)
 		{
-			sender.Reset11(agent, data);
+			ARFFacePlayer?.Invoke(agent, sender, data);
 			init12 = false;
 			rst12 = true;
 		}
@@ -1141,7 +1141,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 			// Resets the nested tree held in ref13 with this tree's agent, sender and data, so it
 			// starts over with this tree. This runs only the first time; after that rst13 stays
 			// set and later calls do nothing.
-			ref13.Reset(agent, sender, data);
+			ref13?.Reset(agent, sender, data);
 			rst13 = true;
 		}
 	}
@@ -1165,7 +1165,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst15)
 		{
-			ref15.Reset(agent, sender, data);
+			ref15?.Reset(agent, sender, data);
 			rst15 = true;
 		}
 	}
@@ -1176,7 +1176,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst16)
 		{
-			ref16.Reset(agent, sender, data);
+			ref16?.Reset(agent, sender, data);
 			rst16 = true;
 		}
 	}
@@ -1187,7 +1187,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst17)
 		{
-			sender.Reset16(agent, data);
+			DRFWhileTargetInRange?.Invoke(agent, sender, data);
 			init17 = false;
 			rst17 = true;
 		}
@@ -1224,7 +1224,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst20)
 		{
-			ref20.Reset(agent, sender, data);
+			ref20?.Reset(agent, sender, data);
 			rst20 = true;
 		}
 	}
@@ -1235,7 +1235,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst21)
 		{
-			ref21.Reset(agent, sender, data);
+			ref21?.Reset(agent, sender, data);
 			rst21 = true;
 		}
 	}
@@ -1246,13 +1246,21 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst22)
 		{
-			ref22.Reset(agent, sender, data);
+			ref22?.Reset(agent, sender, data);
 			rst22 = true;
 		}
 	}
 
 	Tree ref23;
 	bool rst23;
+	void Reset23(IAgent agent, Tree sender, object data)
+	{
+		if(!rst23)
+		{
+			ref23?.Reset(agent, sender, data);
+			rst23 = true;
+		}
+	}
 
 	/// <summary>
 	/// Nodes 24 and 25 are not called by Reset or ResetAgent in this class.
@@ -1263,7 +1271,6 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst24)
 		{
-			sender.Reset23(agent, data);
 			init24 = false;
 			rst24 = true;
 		}
@@ -1275,7 +1282,6 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst25)
 		{
-			sender.Reset24(agent, data);
 			init25 = false;
 			rst25 = true;
 		}
@@ -1708,7 +1714,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst1)
 		{
-			sender.Reset0(agent, data);
+			ARFStop?.Invoke(agent, sender, data);
 			init1 = false;
 			rst1 = true;
 		}
@@ -1720,7 +1726,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst2)
 		{
-			sender.Reset1(agent, data);
+			ARFDieEffect?.Invoke(agent, sender, data);
 			init2 = false;
 			rst2 = true;
 		}
@@ -1732,7 +1738,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst3)
 		{
-			sender.Reset2(agent, data);
+			ARFNotifyDeath?.Invoke(agent, sender, data);
 			init3 = false;
 			rst3 = true;
 		}
@@ -1744,7 +1750,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst4)
 		{
-			sender.Reset3(agent, data);
+			ARFPetLoseExperience?.Invoke(agent, sender, data);
 			init4 = false;
 			rst4 = true;
 		}
@@ -1756,7 +1762,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst5)
 		{
-			sender.Reset4(agent, data);
+			ARFWait?.Invoke(agent, sender, data);
 			init5 = false;
 			rst5 = true;
 		}
@@ -1768,7 +1774,7 @@ public class BTBehaviourLibraryPetsC3T1 : Tree
 	{
 		if(!rst6)
 		{
-			sender.Reset5(agent, data);
+			ARFDestroy?.Invoke(agent, sender, data);
 			init6 = false;
 			rst6 = true;
 		}
@@ -2150,7 +2156,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst1)
 		{
-			sender.Reset0(agent, data);
+			ARFStop?.Invoke(agent, sender, data);
 			init1 = false;
 			rst1 = true;
 		}
@@ -2162,7 +2168,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst2)
 		{
-			sender.Reset1(agent, data);
+			ARFStartAnimation?.Invoke(agent, sender, data);
 			init2 = false;
 			rst2 = true;
 		}
@@ -2174,7 +2180,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst3)
 		{
-			sender.Reset2(agent, data);
+			ARFWait?.Invoke(agent, sender, data);
 			init3 = false;
 			rst3 = true;
 		}
@@ -2186,7 +2192,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst4)
 		{
-			sender.Reset3(agent, data);
+			ARFWalkRandomDir?.Invoke(agent, sender, data);
 			init4 = false;
 			rst4 = true;
 		}
@@ -2208,7 +2214,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst6)
 		{
-			sender.Reset6(agent, data);
 			init6 = false;
 			rst6 = true;
 		}
@@ -2220,7 +2225,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst7)
 		{
-			sender.Reset7(agent, data);
 			init7 = false;
 			rst7 = true;
 		}
@@ -2232,7 +2236,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst8)
 		{
-			sender.Reset8(agent, data);
 			init8 = false;
 			rst8 = true;
 		}
@@ -2244,7 +2247,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst9)
 		{
-			sender.Reset9(agent, data);
 			init9 = false;
 			rst9 = true;
 		}
@@ -2256,7 +2258,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst10)
 		{
-			sender.Reset10(agent, data);
 			init10 = false;
 			rst10 = true;
 		}
@@ -2277,7 +2278,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst11)
 		{
-			sender.Reset12(agent, data);
 			init11 = false;
 			rst11 = true;
 		}
@@ -2298,7 +2298,6 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst12)
 		{
-			sender.Reset13(agent, data);
 			init12 = false;
 			rst12 = true;
 		}

@@ -1,0 +1,55 @@
+using System.Linq;
+using Behave.Runtime;
+using Start;
+using UnityEngine;
+using Xunit;
+using Pets = BLBehaviourLibraryPets;
+
+public class BehavePetsTests
+{
+    // The start's creature, with the reset handler the dog death tree binds by name for its slot 0 (Stop).
+    public class PetAgent : CreatureAgent
+    {
+        public void ARFStop(IAgent agent, Tree sender, object data) { Log.Add("ARFStop"); }
+    }
+
+    static PetAgent NewAgent()
+    {
+        Host.Reset();
+        return new GameObject("pet").AddComponent<PetAgent>();
+    }
+
+    [Fact]
+    public void InstantiatedPetTreeTicksItsAgentAndItsResetReachesTheBoundHandlerAndTheAgent()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = BehavePart.Libraries["pets"].Create("DOG_Death", agent);
+        Assert.IsType<BTBehaviourLibraryPetsC3T1>(tree);
+
+        Assert.Equal(BehaveResult.Running, tree.Tick(agent, null));
+        Assert.Equal(new[] { "ARFStop", "Reset BehaviourLibraryPets", "Tick BehaviourLibraryPets (init) -> Running" }, agent.Log);
+        agent.Log.Clear();
+        tree.ResetTree(agent, null);
+        Assert.Equal(new[] { "Reset BehaviourLibraryPets" }, agent.Log);   // node resets run once per tree
+    }
+
+    [Fact]
+    public void EveryPetTreeTypeWithAClassIsCreatedTickedAndReset()
+    {
+        Pets.TreeType[] none = { Pets.TreeType.FLYING_DragonBehaviour, Pets.TreeType.FLYING_DragonAttackFly, Pets.TreeType.FLYING_DragonSpecialActionFly, Pets.TreeType.Unknown };
+        foreach (Pets.TreeType type in System.Enum.GetValues<Pets.TreeType>())
+        {
+            PetAgent agent = NewAgent();
+            agent.Answer = BehaveResult.Success;
+            Tree tree = Pets.InstantiateTree(type, agent);
+            Assert.True(none.Contains(type) == (tree == null), type.ToString());
+            if (tree == null) continue;
+            tree.Tick(agent, null);
+            tree.ResetTree(agent, null);
+            for (int id = -1; id <= (int)Pets.TreeType.Unknown; id++) tree.ResetAgent(agent, id, tree, "", 0f, null);
+            tree.Tick(agent, null);
+            Assert.Contains(agent.Log, l => l.StartsWith("Tick "));
+            Assert.Contains(agent.Log, l => l.StartsWith("Reset "));
+        }
+    }
+}
