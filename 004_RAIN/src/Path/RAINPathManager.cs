@@ -238,6 +238,14 @@ namespace RAIN.Path
         }
 
         /// <summary>
+        /// True when the last search ended without a path.
+        /// </summary>
+        public bool NoPath
+        {
+            get { return _pathFindResults == (int)Action.Action.ActionResult.FAILURE; }
+        }
+
+        /// <summary>
         /// Runs the search for this frame; true once it has found the path.
         /// </summary>
         public override bool PrePath(Agent agent, float deltaTime, out PathBase path)
