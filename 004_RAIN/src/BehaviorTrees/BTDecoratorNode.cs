@@ -26,6 +26,14 @@ namespace RAIN.BehaviorTrees
 			if (childNode != null) childNode.SetActionContext(context);
 		}
 
+		/// <summary>
+		/// Ending a decorator ends the child it left running.
+		/// </summary>
+		public override void Stop(Agent agent)
+		{
+			if (childNode != null) childNode.Halt(agent);
+		}
+
 		public override void Sort()
 		{
 		}
