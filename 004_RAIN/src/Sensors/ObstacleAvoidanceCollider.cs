@@ -61,7 +61,7 @@ namespace RAIN.Sensors
         }
 
          /// <summary>
-         /// Throws if the obstacle dictionary has not been created yet.
+         /// The obstacles inside the trigger now.
          /// </summary>
          public ICollection<PhysicalEntity> Obstacles {
             get {
