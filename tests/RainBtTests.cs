@@ -102,6 +102,14 @@ namespace Tests
         }
 
         [Fact]
+        public void ParentEndingEarlyEndsTheRunningChildOfItsDecorator()
+        {
+            ActionContext c = Tick(Node("parallel", "succeedOnSingle='true'", Node("repeater", "repeatUntilState='SUCCESS'",
+                Node("sequencer", "", Assign("a += 1"), Node("yield", ""))), Result("SUCCESS")), 2);
+            Assert.Equal(2f, Get(c, "a"));
+        }
+
+        [Fact]
         public void IteratorRepeaterTimerLastStateAndPreconditionCount()
         {
             ActionContext c = Tick(Node("iterator", "count='k + 1'", Assign("n += 1")), 1, ("k", 2));
