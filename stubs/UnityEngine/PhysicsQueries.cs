@@ -19,10 +19,8 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Collider collider { get; set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
     public partial class Collider
@@ -50,7 +48,6 @@ namespace UnityEngine
             Quaternion inverse = Quaternion.Inverse(rotation);
             Vector3 o = inverse * (ray.origin - center), d = inverse * ray.direction;
             float near = 0f, far = maxDistance;
-            int axis = -1;
             for (int i = 0; i < 3; i++)
             {
                 if (Mathf.Abs(d[i]) < 1E-08f)
@@ -60,13 +57,11 @@ namespace UnityEngine
                 }
                 float t1 = (-extents[i] - o[i]) / d[i], t2 = (extents[i] - o[i]) / d[i];
                 if (t1 > t2) { float t = t1; t1 = t2; t2 = t; }
-                if (t1 > near) { near = t1; axis = i; }
+                if (t1 > near) near = t1;
                 far = Mathf.Min(far, t2);
                 if (near > far) return false;
             }
-            Vector3 normal = Vector3.zero;
-            if (axis >= 0) normal[axis] = -Mathf.Sign(d[axis]);
-            hitInfo = new RaycastHit { point = ray.GetPoint(near), normal = rotation * normal, distance = near, collider = this };
+            hitInfo = new RaycastHit { point = ray.GetPoint(near), distance = near, collider = this };
             return true;
         }
 
@@ -108,7 +103,7 @@ namespace UnityEngine
             float t = Mathf.Max(0f, -b - Mathf.Sqrt(disc));
             if (t > maxDistance) return false;
             Vector3 point = ray.GetPoint(t);
-            hitInfo = new RaycastHit { point = point, normal = (point - WorldCenter).normalized, distance = t, collider = this };
+            hitInfo = new RaycastHit { point = point, distance = t, collider = this };
             return true;
         }
     }
@@ -188,33 +183,6 @@ namespace UnityEngine
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
             return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit[] hits = RaycastAll(ray, maxDistance, layerMask);
-            hitInfo = hits.FirstOrDefault();
-            return hits.Length > 0;
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            return Raycast(new Ray(origin, direction), out RaycastHit hit, maxDistance, layerMask);
-        }
-
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask = DefaultRaycastLayers)
-        {
-            return Raycast(new Ray(start, end - start), out hitInfo, (end - start).magnitude, layerMask);
-        }
-
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers)
-        {
-            return Linecast(start, end, out RaycastHit hit, layerMask);
         }
 
         private static HashSet<(Collider, Collider)> s_touching = new HashSet<(Collider, Collider)>();
