@@ -10,7 +10,7 @@ namespace RAIN.Motion
     /// </summary>
     [AddComponentMenu("RAIN/Controllers/AICharacterController")]
     [RequireComponent(typeof(CharacterController))]
-    public class AICharacterController : AvatarController
+    public class AICharacterController : AvatarController, IAnimationRequestHandler
     {
         /// <summary>
         /// Holds the CharacterController that the RequireComponent attribute guarantees is on this
@@ -80,8 +80,7 @@ namespace RAIN.Motion
         }
 
         /// <summary>
-        /// These three members have the same names and signatures as IAnimationRequestHandler, but
-        /// this class does not list that interface.
+        /// Stops the animation that the AI requested.
         /// </summary>
         public virtual void AIRequest_StopAnimation()
         {
