@@ -129,8 +129,8 @@ namespace Tests
             Assert.Equal(2f, Get(Tick(timer, 4), "fired"));
 
             // the last-state node reports the child's last finished result while the child yields
-            c = Tick(Node("selector", "", Node("laststate", "lastState='FAILURE'", Node("yield", "")), Assign("other += 1")), 2);
-            Assert.Equal(1f, Get(c, "other"));
+            c = Tick(Node("selector", "", Node("laststate", "lastState='FAILURE'", Node("sequencer", "", Assign("a += 1"), Node("yield", ""), Assign("b += 1"))), Assign("other += 1")), 2);
+            Assert.Equal((1f, 1f, 1f), (Get(c, "other"), Get(c, "a"), Get(c, "b")));
 
             c = Tick(Node("selector", "", Assign("a = 1", "precondition='go &gt; 0'"), Assign("b = 1")), 1, ("go", 0));
             Assert.Equal((false, 1f), (c.ContextItemExists("a"), Get(c, "b")));

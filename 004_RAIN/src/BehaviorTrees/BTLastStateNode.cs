@@ -30,6 +30,13 @@ namespace RAIN.BehaviorTrees
 	        if (result != ActionResult.RUNNING) lastState = result;
 	        return lastState;
 	    }
+
+	    /// <summary>
+	    /// A yielding child is not interrupted: it goes on at the next tick.
+	    /// </summary>
+	    public override void Stop(Agent agent)
+	    {
+	    }
 	}
 }
 #pragma warning restore 1591
