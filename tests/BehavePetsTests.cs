@@ -33,6 +33,19 @@ public class BehavePetsTests
         Assert.Equal(new[] { "Reset BehaviourLibraryPets" }, agent.Log);   // node resets run once per tree
     }
 
+    // The dog wander tree keeps slots 0-4 itself; its nodes 11 and 14 reset slots 12 and 13, which it hands to the base.
+    [Fact]
+    public void ResetAgentReachesTheResetForwardInTheBaseSlot()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.DOG_Wander, agent);
+        tree.SetResetForward(12, (a, sender, data) => agent.Log.Add("slot 12"));
+        tree.SetResetForward(13, (a, sender, data) => agent.Log.Add("slot 13"));
+        tree.ResetAgent(agent, 11, tree, "", 0f, null);   // node 14 alone
+        tree.ResetAgent(agent, 10, tree, "", 0f, null);   // node 11, and 14 already reset
+        Assert.Equal(new[] { "slot 13", "slot 12" }, agent.Log);
+    }
+
     [Fact]
     public void EveryPetTreeTypeWithAClassIsCreatedTickedAndReset()
     {

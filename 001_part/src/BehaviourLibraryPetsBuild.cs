@@ -1271,6 +1271,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst24)
 		{
+			sender.ResetSlot(23, agent, data);
 			init24 = false;
 			rst24 = true;
 		}
@@ -1282,6 +1283,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	{
 		if(!rst25)
 		{
+			sender.ResetSlot(24, agent, data);
 			init25 = false;
 			rst25 = true;
 		}
@@ -2214,6 +2216,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst6)
 		{
+			sender.ResetSlot(6, agent, data);
 			init6 = false;
 			rst6 = true;
 		}
@@ -2225,6 +2228,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst7)
 		{
+			sender.ResetSlot(7, agent, data);
 			init7 = false;
 			rst7 = true;
 		}
@@ -2236,6 +2240,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst8)
 		{
+			sender.ResetSlot(8, agent, data);
 			init8 = false;
 			rst8 = true;
 		}
@@ -2247,6 +2252,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst9)
 		{
+			sender.ResetSlot(9, agent, data);
 			init9 = false;
 			rst9 = true;
 		}
@@ -2258,6 +2264,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst10)
 		{
+			sender.ResetSlot(10, agent, data);
 			init10 = false;
 			rst10 = true;
 		}
@@ -2278,6 +2285,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst11)
 		{
+			sender.ResetSlot(12, agent, data);
 			init11 = false;
 			rst11 = true;
 		}
@@ -2298,6 +2306,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	{
 		if(!rst12)
 		{
+			sender.ResetSlot(13, agent, data);
 			init12 = false;
 			rst12 = true;
 		}

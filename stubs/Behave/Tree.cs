@@ -168,7 +168,7 @@ namespace Behave.Runtime
 			Reset(agent, this, data);
 			TreePrototype prototype;
 			if (Name != null && !TreePrototype.TreeTable.TryGetValue(Name, out prototype)) TreePrototype.TreeTable[Name] = new TreePrototype { Init = true };
-			foreach (Delegate d in m_Forwards.Reset.Values) CallReset(agent, d);
+			foreach (Delegate d in m_Forwards.Reset.Values) CallReset(agent, d, agentEventData);
 			if (agent != null) agent.Reset(this);
 		}
 
@@ -190,14 +190,17 @@ namespace Behave.Runtime
 		protected List<ResetHandler> reset { get { return s_Resets; } }
 
 		/// <summary>Calls a reset forward of any form for the agent, with this tree's event data.</summary>
-		protected void AssignActionInformation(IAgent agent, Delegate reset) { CallReset(agent, reset); }
-		protected void AssignDecoratorInformation(IAgent agent, Delegate reset) { CallReset(agent, reset); }
+		protected void AssignActionInformation(IAgent agent, Delegate reset) { CallReset(agent, reset, agentEventData); }
+		protected void AssignDecoratorInformation(IAgent agent, Delegate reset) { CallReset(agent, reset, agentEventData); }
 
-		void CallReset(IAgent agent, Delegate d)
+		/// <summary>Calls the reset forward handed to the base SetResetForward under slot id, if there is one.</summary>
+		public void ResetSlot(int id, IAgent agent, object data) { Delegate d; if (m_Forwards.Reset.TryGetValue(id, out d)) CallReset(agent, d, data); }
+
+		void CallReset(IAgent agent, Delegate d, object data)
 		{
-			if (d is ResetForward) ((ResetForward)d)(agent, this, agentEventData);
-			else if (d is ResetForwardShort) ((ResetForwardShort)d)(agent, this, stringParameter, floatParameter, agentEventData);
-			else if (d is ResetForwardProperty) ((ResetForwardProperty)d)(agent, this, new IAgent.Property(d.Method.Name), agentEventData);
+			if (d is ResetForward) ((ResetForward)d)(agent, this, data);
+			else if (d is ResetForwardShort) ((ResetForwardShort)d)(agent, this, stringParameter, floatParameter, data);
+			else if (d is ResetForwardProperty) ((ResetForwardProperty)d)(agent, this, new IAgent.Property(d.Method.Name), data);
 		}
 
 		// ---- binding ----
