@@ -201,13 +201,27 @@ public class BLBehaviourLibraryPets
 			case TreeType.DOG_TeleportToPlayer: return new BTBehaviourLibraryPetsC3T4(agent, true);
 			case TreeType.DOG_EvadeEnemy: return new BTBehaviourLibraryPetsC3T5(agent, true);
 			case TreeType.CAT_CatBehaviour: return new BTBehaviourLibraryPetsC4T0(agent, true);
-			case TreeType.CAT_Death: return new BTBehaviourLibraryPetsC4T1(agent, true);
-			case TreeType.CAT_Wander: return new BTBehaviourLibraryPetsC4T2(agent, true);
-			case TreeType.CAT_FollowPlayer: return new BTBehaviourLibraryPetsC4T3(agent, true);
-			case TreeType.CAT_TeleportToPlayer: return new BTBehaviourLibraryPetsC4T4(agent, true);
-			case TreeType.CAT_EvadeEnemy: return new BTBehaviourLibraryPetsC4T5(agent, true);
+			case TreeType.CAT_Death: return Tickurate(new BTBehaviourLibraryPetsC4T1(agent), agent);
+			case TreeType.CAT_Wander: return Tickurate(new BTBehaviourLibraryPetsC4T2(agent), agent);
+			case TreeType.CAT_FollowPlayer: return Tickurate(new BTBehaviourLibraryPetsC4T3(agent), agent);
+			case TreeType.CAT_TeleportToPlayer: return Tickurate(new BTBehaviourLibraryPetsC4T4(agent), agent);
+			case TreeType.CAT_EvadeEnemy: return Tickurate(new BTBehaviourLibraryPetsC4T5(agent), agent);
 			default: return null;
 		}
+	}
+
+	/// <summary>
+	/// The tickuration trees (C4T1-C4T5) look up on the agent the handler named in tickurations at
+	/// each action or decorator id: the library names each id after its action or decorator. The
+	/// names are set before the agent is reflected.
+	/// </summary>
+	static Tree Tickurate(Tree tree, IAgent agent)
+	{
+		tree.tickurations = new string[(int)DecoratorType.Unknown];
+		for (int id = 0; id < tree.tickurations.Length; id++)
+			tree.tickurations[id] = (id < (int)ActionType.Unknown ? System.Enum.GetName(typeof(ActionType), id) : id > (int)ActionType.Unknown ? System.Enum.GetName(typeof(DecoratorType), id) : null) ?? "";
+		tree.Reflect(agent);
+		return tree;
 	}
 
 	/// <summary>
