@@ -16,7 +16,7 @@ namespace Behave.Runtime
 		protected Node m_Parent;
 		protected Node m_Child;
 		protected ResetForward m_OnReset;
-		protected bool m_Converter = true;
+		protected bool m_Converter;
 		protected bool m_Fresh = true;
 		protected int m_Current;
 		protected int m_Id = -1;
