@@ -36,7 +36,6 @@ namespace Behave.Runtime
 	/// <summary>Data handed to a property-form handler.</summary>
 	public interface ITickData<T>
 	{
-		T Data { get; }
 	}
 
 	/// <summary>

@@ -189,18 +189,15 @@ namespace Behave.Runtime
 		}
 	}
 
-	/// <summary>A leaf handled by the agent, with the string and float of the short forwards.</summary>
+	/// <summary>A leaf handled by the agent; its id is the last ticked action. Its init and tick forwards take no string or float.</summary>
 	public class AgentShort : ForwardNode
 	{
-		public readonly int Component;
 		public readonly int Id;
-		public readonly string StringParameter;
-		public readonly float FloatParameter;
 
 		public AgentShort(Tree tree, IAgent agent, bool reflectAgent, TickForward init, TickForward tick, ResetForward reset, int component, int id, string stringParameter, float floatParameter)
 			: base(tree, agent, reflectAgent, init, tick, reset, null)
 		{
-			Component = component; Id = id; StringParameter = stringParameter; FloatParameter = floatParameter;
+			Id = id;
 		}
 		public AgentShort(Tree tree, IAgent agent, TickForward init, TickForward tick, ResetForward reset, int component, int id, string stringParameter, float floatParameter)
 			: this(tree, agent, false, init, tick, reset, component, id, stringParameter, floatParameter) { }

@@ -104,8 +104,6 @@ namespace Behave.Runtime
 
 		// ---- ticking ----
 
-		public BehaveResult Tick() { return Tick(_agent, null); }
-
 		public BehaveResult Tick(IAgent agent, object data)
 		{
 			float now = UnityEngine.Time.time;
@@ -154,8 +152,6 @@ namespace Behave.Runtime
 		}
 
 		// ---- resetting ----
-
-		public void ResetTree() { ResetTree(_agent, null); }
 
 		/// <summary>
 		/// Puts every node back to fresh, runs the tree's own Reset, registers its library (by the
