@@ -33,6 +33,17 @@ public class BehavePetsTests
         Assert.Equal(new[] { "Reset BehaviourLibraryPets" }, agent.Log);   // node resets run once per tree
     }
 
+    // The spider follow-player tree links only node 5 to its root 0 by parent id; LoadIndices puts it under the root.
+    [Fact]
+    public void NodeListRootReachesTheNodesLinkedToItByParent()
+    {
+        PetAgent agent = NewAgent();
+        agent.Answer = BehaveResult.Success;
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.SPIDER_SpiderFollowPlayer, agent);
+        Assert.Equal(BehaveResult.Success, tree.Tick(agent, null));
+        Assert.Equal(2, agent.Log.Count(l => l.StartsWith("Tick")));   // random sequence 5 ticks node 7 in both its slots
+    }
+
     // The dog wander tree keeps slots 0-4 itself; its nodes 11 and 14 reset slots 12 and 13, which it hands to the base.
     [Fact]
     public void ResetAgentReachesTheResetForwardInTheBaseSlot()

@@ -41,6 +41,14 @@ namespace Behave.Runtime
 		}
 
 		bool HasChildren { get { return TickNodes != null && System.Array.Exists(TickNodes, n => n != null); } }
+		internal bool Linked { get { return HasChildren || m_Child != null; } }
+
+		/// <summary>Takes the first free child slot of its parent when the parent is among the childless.</summary>
+		internal void JoinParent(List<Node> childless)
+		{
+			int free = m_Parent != null && childless.Contains(m_Parent) && m_Parent.TickNodes != null ? System.Array.IndexOf(m_Parent.TickNodes, null) : -1;
+			if (free >= 0) m_Parent.TickNodes[free] = this;
+		}
 
 		/// <summary>A leaf asks the agent; a decorator asks it only when it converts; a composite passes.</summary>
 		protected virtual BehaveResult Gate(Tree tree, IAgent agent, bool init, object data)

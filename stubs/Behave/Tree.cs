@@ -95,10 +95,15 @@ namespace Behave.Runtime
 		public void SetActiveComponent(int component) { m_ActiveComponent = component; }
 		public void SetRoot(Tree tree) { root = tree; }
 
-		/// <summary>Takes the tree's node list (node 0 is the root); with reflectAgent, binds the agent.</summary>
+		/// <summary>
+		/// Takes the tree's node list (node 0 is the root) and links each node into a free child slot
+		/// of its parent when the parent was given no child; with reflectAgent, binds the agent.
+		/// </summary>
 		protected void LoadIndices(IAgent agent, List<Node> nodes, bool reflectAgent)
 		{
 			m_Nodes = nodes;
+			List<Node> childless = nodes.FindAll(n => n != null && !n.Linked);
+			foreach (Node n in nodes) if (n != null) n.JoinParent(childless);
 			if (reflectAgent && agent != null) Reflect(agent);
 		}
 
