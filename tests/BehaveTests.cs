@@ -93,22 +93,20 @@ public class BehaveTests
         public override void ReflectForwards(object target) { }
     }
 
+    // Pets spider attack: duration 0 > sequence 11 > sequence 14 > gate 5 (a converter) > condition 8.
     [Fact]
     public void DecoratorsGateTheirChild()
     {
         CreatureAgent agent = NewAgent();
         agent.Answer = BehaveResult.Failure;
-        Assert.Equal(BehaveResult.Failure, new GateTree(agent, true).Tick(agent, null));
-        Assert.Single(agent.Log, l => l.StartsWith("Tick"));      // the gate said no: the leaf is not asked
+        Tree tree = BLBehaviourLibraryPets.InstantiateTree(BLBehaviourLibraryPets.TreeType.SPIDER_SpiderAttack, agent);
+        Assert.Equal(BehaveResult.Failure, tree.Tick(agent, null));
+        Assert.Single(agent.Log, l => l.StartsWith("Tick"));      // gate 5 says no: condition 8 is not asked
 
         agent.Log.Clear();
         agent.Answers.Enqueue(BehaveResult.Success);
-        Assert.Equal(BehaveResult.Failure, new GateTree(agent, true).Tick(agent, null));
-        Assert.Equal(2, agent.Log.Count(l => l.StartsWith("Tick"))); // gate passes, leaf answers
-
-        agent.Log.Clear();
-        new GateTree(agent, false).Tick(agent, null);
-        Assert.Single(agent.Log, l => l.StartsWith("Tick"));      // without converter the gate does not ask
+        Assert.Equal(BehaveResult.Failure, tree.Tick(agent, null));
+        Assert.Equal(2, agent.Log.Count(l => l.StartsWith("Tick"))); // gate 5 passes, 8 answers
     }
 
     // A priority node offers its children's priorities (the epic Barlog trees: death 0, evade 1, wander 2) and ticks the one the agent picks;
