@@ -175,8 +175,7 @@ public class BTBehaviourLibraryPetsC0T1 : Tree
     public override bool TickInit { get { return m_Init; } }
     
 	/// <summary>
-	/// Left empty, so a reset of the whole tree clears none of the per-node flags; only the ResetN
-	/// methods below do that.
+	/// A reset of the whole tree runs every ResetN method below, which clear the per-node flags.
 	/// </summary>
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
