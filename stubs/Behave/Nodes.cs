@@ -16,7 +16,7 @@ namespace Behave.Runtime
 		protected Node m_Parent;
 		protected Node m_Child;
 		protected ResetForward m_OnReset;
-		protected bool m_Converter = true;
+		protected bool m_Converter;
 		protected bool m_Fresh = true;
 		protected int m_Current;
 		protected int m_Id = -1;
@@ -41,6 +41,14 @@ namespace Behave.Runtime
 		}
 
 		bool HasChildren { get { return TickNodes != null && System.Array.Exists(TickNodes, n => n != null); } }
+		internal bool Linked { get { return HasChildren || m_Child != null; } }
+
+		/// <summary>Takes the first free child slot of its parent when the parent is among the childless.</summary>
+		internal void JoinParent(List<Node> childless)
+		{
+			int free = m_Parent != null && childless.Contains(m_Parent) && m_Parent.TickNodes != null ? System.Array.IndexOf(m_Parent.TickNodes, null) : -1;
+			if (free >= 0) m_Parent.TickNodes[free] = this;
+		}
 
 		/// <summary>A leaf asks the agent; a decorator asks it only when it converts; a composite passes.</summary>
 		protected virtual BehaveResult Gate(Tree tree, IAgent agent, bool init, object data)
@@ -189,18 +197,15 @@ namespace Behave.Runtime
 		}
 	}
 
-	/// <summary>A leaf handled by the agent, with the string and float of the short forwards.</summary>
+	/// <summary>A leaf handled by the agent; its id is the last ticked action. Its init and tick forwards take no string or float.</summary>
 	public class AgentShort : ForwardNode
 	{
-		public readonly int Component;
 		public readonly int Id;
-		public readonly string StringParameter;
-		public readonly float FloatParameter;
 
 		public AgentShort(Tree tree, IAgent agent, bool reflectAgent, TickForward init, TickForward tick, ResetForward reset, int component, int id, string stringParameter, float floatParameter)
 			: base(tree, agent, reflectAgent, init, tick, reset, null)
 		{
-			Component = component; Id = id; StringParameter = stringParameter; FloatParameter = floatParameter;
+			Id = id;
 		}
 		public AgentShort(Tree tree, IAgent agent, TickForward init, TickForward tick, ResetForward reset, int component, int id, string stringParameter, float floatParameter)
 			: this(tree, agent, false, init, tick, reset, component, id, stringParameter, floatParameter) { }
