@@ -147,6 +147,7 @@ namespace UnityEngine
             public Stack<IEnumerator> Stack = new Stack<IEnumerator>();
             public Coroutine Handle;
             public float WaitUntil;
+            public int Frame;
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
@@ -167,7 +168,7 @@ namespace UnityEngine
         {
             foreach (CoroutineState state in s_coroutines.ToList())
             {
-                if (Time.time >= state.WaitUntil) Advance(state);
+                if (state.Frame < Time.frameCount && Time.time >= state.WaitUntil) Advance(state);
             }
         }
 
@@ -181,6 +182,7 @@ namespace UnityEngine
 
         private static void Advance(CoroutineState state)
         {
+            state.Frame = Time.frameCount;
             while (state.Stack.Count > 0)
             {
                 IEnumerator top = state.Stack.Peek();

@@ -166,7 +166,7 @@ namespace UnityEngine
             get
             {
                 Vector3 f = this * Vector3.forward, u = this * Vector3.up;
-                float ex = Mathf.Asin(-f.y) * Mathf.Rad2Deg;
+                float ex = Mathf.Atan2(-f.y, Mathf.Sqrt(f.x * f.x + f.z * f.z)) * Mathf.Rad2Deg;
                 float ey = Mathf.Atan2(f.x, f.z) * Mathf.Rad2Deg;
                 Quaternion noRoll = Euler(ex, ey, 0f);
                 Vector3 u0 = noRoll * Vector3.up;
@@ -175,9 +175,7 @@ namespace UnityEngine
             }
         }
 
-        public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
-
-        public static Quaternion LookRotation(Vector3 forward, Vector3 up)
+        public static Quaternion LookRotation(Vector3 forward)
         {
             Vector3 f = forward.normalized;
             if (f.sqrMagnitude == 0f) return identity;

@@ -28,12 +28,12 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Component
         {
-            return Host.Objects.SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
+            return Host.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
         }
 
         public static T[] FindObjectsOfType<T>() where T : Component
         {
-            return Host.Objects.SelectMany(g => g.GetComponents<T>()).ToArray();
+            return Host.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
         }
     }
 
@@ -70,10 +70,11 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             if (value == m_active) return;
+            List<Behaviour> live = GetComponentsInChildren<Behaviour>().Where(b => b.enabled && b.gameObject.activeInHierarchy).ToList();
             m_active = value;
-            foreach (Behaviour b in m_components.OfType<Behaviour>().ToList())
+            if (value) live = GetComponentsInChildren<Behaviour>().Where(b => b.enabled && b.gameObject.activeInHierarchy).ToList();
+            foreach (Behaviour b in live)
             {
-                if (!b.enabled) continue;
                 if (value) { Host.Awake(b); Host.Call(b, "OnEnable"); }
                 else Host.Call(b, "OnDisable");
             }

@@ -28,7 +28,6 @@ namespace UnityEngine
 
         internal static void Render(Camera cam, Shader replacement)
         {
-            Camera.current = cam;
             RenderTexture.active = cam.targetTexture;
             foreach (Renderer r in Objects.Where(g => g.activeInHierarchy && (cam.cullingMask & (1 << g.layer)) != 0)
                 .SelectMany(g => g.GetComponents<Renderer>()).Where(r => r.enabled).ToList())
@@ -47,7 +46,6 @@ namespace UnityEngine
                 Call(effects[i], "OnRenderImage", source, destination);
                 source = destination;
             }
-            Camera.current = null;
         }
 
         private static void Send(GameObject g, string message)
@@ -92,8 +90,6 @@ namespace UnityEngine
 
     public sealed class Camera : Behaviour
     {
-        public static Camera current { get; internal set; }
-
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;

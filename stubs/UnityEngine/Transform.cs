@@ -60,12 +60,16 @@ namespace UnityEngine
         public Vector3 right { get { return rotation * Vector3.right; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
 
-        public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
+        public Vector3 TransformPoint(Vector3 p)
+        {
+            Vector3 q = localPosition + localRotation * Vector3.Scale(localScale, p);
+            return m_parent == null ? q : m_parent.TransformPoint(q);
+        }
 
         public Vector3 InverseTransformPoint(Vector3 p)
         {
-            Vector3 s = lossyScale;
-            Vector3 q = Quaternion.Inverse(rotation) * (p - position);
+            Vector3 s = localScale;
+            Vector3 q = Quaternion.Inverse(localRotation) * ((m_parent == null ? p : m_parent.InverseTransformPoint(p)) - localPosition);
             return new Vector3(q.x / s.x, q.y / s.y, q.z / s.z);
         }
 
