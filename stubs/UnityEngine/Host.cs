@@ -146,7 +146,6 @@ namespace UnityEngine
             public MonoBehaviour Owner;
             public Stack<IEnumerator> Stack = new Stack<IEnumerator>();
             public Coroutine Handle;
-            public float WaitUntil;
             public int Frame;
         }
 
@@ -159,16 +158,11 @@ namespace UnityEngine
             return state.Handle;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            s_coroutines.RemoveAll(r => r.Owner == owner);
-        }
-
         private static void StepCoroutines()
         {
             foreach (CoroutineState state in s_coroutines.ToList())
             {
-                if (state.Frame < Time.frameCount && Time.time >= state.WaitUntil) Advance(state);
+                if (state.Frame < Time.frameCount) Advance(state);
             }
         }
 
@@ -201,7 +195,6 @@ namespace UnityEngine
                 {
                     state.Stack.Push(new WaitingFor { Target = other });
                 }
-                state.WaitUntil = current is WaitForSeconds wait ? Time.time + wait.m_seconds : 0f;
                 return;
             }
             state.Handle.done = true;
@@ -215,13 +208,4 @@ namespace UnityEngine
     {
         internal bool done;
     }
-
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        internal readonly float m_seconds;
-
-        public WaitForSeconds(float seconds) { m_seconds = seconds; }
-    }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 }

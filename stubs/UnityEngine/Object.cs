@@ -26,11 +26,6 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target) { }
 
-        public static T FindObjectOfType<T>() where T : Component
-        {
-            return Host.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
-        }
-
         public static T[] FindObjectsOfType<T>() where T : Component
         {
             return Host.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
@@ -61,7 +56,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
-        public bool activeSelf { get { return m_active; } }
         public bool activeInHierarchy
         {
             get { return m_active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -176,7 +170,5 @@ namespace UnityEngine
     public partial class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-
-        public void StopAllCoroutines() { Host.StopCoroutines(this); }
     }
 }
