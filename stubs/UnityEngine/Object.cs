@@ -123,7 +123,7 @@ namespace UnityEngine
             }
         }
 
-        public static GameObject Find(string name) { return Host.Objects.FirstOrDefault(g => g.name == name); }
+        public static GameObject Find(string name) { return Host.Objects.FirstOrDefault(g => g.activeInHierarchy && g.name == name); }
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }

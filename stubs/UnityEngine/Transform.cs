@@ -20,11 +20,13 @@ namespace UnityEngine
 
         public void SetParent(Transform value)
         {
-            Vector3 p = position;
+            Vector3 p = position, s = lossyScale;
             Quaternion r = rotation;
             if (m_parent != null) m_parent.m_children.Remove(this);
             m_parent = value;
             if (value != null) value.m_children.Add(this);
+            Vector3 ps = value == null ? Vector3.one : value.lossyScale;
+            localScale = new Vector3(s.x / ps.x, s.y / ps.y, s.z / ps.z);
             position = p;
             rotation = r;
         }
