@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Mathf, Vector2, Vector3, Quaternion, Color, Bounds, Random; real computations.
+// Stand-in for the Unity engine: Mathf, Vector3, Quaternion, Color, Bounds, Random; real computations.
 using System;
 
 namespace UnityEngine
