@@ -26,14 +26,9 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target) { }
 
-        public static T FindObjectOfType<T>() where T : Component
-        {
-            return Host.Objects.SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
-        }
-
         public static T[] FindObjectsOfType<T>() where T : Component
         {
-            return Host.Objects.SelectMany(g => g.GetComponents<T>()).ToArray();
+            return Host.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
         }
     }
 
@@ -61,7 +56,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
-        public bool activeSelf { get { return m_active; } }
         public bool activeInHierarchy
         {
             get { return m_active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -70,10 +64,11 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             if (value == m_active) return;
+            List<Behaviour> live = GetComponentsInChildren<Behaviour>().Where(b => b.enabled && b.gameObject.activeInHierarchy).ToList();
             m_active = value;
-            foreach (Behaviour b in m_components.OfType<Behaviour>().ToList())
+            if (value) live = GetComponentsInChildren<Behaviour>().Where(b => b.enabled && b.gameObject.activeInHierarchy).ToList();
+            foreach (Behaviour b in live)
             {
-                if (!b.enabled) continue;
                 if (value) { Host.Awake(b); Host.Call(b, "OnEnable"); }
                 else Host.Call(b, "OnDisable");
             }
@@ -128,7 +123,7 @@ namespace UnityEngine
             }
         }
 
-        public static GameObject Find(string name) { return Host.Objects.FirstOrDefault(g => g.name == name); }
+        public static GameObject Find(string name) { return Host.Objects.FirstOrDefault(g => g.activeInHierarchy && g.name == name); }
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -175,7 +170,5 @@ namespace UnityEngine
     public partial class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-
-        public void StopAllCoroutines() { Host.StopCoroutines(this); }
     }
 }

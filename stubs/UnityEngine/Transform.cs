@@ -20,17 +20,17 @@ namespace UnityEngine
 
         public void SetParent(Transform value)
         {
-            Vector3 p = position;
+            Vector3 p = position, s = lossyScale;
             Quaternion r = rotation;
             if (m_parent != null) m_parent.m_children.Remove(this);
             m_parent = value;
             if (value != null) value.m_children.Add(this);
+            Vector3 ps = value == null ? Vector3.one : value.lossyScale;
+            localScale = new Vector3(s.x / ps.x, s.y / ps.y, s.z / ps.z);
             position = p;
             rotation = r;
         }
 
-        public int childCount { get { return m_children.Count; } }
-        public Transform GetChild(int index) { return m_children[index]; }
         public Transform root { get { return m_parent == null ? this : m_parent.root; } }
 
         public Vector3 position
@@ -48,7 +48,6 @@ namespace UnityEngine
         public Vector3 eulerAngles
         {
             get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
         }
 
         public Vector3 lossyScale
@@ -56,36 +55,17 @@ namespace UnityEngine
             get { return m_parent == null ? localScale : Vector3.Scale(m_parent.lossyScale, localScale); }
         }
 
-        public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-
-        public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
+        public Vector3 TransformPoint(Vector3 p)
+        {
+            Vector3 q = localPosition + localRotation * Vector3.Scale(localScale, p);
+            return m_parent == null ? q : m_parent.TransformPoint(q);
+        }
 
         public Vector3 InverseTransformPoint(Vector3 p)
         {
-            Vector3 s = lossyScale;
-            Vector3 q = Quaternion.Inverse(rotation) * (p - position);
+            Vector3 s = localScale;
+            Vector3 q = Quaternion.Inverse(localRotation) * ((m_parent == null ? p : m_parent.InverseTransformPoint(p)) - localPosition);
             return new Vector3(q.x / s.x, q.y / s.y, q.z / s.z);
-        }
-
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-        public void Translate(Vector3 translation) { position += rotation * translation; }
-
-        public void LookAt(Vector3 worldPosition)
-        {
-            Vector3 d = worldPosition - position;
-            if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d);
-        }
-
-        public void LookAt(Transform target) { LookAt(target.position); }
-
-        public Transform Find(string n)
-        {
-            foreach (Transform c in m_children) if (c.name == n) return c;
-            return null;
         }
     }
 }
