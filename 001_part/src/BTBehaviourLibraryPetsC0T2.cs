@@ -331,58 +331,11 @@ public class BTBehaviourLibraryPetsC0T2 : Tree
     }
     
     /// <summary>
-    /// Binds every forward to the target's member of the same name, or to null when it has none.
+    /// Empty, so forwards are never discovered by reflection. Only the explicit Set*Forward calls
+    /// fill them.
     /// </summary>
     public override void ReflectForwards(System.Object target)
     {
-        AIFStop = (TickForward)BehaveUtility.GetDelegate("AIFStop", typeof(TickForward), target);
-        AIFSStop = (TickForwardShort)BehaveUtility.GetDelegate("AIFSStop", typeof(TickForwardShort), target);
-        ATFStop = (TickForward)BehaveUtility.GetDelegate("ATFStop", typeof(TickForward), target);
-        ATFSStop = (TickForwardShort)BehaveUtility.GetDelegate("ATFSStop", typeof(TickForwardShort), target);
-        ATFPStop = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPStop", typeof(TickForwardProperty), target);
-        ARFStop = (ResetForward)BehaveUtility.GetDelegate("ARFStop", typeof(ResetForward), target);
-        ARFSStop = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSStop", typeof(ResetForwardShort), target);
-        ARFPStop = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPStop", typeof(ResetForwardProperty), target);
-        AIFStartAnimation = (TickForward)BehaveUtility.GetDelegate("AIFStartAnimation", typeof(TickForward), target);
-        AIFSStartAnimation = (TickForwardShort)BehaveUtility.GetDelegate("AIFSStartAnimation", typeof(TickForwardShort), target);
-        ATFStartAnimation = (TickForward)BehaveUtility.GetDelegate("ATFStartAnimation", typeof(TickForward), target);
-        ATFSStartAnimation = (TickForwardShort)BehaveUtility.GetDelegate("ATFSStartAnimation", typeof(TickForwardShort), target);
-        ATFPStartAnimation = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPStartAnimation", typeof(TickForwardProperty), target);
-        ARFStartAnimation = (ResetForward)BehaveUtility.GetDelegate("ARFStartAnimation", typeof(ResetForward), target);
-        ARFSStartAnimation = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSStartAnimation", typeof(ResetForwardShort), target);
-        ARFPStartAnimation = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPStartAnimation", typeof(ResetForwardProperty), target);
-        AIFWait = (TickForward)BehaveUtility.GetDelegate("AIFWait", typeof(TickForward), target);
-        AIFSWait = (TickForwardShort)BehaveUtility.GetDelegate("AIFSWait", typeof(TickForwardShort), target);
-        ATFWait = (TickForward)BehaveUtility.GetDelegate("ATFWait", typeof(TickForward), target);
-        ATFSWait = (TickForwardShort)BehaveUtility.GetDelegate("ATFSWait", typeof(TickForwardShort), target);
-        ATFPWait = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPWait", typeof(TickForwardProperty), target);
-        ARFWait = (ResetForward)BehaveUtility.GetDelegate("ARFWait", typeof(ResetForward), target);
-        ARFSWait = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSWait", typeof(ResetForwardShort), target);
-        ARFPWait = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPWait", typeof(ResetForwardProperty), target);
-        AIFWalkRandomDir = (TickForward)BehaveUtility.GetDelegate("AIFWalkRandomDir", typeof(TickForward), target);
-        AIFSWalkRandomDir = (TickForwardShort)BehaveUtility.GetDelegate("AIFSWalkRandomDir", typeof(TickForwardShort), target);
-        ATFWalkRandomDir = (TickForward)BehaveUtility.GetDelegate("ATFWalkRandomDir", typeof(TickForward), target);
-        ATFSWalkRandomDir = (TickForwardShort)BehaveUtility.GetDelegate("ATFSWalkRandomDir", typeof(TickForwardShort), target);
-        ATFPWalkRandomDir = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPWalkRandomDir", typeof(TickForwardProperty), target);
-        ARFWalkRandomDir = (ResetForward)BehaveUtility.GetDelegate("ARFWalkRandomDir", typeof(ResetForward), target);
-        ARFSWalkRandomDir = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSWalkRandomDir", typeof(ResetForwardShort), target);
-        ARFPWalkRandomDir = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPWalkRandomDir", typeof(ResetForwardProperty), target);
-        AIFEnableBreath = (TickForward)BehaveUtility.GetDelegate("AIFEnableBreath", typeof(TickForward), target);
-        AIFSEnableBreath = (TickForwardShort)BehaveUtility.GetDelegate("AIFSEnableBreath", typeof(TickForwardShort), target);
-        ATFEnableBreath = (TickForward)BehaveUtility.GetDelegate("ATFEnableBreath", typeof(TickForward), target);
-        ATFSEnableBreath = (TickForwardShort)BehaveUtility.GetDelegate("ATFSEnableBreath", typeof(TickForwardShort), target);
-        ATFPEnableBreath = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPEnableBreath", typeof(TickForwardProperty), target);
-        ARFEnableBreath = (ResetForward)BehaveUtility.GetDelegate("ARFEnableBreath", typeof(ResetForward), target);
-        ARFSEnableBreath = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSEnableBreath", typeof(ResetForwardShort), target);
-        ARFPEnableBreath = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPEnableBreath", typeof(ResetForwardProperty), target);
-        DIFDuration = (TickForward)BehaveUtility.GetDelegate("DIFDuration", typeof(TickForward), target);
-        DIFSDuration = (TickForwardShort)BehaveUtility.GetDelegate("DIFSDuration", typeof(TickForwardShort), target);
-        DTFDuration = (TickForward)BehaveUtility.GetDelegate("DTFDuration", typeof(TickForward), target);
-        DTFSDuration = (TickForwardShort)BehaveUtility.GetDelegate("DTFSDuration", typeof(TickForwardShort), target);
-        DTFPDuration = (TickForwardProperty)BehaveUtility.GetDelegate("DTFPDuration", typeof(TickForwardProperty), target);
-        DRFDuration = (ResetForward)BehaveUtility.GetDelegate("DRFDuration", typeof(ResetForward), target);
-        DRFSDuration = (ResetForwardShort)BehaveUtility.GetDelegate("DRFSDuration", typeof(ResetForwardShort), target);
-        DRFPDuration = (ResetForwardProperty)BehaveUtility.GetDelegate("DRFPDuration", typeof(ResetForwardProperty), target);
     }
     
     #endregion

@@ -273,58 +273,10 @@ public class BTBehaviourLibraryPetsC0T4 : Tree
     }
     
     /// <summary>
-    /// Binds every forward to the target's member of the same name, or to null when it has none.
+    /// Empty, so callbacks are never found by reflection.
     /// </summary>
     public override void ReflectForwards(System.Object target)
     {
-        AIFStartAnimation = (TickForward)BehaveUtility.GetDelegate("AIFStartAnimation", typeof(TickForward), target);
-        AIFSStartAnimation = (TickForwardShort)BehaveUtility.GetDelegate("AIFSStartAnimation", typeof(TickForwardShort), target);
-        ATFStartAnimation = (TickForward)BehaveUtility.GetDelegate("ATFStartAnimation", typeof(TickForward), target);
-        ATFSStartAnimation = (TickForwardShort)BehaveUtility.GetDelegate("ATFSStartAnimation", typeof(TickForwardShort), target);
-        ATFPStartAnimation = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPStartAnimation", typeof(TickForwardProperty), target);
-        ARFStartAnimation = (ResetForward)BehaveUtility.GetDelegate("ARFStartAnimation", typeof(ResetForward), target);
-        ARFSStartAnimation = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSStartAnimation", typeof(ResetForwardShort), target);
-        ARFPStartAnimation = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPStartAnimation", typeof(ResetForwardProperty), target);
-        AIFStopFlying = (TickForward)BehaveUtility.GetDelegate("AIFStopFlying", typeof(TickForward), target);
-        AIFSStopFlying = (TickForwardShort)BehaveUtility.GetDelegate("AIFSStopFlying", typeof(TickForwardShort), target);
-        ATFStopFlying = (TickForward)BehaveUtility.GetDelegate("ATFStopFlying", typeof(TickForward), target);
-        ATFSStopFlying = (TickForwardShort)BehaveUtility.GetDelegate("ATFSStopFlying", typeof(TickForwardShort), target);
-        ATFPStopFlying = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPStopFlying", typeof(TickForwardProperty), target);
-        ARFStopFlying = (ResetForward)BehaveUtility.GetDelegate("ARFStopFlying", typeof(ResetForward), target);
-        ARFSStopFlying = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSStopFlying", typeof(ResetForwardShort), target);
-        ARFPStopFlying = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPStopFlying", typeof(ResetForwardProperty), target);
-        AIFFlyRandomDir = (TickForward)BehaveUtility.GetDelegate("AIFFlyRandomDir", typeof(TickForward), target);
-        AIFSFlyRandomDir = (TickForwardShort)BehaveUtility.GetDelegate("AIFSFlyRandomDir", typeof(TickForwardShort), target);
-        ATFFlyRandomDir = (TickForward)BehaveUtility.GetDelegate("ATFFlyRandomDir", typeof(TickForward), target);
-        ATFSFlyRandomDir = (TickForwardShort)BehaveUtility.GetDelegate("ATFSFlyRandomDir", typeof(TickForwardShort), target);
-        ATFPFlyRandomDir = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPFlyRandomDir", typeof(TickForwardProperty), target);
-        ARFFlyRandomDir = (ResetForward)BehaveUtility.GetDelegate("ARFFlyRandomDir", typeof(ResetForward), target);
-        ARFSFlyRandomDir = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSFlyRandomDir", typeof(ResetForwardShort), target);
-        ARFPFlyRandomDir = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPFlyRandomDir", typeof(ResetForwardProperty), target);
-        AIFFlyRandomDirHorisontal = (TickForward)BehaveUtility.GetDelegate("AIFFlyRandomDirHorisontal", typeof(TickForward), target);
-        AIFSFlyRandomDirHorisontal = (TickForwardShort)BehaveUtility.GetDelegate("AIFSFlyRandomDirHorisontal", typeof(TickForwardShort), target);
-        ATFFlyRandomDirHorisontal = (TickForward)BehaveUtility.GetDelegate("ATFFlyRandomDirHorisontal", typeof(TickForward), target);
-        ATFSFlyRandomDirHorisontal = (TickForwardShort)BehaveUtility.GetDelegate("ATFSFlyRandomDirHorisontal", typeof(TickForwardShort), target);
-        ATFPFlyRandomDirHorisontal = (TickForwardProperty)BehaveUtility.GetDelegate("ATFPFlyRandomDirHorisontal", typeof(TickForwardProperty), target);
-        ARFFlyRandomDirHorisontal = (ResetForward)BehaveUtility.GetDelegate("ARFFlyRandomDirHorisontal", typeof(ResetForward), target);
-        ARFSFlyRandomDirHorisontal = (ResetForwardShort)BehaveUtility.GetDelegate("ARFSFlyRandomDirHorisontal", typeof(ResetForwardShort), target);
-        ARFPFlyRandomDirHorisontal = (ResetForwardProperty)BehaveUtility.GetDelegate("ARFPFlyRandomDirHorisontal", typeof(ResetForwardProperty), target);
-        DIFDuration = (TickForward)BehaveUtility.GetDelegate("DIFDuration", typeof(TickForward), target);
-        DIFSDuration = (TickForwardShort)BehaveUtility.GetDelegate("DIFSDuration", typeof(TickForwardShort), target);
-        DTFDuration = (TickForward)BehaveUtility.GetDelegate("DTFDuration", typeof(TickForward), target);
-        DTFSDuration = (TickForwardShort)BehaveUtility.GetDelegate("DTFSDuration", typeof(TickForwardShort), target);
-        DTFPDuration = (TickForwardProperty)BehaveUtility.GetDelegate("DTFPDuration", typeof(TickForwardProperty), target);
-        DRFDuration = (ResetForward)BehaveUtility.GetDelegate("DRFDuration", typeof(ResetForward), target);
-        DRFSDuration = (ResetForwardShort)BehaveUtility.GetDelegate("DRFSDuration", typeof(ResetForwardShort), target);
-        DRFPDuration = (ResetForwardProperty)BehaveUtility.GetDelegate("DRFPDuration", typeof(ResetForwardProperty), target);
-        DIFIfGrounded = (TickForward)BehaveUtility.GetDelegate("DIFIfGrounded", typeof(TickForward), target);
-        DIFSIfGrounded = (TickForwardShort)BehaveUtility.GetDelegate("DIFSIfGrounded", typeof(TickForwardShort), target);
-        DTFIfGrounded = (TickForward)BehaveUtility.GetDelegate("DTFIfGrounded", typeof(TickForward), target);
-        DTFSIfGrounded = (TickForwardShort)BehaveUtility.GetDelegate("DTFSIfGrounded", typeof(TickForwardShort), target);
-        DTFPIfGrounded = (TickForwardProperty)BehaveUtility.GetDelegate("DTFPIfGrounded", typeof(TickForwardProperty), target);
-        DRFIfGrounded = (ResetForward)BehaveUtility.GetDelegate("DRFIfGrounded", typeof(ResetForward), target);
-        DRFSIfGrounded = (ResetForwardShort)BehaveUtility.GetDelegate("DRFSIfGrounded", typeof(ResetForwardShort), target);
-        DRFPIfGrounded = (ResetForwardProperty)BehaveUtility.GetDelegate("DRFPIfGrounded", typeof(ResetForwardProperty), target);
     }
     
     #endregion
