@@ -52,6 +52,7 @@ namespace Start
             {
                 if (args.Length > 0 && args[0] != library.Key) continue;
                 string type = args.Length > 1 ? args[1] : library.Value.TreeTypes[0];
+                if (!library.Value.TreeTypes.Contains(type)) { Console.WriteLine("unknown tree type '" + type + "'; " + library.Key + " types: " + string.Join(", ", library.Value.TreeTypes)); continue; }
                 var creature = new GameObject(library.Key + " creature");
                 CreatureAgent agent = creature.AddComponent<CreatureAgent>();
                 agent.Answers.Enqueue(BehaveResult.Running);
