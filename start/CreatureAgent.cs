@@ -13,11 +13,6 @@ namespace Start
         /// <summary>Answers to the next ticks, in order; once used up, Answer.</summary>
         public readonly Queue<BehaveResult> Answers = new Queue<BehaveResult>();
         public BehaveResult Answer = BehaveResult.Running;
-        /// <summary>The priority to pick when it is among the ids offered; else the first offered.</summary>
-        public int Priority = -1;
-        public readonly Dictionary<string, float> Floats = new Dictionary<string, float>();
-        public readonly Dictionary<int, Tree> Forwards = new Dictionary<int, Tree>();
-        public int LoopRange;
 
         void Say(string line)
         {
@@ -36,14 +31,10 @@ namespace Start
 
         public override int SelectTopPriority(Tree sender, params int[] ids)
         {
-            int p = Array.IndexOf(ids, Priority) >= 0 ? Priority : ids.Length > 0 ? ids[0] : -1;
+            int p = ids.Length > 0 ? ids[0] : -1;
             Say("SelectTopPriority " + string.Join(",", ids) + " -> " + p);
             return p;
         }
-
-        public float FloatProperty(string key) { float f; Floats.TryGetValue(key, out f); return f; }
-        public int ReCalculateLoopRange() { return LoopRange; }
-        public Tree GetForwardAsTree(int id) { Tree t; Forwards.TryGetValue(id, out t); return t; }
 
         // The hooks the BehaviourLibrary trees bind by name.
         public override void ResetStartAnimationAction(Tree sender, string s, float f, IAgent agent, object data) { Say("ResetStartAnimationAction"); }

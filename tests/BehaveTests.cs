@@ -71,28 +71,6 @@ public class BehaveTests
             agent.Log.Select(l => l.Replace(" BehaviourLibraryPrehistoricBehaviours", "").Replace(" -> Running", "")));
     }
 
-    /// <summary>A graph like the generated node trees build: root > gate > leaf.</summary>
-    class GateTree : Tree
-    {
-        public GateTree(IAgent agent, bool converter) : base(agent)
-        {
-            var nodes = new List<Node> { new RootNode(-1, 2), new GateNode(0, 5, 2, 0), new GateNode(1, 6, -1, 0) };
-            nodes[0].Init(null, nodes[1]);
-            nodes[1].Init(nodes[0], nodes[2]);
-            nodes[1].SetConverter(converter);
-            LoadIndices(agent, nodes, false);
-        }
-        public override int ActiveContext { get { return 0; } }
-        public override float Frequency { get { return 0f; } }
-        public override string Name { get { return "gate"; } }
-        public override bool TickInit { get { return true; } }
-        public override int LastTickedAction { set { } }
-        public override int LastTickedDecorator { set { } }
-        public override void Reset(IAgent agent, Tree sender, object data) { }
-        public override void ResetAgent(IAgent agent, int id, Tree sender, string s, float f, object data) { }
-        public override void ReflectForwards(object target) { }
-    }
-
     // Pets spider attack: duration 0 > sequence 11 > sequence 14 > gate 5 (a converter) > condition 8.
     [Fact]
     public void DecoratorsGateTheirChild()
@@ -109,24 +87,6 @@ public class BehaveTests
         Assert.Equal(2, agent.Log.Count(l => l.StartsWith("Tick"))); // gate 5 passes, 8 answers
     }
 
-    // A priority node offers its children's priorities (the epic Barlog trees: death 0, evade 1, wander 2) and ticks the one the agent picks;
-    // wander alone was reset beforehand, so a tick of another would show its first reset.
-    [Fact]
-    public void PriorityNodeTicksTheChildTheAgentSelects()
-    {
-        CreatureAgent agent = NewAgent();
-        agent.Priority = 2;
-        var host = new GateTree(agent, true);
-        Tree wander = BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_BarlogWander, agent);
-        host.Root = new BehavePriority(host, agent, null, null, null,
-            BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_BarlogDeath, agent),
-            BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_BarlogEvade, agent), wander);
-        wander.ResetTree(agent, null);
-        agent.Log.Clear();
-        Assert.Equal(BehaveResult.Running, host.Tick(agent, null));
-        Assert.Equal(new[] { "Reset gate", "SelectTopPriority 0,1,2 -> 2", "Tick BehaviourLibraryEpic (init) -> Running" }, agent.Log);
-    }
-
     // C0T0 reflected the agent's Reset*Action/Decorator hooks by name; ResetAgent picks one by node id.
     [Fact]
     public void ResetAgentReachesTheHandlerBoundByName()
@@ -137,10 +97,6 @@ public class BehaveTests
         tree.ResetAgent(agent, 19, tree, "s", 1f, null);
         tree.ResetAgent(agent, 2, tree, "", 0f, null);
         Assert.Equal(new[] { "ResetStopAction", "ResetDurationDecorator" }, agent.Log);
-
-        Tree bear = BLBehaviourLibraryWildAngry.InstantiateTree(BLBehaviourLibraryWildAngry.TreeType.WILD_BearBehaviour, agent);
-        bear.ResetAgent(agent, 3, bear, "", 0f, null);   // no base id given: node 3 itself
-        bear.ResetAgent(agent, 103, bear, "", 0f, 100);
     }
 
     public static IEnumerable<object[]> AllTreeTypes()

@@ -179,24 +179,6 @@ namespace Behave.Runtime
 		}
 	}
 
-	/// <summary>
-	/// Ticks the child the agent's SelectTopPriority names among the children's priorities (a
-	/// tree child's own priority, else its index); fails when it names none.
-	/// </summary>
-	public class BehavePriority : ForwardNode
-	{
-		public BehavePriority(Tree tree, IAgent agent, TickForward init, TickForward tick, ResetForward reset, params Node[] children)
-			: base(tree, agent, false, init, tick, reset, children) { }
-
-		protected override BehaveResult TickChildren(Tree tree, IAgent agent, object data)
-		{
-			int[] ids = new int[TickNodes.Length];
-			for (int i = 0; i < ids.Length; i++) ids[i] = TickNodes[i] is Tree ? ((Tree)TickNodes[i]).priority : i;
-			int chosen = System.Array.IndexOf(ids, agent.SelectTopPriority(tree, ids));
-			return chosen < 0 ? BehaveResult.Failure : TickNodes[chosen].Tick(tree, agent, data);
-		}
-	}
-
 	/// <summary>A leaf handled by the agent; its id is the last ticked action. Its init and tick forwards take no string or float.</summary>
 	public class AgentShort : ForwardNode
 	{
