@@ -11,6 +11,7 @@ public class BehavePetsTests
     public class PetAgent : CreatureAgent
     {
         public void ARFStop(IAgent agent, Tree sender, object data) { Log.Add("ARFStop"); }
+        public void ARFSeekPlayer(IAgent agent, Tree sender, object data) { Log.Add("ARFSeekPlayer"); }
     }
 
     static PetAgent NewAgent()
@@ -55,6 +56,16 @@ public class BehavePetsTests
         tree.ResetAgent(agent, 11, tree, "", 0f, null);   // node 14 alone
         tree.ResetAgent(agent, 10, tree, "", 0f, null);   // node 11, and 14 already reset
         Assert.Equal(new[] { "slot 13", "slot 12" }, agent.Log);
+    }
+
+    // The skeleton dog follow-player tree: node 2 is its slot 1, SeekPlayer.
+    [Fact]
+    public void SkeletonTreeResetAgentReachesTheBoundHandler()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.DOG_FollowPlayer, agent);
+        tree.ResetAgent(agent, 2, tree, "", 0f, null);
+        Assert.Equal(new[] { "ARFSeekPlayer" }, agent.Log);
     }
 
     [Fact]

@@ -101,64 +101,64 @@ public class BTBehaviourLibraryPetsC3T3 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init; break;
+			case 0: AIFStartAnimation = init; break;
+			case 1: AIFSeekPlayer = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForward tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick; break;
+			case 0: ATFStartAnimation = tick; break;
+			case 1: ATFSeekPlayer = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForward reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset; break;
+			case 0: ARFStartAnimation = reset; break;
+			case 1: ARFSeekPlayer = reset; break;
 		}
 	}
 	public override void SetInitForward(int id, TickForwardShort init)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSSeekPlayer = init; break;
+			case 0: AIFSStartAnimation = init; break;
+			case 1: AIFSSeekPlayer = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardShort tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSSeekPlayer = tick; break;
+			case 0: ATFSStartAnimation = tick; break;
+			case 1: ATFSSeekPlayer = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardShort reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSSeekPlayer = reset; break;
+			case 0: ARFSStartAnimation = reset; break;
+			case 1: ARFSSeekPlayer = reset; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardProperty tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFPSeekPlayer = tick; break;
+			case 0: ATFPStartAnimation = tick; break;
+			case 1: ATFPSeekPlayer = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardProperty reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFPSeekPlayer = reset; break;
+			case 0: ARFPStartAnimation = reset; break;
+			case 1: ARFPSeekPlayer = reset; break;
 		}
 	}
 	public override void ReflectForwards(object target)
@@ -190,11 +190,13 @@ public class BTBehaviourLibraryPetsC3T3 : Tree
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
+		if (!rst1) ARFStartAnimation?.Invoke(agent, sender, data);
 		init1 = false;
 		rst1 = true;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
+		if (!rst2) ARFSeekPlayer?.Invoke(agent, sender, data);
 		init2 = false;
 		rst2 = true;
 	}

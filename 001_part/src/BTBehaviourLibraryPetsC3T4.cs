@@ -98,7 +98,7 @@ public class BTBehaviourLibraryPetsC3T4 : Tree
 		get;
 	}
 	/// <summary>
-	/// The Set*Forward overrides store a forward under its action's id; other ids store nothing.
+	/// The Set*Forward overrides store the n-th action's forward under id n; other ids store nothing.
 	/// </summary>
 	public override void Reset(IAgent agent, Tree sender, object data)
 	{
@@ -123,80 +123,80 @@ public class BTBehaviourLibraryPetsC3T4 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFDieEffect = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFTeleportToPlayer = init; break;
+			case 0: AIFStop = init; break;
+			case 1: AIFDieEffect = init; break;
+			case 2: AIFWait = init; break;
+			case 3: AIFTeleportToPlayer = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForward tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFDieEffect = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFTeleportToPlayer = tick; break;
+			case 0: ATFStop = tick; break;
+			case 1: ATFDieEffect = tick; break;
+			case 2: ATFWait = tick; break;
+			case 3: ATFTeleportToPlayer = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForward reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFDieEffect = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFTeleportToPlayer = reset; break;
+			case 0: ARFStop = reset; break;
+			case 1: ARFDieEffect = reset; break;
+			case 2: ARFWait = reset; break;
+			case 3: ARFTeleportToPlayer = reset; break;
 		}
 	}
 	public override void SetInitForward(int id, TickForwardShort init)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFSStop = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFSDieEffect = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFSWait = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFSTeleportToPlayer = init; break;
+			case 0: AIFSStop = init; break;
+			case 1: AIFSDieEffect = init; break;
+			case 2: AIFSWait = init; break;
+			case 3: AIFSTeleportToPlayer = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardShort tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFSStop = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFSDieEffect = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFSWait = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFSTeleportToPlayer = tick; break;
+			case 0: ATFSStop = tick; break;
+			case 1: ATFSDieEffect = tick; break;
+			case 2: ATFSWait = tick; break;
+			case 3: ATFSTeleportToPlayer = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardShort reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFSStop = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFSDieEffect = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFSWait = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFSTeleportToPlayer = reset; break;
+			case 0: ARFSStop = reset; break;
+			case 1: ARFSDieEffect = reset; break;
+			case 2: ARFSWait = reset; break;
+			case 3: ARFSTeleportToPlayer = reset; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardProperty tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFPStop = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFPDieEffect = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFPWait = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFPTeleportToPlayer = tick; break;
+			case 0: ATFPStop = tick; break;
+			case 1: ATFPDieEffect = tick; break;
+			case 2: ATFPWait = tick; break;
+			case 3: ATFPTeleportToPlayer = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardProperty reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFPStop = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFPDieEffect = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFPWait = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFPTeleportToPlayer = reset; break;
+			case 0: ARFPStop = reset; break;
+			case 1: ARFPDieEffect = reset; break;
+			case 2: ARFPWait = reset; break;
+			case 3: ARFPTeleportToPlayer = reset; break;
 		}
 	}
 	public override void ReflectForwards(object target)
@@ -245,21 +245,25 @@ public class BTBehaviourLibraryPetsC3T4 : Tree
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
+		if (!rst1) ARFStop?.Invoke(agent, sender, data);
 		init1 = false;
 		rst1 = true;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
+		if (!rst2) ARFDieEffect?.Invoke(agent, sender, data);
 		init2 = false;
 		rst2 = true;
 	}
 	private void Reset3(IAgent agent, Tree sender, object data)
 	{
+		if (!rst3) ARFWait?.Invoke(agent, sender, data);
 		init3 = false;
 		rst3 = true;
 	}
 	private void Reset4(IAgent agent, Tree sender, object data)
 	{
+		if (!rst4) ARFTeleportToPlayer?.Invoke(agent, sender, data);
 		init4 = false;
 		rst4 = true;
 	}

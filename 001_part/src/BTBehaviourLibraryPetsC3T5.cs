@@ -96,64 +96,64 @@ public class BTBehaviourLibraryPetsC3T5 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
+			case 0: AIFStartAnimation = init; break;
+			case 1: AIFEvadeTarget = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForward tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
+			case 0: ATFStartAnimation = tick; break;
+			case 1: ATFEvadeTarget = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForward reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
+			case 0: ARFStartAnimation = reset; break;
+			case 1: ARFEvadeTarget = reset; break;
 		}
 	}
 	public override void SetInitForward(int id, TickForwardShort init)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFSEvadeTarget = init; break;
+			case 0: AIFSStartAnimation = init; break;
+			case 1: AIFSEvadeTarget = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardShort tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFSEvadeTarget = tick; break;
+			case 0: ATFSStartAnimation = tick; break;
+			case 1: ATFSEvadeTarget = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardShort reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFSEvadeTarget = reset; break;
+			case 0: ARFSStartAnimation = reset; break;
+			case 1: ARFSEvadeTarget = reset; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardProperty tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFPEvadeTarget = tick; break;
+			case 0: ATFPStartAnimation = tick; break;
+			case 1: ATFPEvadeTarget = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardProperty reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFPEvadeTarget = reset; break;
+			case 0: ARFPStartAnimation = reset; break;
+			case 1: ARFPEvadeTarget = reset; break;
 		}
 	}
 	/// <summary>
@@ -188,11 +188,13 @@ public class BTBehaviourLibraryPetsC3T5 : Tree
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
+		if (!rst1) ARFStartAnimation?.Invoke(agent, sender, data);
 		init1 = false;
 		rst1 = true;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
+		if (!rst2) ARFEvadeTarget?.Invoke(agent, sender, data);
 		init2 = false;
 		rst2 = true;
 	}

@@ -345,200 +345,200 @@ public class BTBehaviourLibraryPetsC4T0 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: AIFWalkRandomDir = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFDieEffect = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFTeleportToPlayer = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: AIFNotifyDeath = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: AIFPetLoseExperience = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: AIFDestroy = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: AIFFacePlayer = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFDuration = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DIFWhileAlive = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DIFWhilePlayerInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DIFWhilePlayerNotInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DIFWhileTargetInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DIFWhileTargetNotInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DIFWhileNotCreative = init; break;
+			case 0: AIFStop = init; break;
+			case 1: AIFStartAnimation = init; break;
+			case 2: AIFWait = init; break;
+			case 3: AIFWalkRandomDir = init; break;
+			case 4: AIFEvadeTarget = init; break;
+			case 5: AIFSeekPlayer = init; break;
+			case 6: AIFDieEffect = init; break;
+			case 7: AIFTeleportToPlayer = init; break;
+			case 8: AIFNotifyDeath = init; break;
+			case 9: AIFPetLoseExperience = init; break;
+			case 10: AIFDestroy = init; break;
+			case 11: AIFFacePlayer = init; break;
+			case 12: DIFDuration = init; break;
+			case 13: DIFWhileAlive = init; break;
+			case 14: DIFWhilePlayerInRange = init; break;
+			case 15: DIFWhilePlayerNotInRange = init; break;
+			case 16: DIFWhileTargetInRange = init; break;
+			case 17: DIFWhileTargetNotInRange = init; break;
+			case 18: DIFWhileNotCreative = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForward tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ATFWalkRandomDir = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFDieEffect = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFTeleportToPlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFNotifyDeath = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFPetLoseExperience = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: ATFDestroy = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ATFFacePlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFDuration = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DTFWhileAlive = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DTFWhilePlayerInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DTFWhilePlayerNotInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DTFWhileTargetInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DTFWhileTargetNotInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DTFWhileNotCreative = tick; break;
+			case 0: ATFStop = tick; break;
+			case 1: ATFStartAnimation = tick; break;
+			case 2: ATFWait = tick; break;
+			case 3: ATFWalkRandomDir = tick; break;
+			case 4: ATFEvadeTarget = tick; break;
+			case 5: ATFSeekPlayer = tick; break;
+			case 6: ATFDieEffect = tick; break;
+			case 7: ATFTeleportToPlayer = tick; break;
+			case 8: ATFNotifyDeath = tick; break;
+			case 9: ATFPetLoseExperience = tick; break;
+			case 10: ATFDestroy = tick; break;
+			case 11: ATFFacePlayer = tick; break;
+			case 12: DTFDuration = tick; break;
+			case 13: DTFWhileAlive = tick; break;
+			case 14: DTFWhilePlayerInRange = tick; break;
+			case 15: DTFWhilePlayerNotInRange = tick; break;
+			case 16: DTFWhileTargetInRange = tick; break;
+			case 17: DTFWhileTargetNotInRange = tick; break;
+			case 18: DTFWhileNotCreative = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForward reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ARFWalkRandomDir = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFDieEffect = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFTeleportToPlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFNotifyDeath = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFPetLoseExperience = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: ARFDestroy = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ARFFacePlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFDuration = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DRFWhileAlive = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DRFWhilePlayerInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DRFWhilePlayerNotInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DRFWhileTargetInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DRFWhileTargetNotInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DRFWhileNotCreative = reset; break;
+			case 0: ARFStop = reset; break;
+			case 1: ARFStartAnimation = reset; break;
+			case 2: ARFWait = reset; break;
+			case 3: ARFWalkRandomDir = reset; break;
+			case 4: ARFEvadeTarget = reset; break;
+			case 5: ARFSeekPlayer = reset; break;
+			case 6: ARFDieEffect = reset; break;
+			case 7: ARFTeleportToPlayer = reset; break;
+			case 8: ARFNotifyDeath = reset; break;
+			case 9: ARFPetLoseExperience = reset; break;
+			case 10: ARFDestroy = reset; break;
+			case 11: ARFFacePlayer = reset; break;
+			case 12: DRFDuration = reset; break;
+			case 13: DRFWhileAlive = reset; break;
+			case 14: DRFWhilePlayerInRange = reset; break;
+			case 15: DRFWhilePlayerNotInRange = reset; break;
+			case 16: DRFWhileTargetInRange = reset; break;
+			case 17: DRFWhileTargetNotInRange = reset; break;
+			case 18: DRFWhileNotCreative = reset; break;
 		}
 	}
 	public override void SetInitForward(int id, TickForwardShort init)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFSStop = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFSWait = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: AIFSWalkRandomDir = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFSEvadeTarget = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSSeekPlayer = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFSDieEffect = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFSTeleportToPlayer = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: AIFSNotifyDeath = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: AIFSPetLoseExperience = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: AIFSDestroy = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: AIFSFacePlayer = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFSDuration = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DIFSWhileAlive = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DIFSWhilePlayerInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DIFSWhilePlayerNotInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DIFSWhileTargetInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DIFSWhileTargetNotInRange = init; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DIFSWhileNotCreative = init; break;
+			case 0: AIFSStop = init; break;
+			case 1: AIFSStartAnimation = init; break;
+			case 2: AIFSWait = init; break;
+			case 3: AIFSWalkRandomDir = init; break;
+			case 4: AIFSEvadeTarget = init; break;
+			case 5: AIFSSeekPlayer = init; break;
+			case 6: AIFSDieEffect = init; break;
+			case 7: AIFSTeleportToPlayer = init; break;
+			case 8: AIFSNotifyDeath = init; break;
+			case 9: AIFSPetLoseExperience = init; break;
+			case 10: AIFSDestroy = init; break;
+			case 11: AIFSFacePlayer = init; break;
+			case 12: DIFSDuration = init; break;
+			case 13: DIFSWhileAlive = init; break;
+			case 14: DIFSWhilePlayerInRange = init; break;
+			case 15: DIFSWhilePlayerNotInRange = init; break;
+			case 16: DIFSWhileTargetInRange = init; break;
+			case 17: DIFSWhileTargetNotInRange = init; break;
+			case 18: DIFSWhileNotCreative = init; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardShort tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFSStop = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFSWait = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ATFSWalkRandomDir = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFSEvadeTarget = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSSeekPlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFSDieEffect = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFSTeleportToPlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFSNotifyDeath = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFSPetLoseExperience = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: ATFSDestroy = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ATFSFacePlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFSDuration = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DTFSWhileAlive = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DTFSWhilePlayerInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DTFSWhilePlayerNotInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DTFSWhileTargetInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DTFSWhileTargetNotInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DTFSWhileNotCreative = tick; break;
+			case 0: ATFSStop = tick; break;
+			case 1: ATFSStartAnimation = tick; break;
+			case 2: ATFSWait = tick; break;
+			case 3: ATFSWalkRandomDir = tick; break;
+			case 4: ATFSEvadeTarget = tick; break;
+			case 5: ATFSSeekPlayer = tick; break;
+			case 6: ATFSDieEffect = tick; break;
+			case 7: ATFSTeleportToPlayer = tick; break;
+			case 8: ATFSNotifyDeath = tick; break;
+			case 9: ATFSPetLoseExperience = tick; break;
+			case 10: ATFSDestroy = tick; break;
+			case 11: ATFSFacePlayer = tick; break;
+			case 12: DTFSDuration = tick; break;
+			case 13: DTFSWhileAlive = tick; break;
+			case 14: DTFSWhilePlayerInRange = tick; break;
+			case 15: DTFSWhilePlayerNotInRange = tick; break;
+			case 16: DTFSWhileTargetInRange = tick; break;
+			case 17: DTFSWhileTargetNotInRange = tick; break;
+			case 18: DTFSWhileNotCreative = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardShort reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFSStop = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFSWait = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ARFSWalkRandomDir = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFSEvadeTarget = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSSeekPlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFSDieEffect = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFSTeleportToPlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFSNotifyDeath = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFSPetLoseExperience = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: ARFSDestroy = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ARFSFacePlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFSDuration = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DRFSWhileAlive = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DRFSWhilePlayerInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DRFSWhilePlayerNotInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DRFSWhileTargetInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DRFSWhileTargetNotInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DRFSWhileNotCreative = reset; break;
+			case 0: ARFSStop = reset; break;
+			case 1: ARFSStartAnimation = reset; break;
+			case 2: ARFSWait = reset; break;
+			case 3: ARFSWalkRandomDir = reset; break;
+			case 4: ARFSEvadeTarget = reset; break;
+			case 5: ARFSSeekPlayer = reset; break;
+			case 6: ARFSDieEffect = reset; break;
+			case 7: ARFSTeleportToPlayer = reset; break;
+			case 8: ARFSNotifyDeath = reset; break;
+			case 9: ARFSPetLoseExperience = reset; break;
+			case 10: ARFSDestroy = reset; break;
+			case 11: ARFSFacePlayer = reset; break;
+			case 12: DRFSDuration = reset; break;
+			case 13: DRFSWhileAlive = reset; break;
+			case 14: DRFSWhilePlayerInRange = reset; break;
+			case 15: DRFSWhilePlayerNotInRange = reset; break;
+			case 16: DRFSWhileTargetInRange = reset; break;
+			case 17: DRFSWhileTargetNotInRange = reset; break;
+			case 18: DRFSWhileNotCreative = reset; break;
 		}
 	}
 	public override void SetTickForward(int id, TickForwardProperty tick)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFPStop = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFPWait = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ATFPWalkRandomDir = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFPEvadeTarget = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFPSeekPlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFPDieEffect = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFPTeleportToPlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFPNotifyDeath = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFPPetLoseExperience = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: ATFPDestroy = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ATFPFacePlayer = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFPDuration = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DTFPWhileAlive = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DTFPWhilePlayerInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DTFPWhilePlayerNotInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DTFPWhileTargetInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DTFPWhileTargetNotInRange = tick; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DTFPWhileNotCreative = tick; break;
+			case 0: ATFPStop = tick; break;
+			case 1: ATFPStartAnimation = tick; break;
+			case 2: ATFPWait = tick; break;
+			case 3: ATFPWalkRandomDir = tick; break;
+			case 4: ATFPEvadeTarget = tick; break;
+			case 5: ATFPSeekPlayer = tick; break;
+			case 6: ATFPDieEffect = tick; break;
+			case 7: ATFPTeleportToPlayer = tick; break;
+			case 8: ATFPNotifyDeath = tick; break;
+			case 9: ATFPPetLoseExperience = tick; break;
+			case 10: ATFPDestroy = tick; break;
+			case 11: ATFPFacePlayer = tick; break;
+			case 12: DTFPDuration = tick; break;
+			case 13: DTFPWhileAlive = tick; break;
+			case 14: DTFPWhilePlayerInRange = tick; break;
+			case 15: DTFPWhilePlayerNotInRange = tick; break;
+			case 16: DTFPWhileTargetInRange = tick; break;
+			case 17: DTFPWhileTargetNotInRange = tick; break;
+			case 18: DTFPWhileNotCreative = tick; break;
 		}
 	}
 	public override void SetResetForward(int id, ResetForwardProperty reset)
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFPStop = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFPWait = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ARFPWalkRandomDir = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFPEvadeTarget = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFPSeekPlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFPDieEffect = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFPTeleportToPlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFPNotifyDeath = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFPPetLoseExperience = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.Destroy: ARFPDestroy = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ARFPFacePlayer = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFPDuration = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DRFPWhileAlive = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DRFPWhilePlayerInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DRFPWhilePlayerNotInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DRFPWhileTargetInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DRFPWhileTargetNotInRange = reset; break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DRFPWhileNotCreative = reset; break;
+			case 0: ARFPStop = reset; break;
+			case 1: ARFPStartAnimation = reset; break;
+			case 2: ARFPWait = reset; break;
+			case 3: ARFPWalkRandomDir = reset; break;
+			case 4: ARFPEvadeTarget = reset; break;
+			case 5: ARFPSeekPlayer = reset; break;
+			case 6: ARFPDieEffect = reset; break;
+			case 7: ARFPTeleportToPlayer = reset; break;
+			case 8: ARFPNotifyDeath = reset; break;
+			case 9: ARFPPetLoseExperience = reset; break;
+			case 10: ARFPDestroy = reset; break;
+			case 11: ARFPFacePlayer = reset; break;
+			case 12: DRFPDuration = reset; break;
+			case 13: DRFPWhileAlive = reset; break;
+			case 14: DRFPWhilePlayerInRange = reset; break;
+			case 15: DRFPWhilePlayerNotInRange = reset; break;
+			case 16: DRFPWhileTargetInRange = reset; break;
+			case 17: DRFPWhileTargetNotInRange = reset; break;
+			case 18: DRFPWhileNotCreative = reset; break;
 		}
 	}
 	public override void ReflectForwards(object target)
@@ -706,61 +706,73 @@ public class BTBehaviourLibraryPetsC4T0 : Tree
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
+		if (!rst1) ARFStop?.Invoke(agent, sender, data);
 		init1 = false;
 		rst1 = true;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
+		if (!rst2) ARFStartAnimation?.Invoke(agent, sender, data);
 		idx2 = 0;
 		rst2 = true;
 	}
 	private void Reset3(IAgent agent, Tree sender, object data)
 	{
+		if (!rst3) ARFWait?.Invoke(agent, sender, data);
 		init3 = false;
 		rst3 = true;
 	}
 	private void Reset4(IAgent agent, Tree sender, object data)
 	{
+		if (!rst4) ARFWalkRandomDir?.Invoke(agent, sender, data);
 		idx4 = 0;
 		rst4 = true;
 	}
 	private void Reset5(IAgent agent, Tree sender, object data)
 	{
+		if (!rst5) ARFEvadeTarget?.Invoke(agent, sender, data);
 		init5 = false;
 		rst5 = true;
 	}
 	private void Reset6(IAgent agent, Tree sender, object data)
 	{
+		if (!rst6) ARFSeekPlayer?.Invoke(agent, sender, data);
 		idx6 = 0;
 		rst6 = true;
 	}
 	private void Reset7(IAgent agent, Tree sender, object data)
 	{
+		if (!rst7) ARFDieEffect?.Invoke(agent, sender, data);
 		init7 = false;
 		rst7 = true;
 	}
 	private void Reset8(IAgent agent, Tree sender, object data)
 	{
+		if (!rst8) ARFTeleportToPlayer?.Invoke(agent, sender, data);
 		idx8 = 0;
 		rst8 = true;
 	}
 	private void Reset9(IAgent agent, Tree sender, object data)
 	{
+		if (!rst9) ARFNotifyDeath?.Invoke(agent, sender, data);
 		init9 = false;
 		rst9 = true;
 	}
 	private void Reset10(IAgent agent, Tree sender, object data)
 	{
+		if (!rst10) ARFPetLoseExperience?.Invoke(agent, sender, data);
 		init10 = false;
 		rst10 = true;
 	}
 	private void Reset11(IAgent agent, Tree sender, object data)
 	{
+		if (!rst11) ARFDestroy?.Invoke(agent, sender, data);
 		init11 = false;
 		rst11 = true;
 	}
 	private void Reset12(IAgent agent, Tree sender, object data)
 	{
+		if (!rst12) ARFFacePlayer?.Invoke(agent, sender, data);
 		init12 = false;
 		rst12 = true;
 	}
