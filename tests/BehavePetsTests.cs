@@ -12,6 +12,8 @@ public class BehavePetsTests
     {
         public void ARFStop(IAgent agent, Tree sender, object data) { Log.Add("ARFStop"); }
         public void ARFSeekPlayer(IAgent agent, Tree sender, object data) { Log.Add("ARFSeekPlayer"); }
+        public BehaveResult DieEffect(IAgent agent, Tree sender, object data) { return BehaveResult.Success; }
+        public BehaveResult Destroy(IAgent agent, Tree sender, object data) { return BehaveResult.Success; }
     }
 
     static PetAgent NewAgent()
@@ -66,6 +68,15 @@ public class BehavePetsTests
         Tree tree = Pets.InstantiateTree(Pets.TreeType.DOG_FollowPlayer, agent);
         tree.ResetAgent(agent, 2, tree, "", 0f, null);
         Assert.Equal(new[] { "ARFSeekPlayer" }, agent.Log);
+    }
+
+    // The cat death tree stores DieEffect under 7, where the ActionType enum has Destroy.
+    [Fact]
+    public void TickuratedDieEffectSlotBindsTheAgentsDieEffect()
+    {
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.CAT_Death, NewAgent());
+        var slot = (System.Delegate)typeof(BTBehaviourLibraryPetsC4T1).GetField("ATFDieEffect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tree);
+        Assert.Equal("DieEffect", slot.Method.Name);
     }
 
     [Fact]

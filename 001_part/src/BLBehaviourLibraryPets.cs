@@ -212,14 +212,16 @@ public class BLBehaviourLibraryPets
 
 	/// <summary>
 	/// The tickuration trees (C4T1-C4T5) look up on the agent the handler named in tickurations at
-	/// each action or decorator id: the library names each id after its action or decorator. The
-	/// names are set before the agent is reflected.
+	/// each id their Set*Forward store under: the library names each id after the action or
+	/// decorator the tree stores there, its enum value's name but in C4T1 (DieEffect under 7, Destroy
+	/// under 47). The names are set before the agent is reflected.
 	/// </summary>
 	static Tree Tickurate(Tree tree, IAgent agent)
 	{
-		tree.tickurations = new string[(int)DecoratorType.Unknown];
+		tree.tickurations = new string[48];
 		for (int id = 0; id < tree.tickurations.Length; id++)
 			tree.tickurations[id] = (id < (int)ActionType.Unknown ? System.Enum.GetName(typeof(ActionType), id) : id > (int)ActionType.Unknown ? System.Enum.GetName(typeof(DecoratorType), id) : null) ?? "";
+		if (tree is BTBehaviourLibraryPetsC4T1) { tree.tickurations[3] = ""; tree.tickurations[7] = "DieEffect"; tree.tickurations[47] = "Destroy"; }
 		tree.Reflect(agent);
 		return tree;
 	}
