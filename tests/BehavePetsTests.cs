@@ -79,6 +79,17 @@ public class BehavePetsTests
         Assert.Equal("DieEffect", slot.Method.Name);
     }
 
+    // The spider teleport tree's components: Stop, DieEffect, Wait, TeleportToPlayer.
+    [Fact]
+    public void ComponentTreeAsksOncePerComponentAndStopsAtTheFirstThatFails()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.SPIDER_TeleportToPlayer, agent);
+        foreach (BehaveResult r in new[] { BehaveResult.Success, BehaveResult.Success, BehaveResult.Failure }) agent.Answers.Enqueue(r);
+        Assert.Equal(BehaveResult.Failure, tree.Tick(agent, null));
+        Assert.Equal(3, agent.Log.Count(l => l.StartsWith("Tick")));   // Wait fails: TeleportToPlayer is not asked
+    }
+
     [Fact]
     public void EveryPetTreeTypeWithAClassIsCreatedTickedAndReset()
     {

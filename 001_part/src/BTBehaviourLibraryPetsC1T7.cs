@@ -228,6 +228,10 @@ public class BTBehaviourLibraryPetsC1T7 : Behave.Runtime.Tree {
     /// </summary>
     public override void ReflectForwards(object target) {}
 
+    protected override Behave.Runtime.BehaveResult Gate(Behave.Runtime.Tree tree, Behave.Runtime.IAgent agent, bool init, object data) {
+        return this.TickComponents(agent, init, ref this.idx0);
+    }
+
     /// <summary>
     /// Clears prevIdle on the shared context along with all node state. Anything else that reads
     /// prevIdle sees 0 after this tree resets.

@@ -175,6 +175,10 @@ public class BTBehaviourLibraryPetsC1T8 : Behave.Runtime.Tree {
 
     public override void ReflectForwards(object target) {}
 
+    protected override Behave.Runtime.BehaveResult Gate(Behave.Runtime.Tree tree, Behave.Runtime.IAgent agent, bool init, object data) {
+        return this.TickComponents(agent, init, ref this.idx0);
+    }
+
     /// <summary>
     /// Clears only this tree's own node state, and no context values are reset.
     /// </summary>

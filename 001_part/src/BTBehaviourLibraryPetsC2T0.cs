@@ -480,6 +480,10 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
 
     public override void ReflectForwards(object target) {}
 
+    protected override Behave.Runtime.BehaveResult Gate(Behave.Runtime.Tree tree, Behave.Runtime.IAgent agent, bool init, object data) {
+        return this.TickComponents(agent, init, ref this.idx0);
+    }
+
     /// <summary>
     /// Clears the stopping timers and the first four nodes. Both timers return to 0, so a stop
     /// phase that was running starts from zero next time.

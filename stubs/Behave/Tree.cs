@@ -12,7 +12,8 @@ namespace Behave.Runtime
 	/// <summary>
 	/// A behaviour tree for one agent. Tick() walks the tree's graph (Root, or the node list given
 	/// to LoadIndices); a tree with no graph is one leaf: its init and tick forwards bound through
-	/// the base Set*Forward for the active component, or else agent.Tick(tree, init).
+	/// the base Set*Forward for the active component, or else agent.Tick(tree, init); a component
+	/// tree's leaf is instead the sequence of its components (TickComponents).
 	/// Frequency is read as ticks per second when 1 or more, as seconds between ticks when below 1,
 	/// and 0 (or less) ticks on every call. TickInit tells whether the tree is initialised: the
 	/// tree is reset before its first tick, and again when its TickInit, once true, turns false.
@@ -135,6 +136,22 @@ namespace Behave.Runtime
 			if (r != BehaveResult.Success) return r;
 			if (m_Forwards.Tick.TryGetValue(m_ActiveComponent, out d)) return Terminate(CallTick(d, agent, data));
 			return TickAgent(agent, init);
+		}
+
+		/// <summary>
+		/// A component tree's tick: its m_NumComponents components in order from idx, as a sequence of
+		/// leaves; the first that does not succeed ends the tick, and the next tick resumes there.
+		/// </summary>
+		protected BehaveResult TickComponents(IAgent agent, bool init, ref int idx)
+		{
+			for (; idx < m_NumComponents; idx++, init = true)
+			{
+				if (m_Components[idx].GetType().Name == "DecoratorType") LastTickedDecorator = Convert.ToInt32(m_Components[idx]); else LastTickedAction = Convert.ToInt32(m_Components[idx]);
+				BehaveResult r = TickAgent(agent, init);
+				if (r != BehaveResult.Success) return r;
+			}
+			idx = 0;
+			return BehaveResult.Success;
 		}
 
 		/// <summary>Asks the agent to act, telling it whether this is the node's first tick.</summary>
