@@ -11,6 +11,9 @@ public class BehavePetsTests
     public class PetAgent : CreatureAgent
     {
         public void ARFStop(IAgent agent, Tree sender, object data) { Log.Add("ARFStop"); }
+        public void ARFSeekPlayer(IAgent agent, Tree sender, object data) { Log.Add("ARFSeekPlayer"); }
+        public BehaveResult DieEffect(IAgent agent, Tree sender, object data) { return BehaveResult.Success; }
+        public BehaveResult Destroy(IAgent agent, Tree sender, object data) { return BehaveResult.Success; }
     }
 
     static PetAgent NewAgent()
@@ -55,6 +58,36 @@ public class BehavePetsTests
         tree.ResetAgent(agent, 11, tree, "", 0f, null);   // node 14 alone
         tree.ResetAgent(agent, 10, tree, "", 0f, null);   // node 11, and 14 already reset
         Assert.Equal(new[] { "slot 13", "slot 12" }, agent.Log);
+    }
+
+    // The skeleton dog follow-player tree: node 2 is its slot 1, SeekPlayer.
+    [Fact]
+    public void SkeletonTreeResetAgentReachesTheBoundHandler()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.DOG_FollowPlayer, agent);
+        tree.ResetAgent(agent, 2, tree, "", 0f, null);
+        Assert.Equal(new[] { "ARFSeekPlayer" }, agent.Log);
+    }
+
+    // The cat death tree stores DieEffect under 7, where the ActionType enum has Destroy.
+    [Fact]
+    public void TickuratedDieEffectSlotBindsTheAgentsDieEffect()
+    {
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.CAT_Death, NewAgent());
+        var slot = (System.Delegate)typeof(BTBehaviourLibraryPetsC4T1).GetField("ATFDieEffect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tree);
+        Assert.Equal("DieEffect", slot.Method.Name);
+    }
+
+    // The spider teleport tree's components: Stop, DieEffect, Wait, TeleportToPlayer.
+    [Fact]
+    public void ComponentTreeAsksOncePerComponentAndStopsAtTheFirstThatFails()
+    {
+        PetAgent agent = NewAgent();
+        Tree tree = Pets.InstantiateTree(Pets.TreeType.SPIDER_TeleportToPlayer, agent);
+        foreach (BehaveResult r in new[] { BehaveResult.Success, BehaveResult.Success, BehaveResult.Failure }) agent.Answers.Enqueue(r);
+        Assert.Equal(BehaveResult.Failure, tree.Tick(agent, null));
+        Assert.Equal(3, agent.Log.Count(l => l.StartsWith("Tick")));   // Wait fails: TeleportToPlayer is not asked
     }
 
     [Fact]
