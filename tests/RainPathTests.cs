@@ -275,5 +275,23 @@ namespace Tests
             Host.Step(0.1f);
             Assert.Empty(avoidance.Obstacles);
         }
+
+        [Fact]
+        public void AgentWithAMissingGridFileIsLoggedAndTheNextAgentOfTheFrameStillMoves()
+        {
+            ResetScene();
+            RAINAgent lost = RainPathPart.CreateAgent("Lost", P(1.5f, 1.5f), m => { m.useNavigationGrid = true; m.navgridFilename = "nosuch.nav"; });
+            RAINAgent walker = RainPathPart.CreateAgent("Walker", P(1.5f, 1.5f), m => { m.useNavigationGrid = true; m.navgridFilename = "startgrid.nav"; });
+            lost.Agent.MoveTarget = new MoveLookTarget(P(8.5f, 1.5f));
+            walker.Agent.MoveTarget = new MoveLookTarget(P(8.5f, 1.5f));
+            TextWriter console = System.Console.Out;
+            StringWriter log = new StringWriter();
+            System.Console.SetOut(log);
+            try { for (int i = 0; i < 5; i++) Host.Step(0.1f); }
+            finally { System.Console.SetOut(console); }
+            Assert.Contains("Error: System.IO.FileNotFoundException", log.ToString());
+            Assert.Contains("at RAIN.Path.RAINPathManager.LoadNavigationGridGraphFromFile", log.ToString());
+            Assert.NotEqual(P(1.5f, 1.5f), walker.avatar.transform.position);
+        }
     }
 }

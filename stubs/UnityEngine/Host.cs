@@ -43,7 +43,7 @@ namespace UnityEngine
             foreach (Behaviour b in Live().Where(b => !s_started.Contains(b)).ToList())
             {
                 s_started.Add(b);
-                Call(b, "Start");
+                Run(b, "Start");
             }
             Each("FixedUpdate");
             StepPhysics();
@@ -74,8 +74,15 @@ namespace UnityEngine
         {
             foreach (Behaviour b in Live().ToList())
             {
-                if (b.enabled && !b.m_destroyed && s_started.Contains(b)) Call(b, message);
+                if (b.enabled && !b.m_destroyed && s_started.Contains(b)) Run(b, message);
             }
+        }
+
+        /// <summary>What a script's message throws is logged with its stack, as the engine does; the frame goes on.</summary>
+        private static void Run(Behaviour b, string message)
+        {
+            try { Call(b, message); }
+            catch (TargetInvocationException e) { Debug.LogError(e.InnerException); }
         }
 
         internal static void Awake(Component c)
