@@ -12,6 +12,7 @@ namespace Start
         {
             float speed = args.Length > 0 ? float.Parse(args[0]) : 6f;
             int frames = args.Length > 1 ? int.Parse(args[1]) : 4;
+            if (frames < 1) throw new ArgumentException("frames must be at least 1.");
             GameObject moving = Box("Moving", new Vector3(-2f, 0f, 0f));
             moving.AddComponent<Mover>().Speed = speed;
             Box("Still", new Vector3(2f, 0f, 0f));
