@@ -46,12 +46,12 @@ namespace Start
             return g;
         }
 
-        /// <summary>Moves along x each fixed step, as a physics body would.</summary>
+        /// <summary>Moves along x each frame, as game objects usually do.</summary>
         private class Mover : MonoBehaviour
         {
             public float Speed;
 
-            private void FixedUpdate()
+            private void Update()
             {
                 transform.position += Vector3.right * Speed * Time.deltaTime;
             }

@@ -25,6 +25,11 @@ namespace Tests
             return new GameObject("Main Camera", typeof(Camera)).AddComponent<Easyflow>();
         }
 
+        private class Mover : MonoBehaviour
+        {
+            private void Update() { transform.position += new Vector3(0.5f, 0f, 0f); }
+        }
+
         [Fact]
         public void MovingObjectIsBlurredThroughMotionBlurAndCombinePasses()
         {
@@ -42,6 +47,20 @@ namespace Tests
                 "Blit Main Camera image 1280x720 ARGB32 -> screen with Hidden/Easyflow/Combine pass -1",
             }, Graphics.Drawn.Select(d => d.ToString()));
             Assert.Same(Graphics.Drawn[1].Target, Graphics.Drawn[4].Material.GetTexture("_MotionTex"));
+        }
+
+        [Fact]
+        public void ObjectMovedInUpdateHasLastFramesPoseAsItsPrevious()
+        {
+            Host.Reset();
+            Effect();
+            GameObject box = Box("Box");
+            box.AddComponent<Mover>();
+            Host.Step();
+            Host.Step();
+            Host.Step();
+            Assert.Equal(1.5f, box.transform.position.x, 3);
+            Assert.Equal(1f, PreviousPosition(box).x, 3);
         }
 
         [Fact]
@@ -121,7 +140,6 @@ namespace Tests
             Host.Step();
             box.transform.position = new Vector3(3f, 0f, 0f);
             Host.Step();
-            Host.Call(effect, "FixedUpdate");
             Host.Call(effect, "LateUpdate");
             effect.GetComponent<Camera>().Render();
             Assert.Equal(Vector3.zero, PreviousPosition(box));

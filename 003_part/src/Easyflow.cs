@@ -155,11 +155,6 @@ public sealed class Easyflow : EasyflowPostEffectsBase
 		foreach (EasyflowObjectBase obj in m_activeObjects.Values)
 			obj.UpdateTransforms(false);
 	}
-	
-	public void FixedUpdate()
-	{
-		LateUpdate();
-	}
 
 #if UNITY_EDITOR
 	private void OnGUI()
