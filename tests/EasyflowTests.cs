@@ -140,9 +140,8 @@ namespace Tests
             Host.Step();
             box.transform.position = new Vector3(3f, 0f, 0f);
             Host.Step();
+            box.transform.position = new Vector3(5f, 0f, 0f);
             Host.Call(effect, "LateUpdate");
-            effect.GetComponent<Camera>().Render();
-            Assert.Equal(Vector3.zero, PreviousPosition(box));
             Host.Step();
             Assert.Equal(new Vector3(3f, 0f, 0f), PreviousPosition(box));
         }

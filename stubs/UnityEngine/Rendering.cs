@@ -5,8 +5,6 @@
 // Shader.Find: there are no shader assets here, so any name gives a (cached) shader of that name.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using N = System.Numerics;
 
@@ -14,7 +12,7 @@ namespace UnityEngine
 {
     public static partial class Host
     {
-        /// <summary>Cameras render after LateUpdate, by depth; then OnGUI.</summary>
+        /// <summary>Cameras render after LateUpdate, by depth.</summary>
         static partial void StepRender()
         {
             Graphics.Drawn.Clear();
@@ -23,7 +21,6 @@ namespace UnityEngine
             {
                 Render(cam, null);
             }
-            Each("OnGUI");
         }
 
         internal static void Render(Camera cam, Shader replacement)
@@ -124,8 +121,6 @@ namespace UnityEngine
             transform.rotation = other.transform.rotation;
             gameObject.layer = other.gameObject.layer;
         }
-
-        public void Render() { Host.Render(this, null); }
 
         public void RenderWithShader(Shader shader, string replacementTag) { Host.Render(this, shader); }
     }
@@ -264,85 +259,19 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
+        private byte[] m_data;
+
         public Texture2D(int width, int height)
         {
             this.width = width;
             this.height = height;
         }
 
-        /// <summary>
-        /// Reads a PNG as a real decoder would: signature, each chunk's CRC, the header's size and type,
-        /// and the image data inflated to exactly the size the header gives. On any fault it returns false
-        /// and the texture keeps its size. The pixels are not kept: nothing here reads them.
-        /// </summary>
+        /// <summary>The image's bytes are kept as they are; nothing is decoded, and the texture keeps its size.</summary>
         public bool LoadImage(byte[] data)
         {
-            byte[] signature = { 137, 80, 78, 71, 13, 10, 26, 10 };
-            if (data.Length < 8 || !data.Take(8).SequenceEqual(signature)) return false;
-            int w = 0, h = 0, rowBytes = 0;
-            MemoryStream idat = new MemoryStream();
-            for (int i = 8; i + 12 <= data.Length; )
-            {
-                int length = BigEndian(data, i);
-                if (length < 0 || i + 12 + length > data.Length) return false;
-                string type = System.Text.Encoding.ASCII.GetString(data, i + 4, 4);
-                if (Crc(data, i + 4, length + 4) != (uint)BigEndian(data, i + 8 + length)) return false;
-                if (type == "IHDR")
-                {
-                    w = BigEndian(data, i + 8);
-                    h = BigEndian(data, i + 12);
-                    int channels = new[] { 1, 0, 3, 1, 2, 0, 4 }[Math.Min((int)data[i + 17], 6)];
-                    rowBytes = 1 + (w * channels * data[i + 16] + 7) / 8;
-                }
-                else if (type == "IDAT") idat.Write(data, i + 8, length);
-                else if (type == "IEND")
-                {
-                    try
-                    {
-                        MemoryStream pixels = new MemoryStream();
-                        idat.Position = 0;
-                        using (ZLibStream z = new ZLibStream(idat, CompressionMode.Decompress)) z.CopyTo(pixels);
-                        if (rowBytes <= 1 || pixels.Length != (long)rowBytes * h) return false;
-                    }
-                    catch (InvalidDataException)
-                    {
-                        return false;
-                    }
-                    width = w;
-                    height = h;
-                    return true;
-                }
-                i += 12 + length;
-            }
-            return false;
-        }
-
-        private static int BigEndian(byte[] d, int i) { return d[i] << 24 | d[i + 1] << 16 | d[i + 2] << 8 | d[i + 3]; }
-
-        private static uint Crc(byte[] d, int start, int count)
-        {
-            uint c = 0xFFFFFFFF;
-            for (int i = start; i < start + count; i++)
-            {
-                c ^= d[i];
-                for (int k = 0; k < 8; k++) c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
-            }
-            return ~c;
-        }
-    }
-
-    public struct Rect
-    {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-    }
-
-    public static class GUI
-    {
-        public static void DrawTexture(Rect position, Texture image)
-        {
-            Graphics.Drawn.Add(new Graphics.Draw("GUI.DrawTexture", image, null, null, -1, null));
+            m_data = data;
+            return true;
         }
     }
 
