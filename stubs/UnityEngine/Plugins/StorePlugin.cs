@@ -6,8 +6,11 @@
 // service, and focus coming back binds it again. Nothing here makes or checks a key.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Text.Json;
 using UnityEngine;
+
+[assembly: InternalsVisibleTo("tests")]
 
 namespace AndroidPlugins
 {
@@ -23,8 +26,8 @@ namespace AndroidPlugins
 
         public static StorePlugin i() { return s_instance; }
 
-        /// <summary>The user pays for one purchase of the item.</summary>
-        public void Pay(string sku) { m_payments.Add(sku); }
+        /// <summary>The user pays for one purchase of the item; internal, so only the tests reach it, not a Java call.</summary>
+        internal void Pay(string sku) { m_payments.Add(sku); }
 
         public string j() { return Delimiter; }
 
