@@ -34,7 +34,7 @@ public class TwitterSNSIOS {
     [DllImport("__Internal", EntryPoint = "_em_TwitterSNS_onDestroy")]
     static extern void _em_TwitterSNS_onDestroy();
 	
-	private TwitterSNSIOS() {}
+	private TwitterSNSIOS() { if (Application.isEditor == false) GrabConfigFromAgent(); }
 	
 	private static TwitterSNSIOS _instance = null;
 	public static TwitterSNSIOS Instance {
