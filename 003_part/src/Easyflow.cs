@@ -155,6 +155,10 @@ public sealed class Easyflow : EasyflowPostEffectsBase
 		foreach (EasyflowObjectBase obj in m_activeObjects.Values)
 			obj.UpdateTransforms(false);
 	}
+	
+	public void FixedUpdate()
+	{
+	}
 
 #if UNITY_EDITOR
 	private void OnGUI()
