@@ -95,17 +95,19 @@ namespace Tests
         [Fact]
         public void ParallelRunsOnWhileAChildRunsWithoutRerunningFinishedOnes()
         {
+            // below the root's own children a yield runs through
             ActionContext c = Tick(Node("sequencer", "", Node("parallel", "", Node("yield", ""), Assign("a += 1")), Assign("ok = 1")), 1);
-            Assert.False(c.ContextItemExists("ok"));
-            c = Tick(Node("sequencer", "", Node("parallel", "", Node("yield", ""), Assign("a += 1")), Assign("ok = 1")), 2);
-            Assert.Equal((1f, 1f), (Get(c, "a"), Get(c, "ok")));
+            Assert.Equal(1f, Get(c, "ok"));
+            // the root's child yields a frame: a is counted once in the run of frames 1 and 2, again in frame 3
+            Assert.Equal(1f, Get(Tick(Node("parallel", "", Node("yield", ""), Assign("a += 1")), 2), "a"));
+            Assert.Equal(2f, Get(Tick(Node("parallel", "", Node("yield", ""), Assign("a += 1")), 3), "a"));
         }
 
         [Fact]
         public void ParentEndingEarlyEndsTheRunningChildOfItsDecorator()
         {
             ActionContext c = Tick(Node("parallel", "succeedOnSingle='true'", Node("repeater", "repeatUntilState='SUCCESS'",
-                Node("sequencer", "", Assign("a += 1"), Node("yield", ""))), Result("SUCCESS")), 2);
+                Node("sequencer", "", Assign("a += 1"), Result("RUNNING"))), Result("SUCCESS")), 2);
             Assert.Equal(2f, Get(c, "a"));
         }
 
@@ -128,9 +130,9 @@ namespace Tests
             Assert.False(Tick(timer, 1).ContextItemExists("fired"));
             Assert.Equal(2f, Get(Tick(timer, 4), "fired"));
 
-            // the last-state node reports the child's last finished result while the child yields
-            c = Tick(Node("selector", "", Node("laststate", "lastState='FAILURE'", Node("sequencer", "", Assign("a += 1"), Node("yield", ""), Assign("b += 1"))), Assign("other += 1")), 2);
-            Assert.Equal((1f, 1f, 1f), (Get(c, "other"), Get(c, "a"), Get(c, "b")));
+            // the last-state node reports the child's last finished result while the child runs on
+            c = Tick(Node("selector", "", Node("laststate", "lastState='FAILURE'", Node("sequencer", "", Assign("a += 1"), Result("RUNNING"))), Assign("other += 1")), 2);
+            Assert.Equal((2f, 1f), (Get(c, "other"), Get(c, "a")));
 
             c = Tick(Node("selector", "", Assign("a = 1", "precondition='go &gt; 0'"), Assign("b = 1")), 1, ("go", 0));
             Assert.Equal((false, 1f), (c.ContextItemExists("a"), Get(c, "b")));
@@ -256,6 +258,77 @@ namespace Tests
             Assert.Same(apple, rig.mind.actionContext.GetContextItem<GameObject>("food"));
             Assert.True(Vector3.Distance(avatar.transform.position, apple.transform.position) <= 0.3f);
             Assert.Equal(4, rig.mind.actionContext.GetContextItem<PathBase>("path").GetWaypointCount());
+        }
+
+        /// <summary>An agent with a behaviour-tree mind and a kinematic controller, and what setup adds to its avatar before Awake.</summary>
+        private static RAINAgent BtAgent(System.Action<GameObject> setup)
+        {
+            GameObject avatar = new GameObject("Agent");
+            avatar.SetActive(false);
+            avatar.AddComponent<RAIN.Motion.AIKinematicController>();
+            setup(avatar);
+            RAINAgent rig = avatar.AddComponent<RAINAgent>();
+            rig.avatar = avatar;
+            rig.mind = avatar.AddComponent<BehaviorTreeMind>();
+            rig.maxSpeed = rig.maxAcceleration = 5f;
+            rig.maxRotationRate = rig.maxAngularAcceleration = 720f;
+            avatar.SetActive(true);
+            return rig;
+        }
+
+        [Fact]
+        public void DetectActionAsksOnlyTheSensorItNames()
+        {
+            Host.Reset();
+            RAINAgent rig = BtAgent(avatar =>
+            {
+                foreach ((string name, float range) in new[] { ("Eyes", 20f), ("Ears", 3f) })
+                {
+                    GameObject sensor = new GameObject(name);
+                    sensor.transform.parent = avatar.transform;
+                    sensor.AddComponent<RAIN.Sensors.SphereSensor>().GetComponent<SphereCollider>().radius = range;
+                }
+            });
+            GameObject apple = RainSensePart.Decorate("Apple", "food", new Vector3(10f, 0f, 0f));
+            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("action", "class='DetectAction' sensorObject='Ears' aspect='food' assignTo='food'") + "</root></trees>", null));
+            for (int i = 0; i < 3; i++) Host.Step(0.5f);
+            Assert.Null(rig.mind.actionContext.GetContextItem<GameObject>("food"));
+            apple.transform.position = new Vector3(2f, 0f, 0f);
+            Host.Step(0.5f);
+            Assert.Same(apple, rig.mind.actionContext.GetContextItem<GameObject>("food"));
+        }
+
+        [Fact]
+        public void MoveActionMovesAndTurnsAtItsOwnSpeedsWhileItLooksAtItsLookTarget()
+        {
+            Host.Reset();
+            RAINPathManager.ClearSharedGraphs();
+            GameObject collection = RainPathPart.WaypointCollection("Waypoints", new[] { Vector3.zero, new Vector3(3f, 0f, 0f) });
+            RAINAgent rig = BtAgent(avatar => { RAINPathManager paths = avatar.AddComponent<RAINPathManager>(); paths.useWaypointCollection = true; paths.waypointCollection = collection; });
+            rig.mind.actionContext.SetContextItem("goal", new Vector3(3f, 0f, 0f));
+            rig.mind.actionContext.SetContextItem("sight", new Vector3(3f, 0f, -100f));
+            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("sequencer", "",
+                Node("action", "class='MoveAction' moveContextVariableName='goal' lookContextVariableName='sight' moveSpeed='1' lookSpeed='90'"), Assign("arrived = 1")) + "</root></trees>", null));
+
+            float fastest = 0f;
+            int frame = 0;
+            for (; frame < 100 && !rig.mind.actionContext.ContextItemExists("arrived"); frame++)
+            {
+                Host.Step(0.1f);
+                fastest = Mathf.Max(fastest, rig.Agent.Kinematic.Speed);
+                Assert.InRange(rig.avatar.transform.eulerAngles.y, 0f, 9f * (frame + 1) + 0.01f);
+            }
+            Assert.InRange(frame, 28, 40);
+            Assert.InRange(fastest, 0.9f, 1.0001f);
+            Assert.InRange(rig.avatar.transform.eulerAngles.y, 176f, 181f);
+            Assert.Equal((5f, 720f), (rig.Agent.Kinematic.MaxSpeed, rig.Agent.Kinematic.MaxRotationRate));
+        }
+
+        [Fact]
+        public void ActionNodeOfAnUnknownClassIsLoadedWithItsAttributesAndFails()
+        {
+            ActionContext c = Tick(Node("selector", "", Node("action", "class='NoSuchAction' speed='2'"), Assign("other = 1")), 1);
+            Assert.Equal(1f, Get(c, "other"));
         }
 
         [Fact]

@@ -103,6 +103,19 @@ namespace Tests
         }
 
         [Fact]
+        public void PathOverAZeroCostLinkRunsFromStartToGoalWithoutRepeats()
+        {
+            ResetScene();
+            // 1 -> 2 -> 0 -> 3, where 2 and 0 stand at one place, so the link between them costs nothing.
+            WaypointPathGraph graph = Graph(new[] { P(1, 0), P(0, 0), P(1, 0), P(2, 0) }, (1, 2), (2, 0), (0, 3));
+            LPAPathFinder finder = new LPAPathFinder(graph);
+            finder.SetStartAndGoal(1, 3);
+            Assert.True(finder.Search(100));
+            float cost;
+            Assert.Equal(new[] { 1, 2, 0, 3 }, finder.GetPath(out cost));
+        }
+
+        [Fact]
         public void SearchWithoutAPathFailsAndALongSearchRunsOverSeveralFrames()
         {
             ResetScene();
@@ -216,6 +229,28 @@ namespace Tests
             Object.Destroy(block);
             Host.Step(0.1f);
             Assert.NotNull(grid.GetNode(65));
+        }
+
+        [Fact]
+        public void ModifierAddedOnTheFollowedGridPathMakesTheAgentPlanAgain()
+        {
+            ResetScene();
+            RAINAgent rig = RainPathPart.CreateAgent("GridAgent", P(1.5f, 1.5f), m => { m.useNavigationGrid = true; m.navgridFilename = "startgrid.nav"; });
+            rig.Agent.MoveTarget = new MoveLookTarget(P(8.5f, 1.5f));
+            for (int i = 0; i < 5; i++) Host.Step(0.1f);
+            Assert.Contains(65, PathNodes(rig));   // through the lower cell of the gap in the wall
+
+            RainPathPart.Box("Crate", P(5.5f, 6.5f), Vector3.one).AddComponent<GraphModifier>();
+            int frame = 0;
+            for (; frame < 200 && Vector3.Distance(rig.avatar.transform.position, P(8.5f, 1.5f)) > 0.3f; frame++) Host.Step(0.1f);
+            Assert.True(frame < 200, "did not arrive");
+            Assert.DoesNotContain(65, PathNodes(rig));
+        }
+
+        private static IEnumerable<int> PathNodes(RAINAgent rig)
+        {
+            SimplePath path = (SimplePath)rig.Agent.actionContext.GetContextItem<PathBase>("path");
+            return Enumerable.Range(0, path.GetWaypointCount()).Select(path.GetGraphNodeIndexOfWaypoint);
         }
 
         [Fact]

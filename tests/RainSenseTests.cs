@@ -114,7 +114,7 @@ namespace Tests
             Host.Reset();
             SlowSensor sensor = Sensor<SlowSensor>("food");
             Decorated("Apple", "food", new Vector3(0.5f, 0f, 0f));
-            Assert.Equal(new[] { 1, 0, 0, 1, 0, 0, 0, 1 }, Enumerable.Range(0, 8).Select(i => Sensed(sensor, "food")).ToArray());
+            Assert.Equal(new[] { 1, 0, 0, 1, 0, 0, 1, 0 }, Enumerable.Range(0, 8).Select(i => Sensed(sensor, "food")).ToArray());
         }
 
         [Fact]

@@ -109,12 +109,12 @@ namespace Recast
 		public void ShowAllDebugRegionMesh()
 		{
 			SetActive(DebugRegionMeshObject, true);
-			for (int i = 0; i < DebugRegionSubMeshObject.Length; i++) ShowDebugRegionMesh(i);
+			if (DebugRegionSubMeshObject != null) for (int i = 0; i < DebugRegionSubMeshObject.Length; i++) ShowDebugRegionMesh(i);
 		}
 
 		public void HideAllDebugRegionMesh()
 		{
-			for (int i = 0; i < DebugRegionSubMeshObject.Length; i++) HideDebugRegionMesh(i);
+			if (DebugRegionSubMeshObject != null) for (int i = 0; i < DebugRegionSubMeshObject.Length; i++) HideDebugRegionMesh(i);
 			SetActive(DebugRegionMeshObject, false);
 		}
 
@@ -124,12 +124,14 @@ namespace Recast
 		public void ShowDebugRegionMesh(int aRegion)
 		{
 			SetActive(DebugRegionMeshObject, true);
+			if (DebugRegionSubMeshObject == null) return;
 			DebugRegionSubMesh[aRegion] = true;
 			SetActive(DebugRegionSubMeshObject[aRegion], true);
 		}
 
 		public void HideDebugRegionMesh(int aRegion)
 		{
+			if (DebugRegionSubMeshObject == null) return;
 			DebugRegionSubMesh[aRegion] = false;
 			SetActive(DebugRegionSubMeshObject[aRegion], false);
 		}

@@ -78,7 +78,7 @@ namespace RAIN.BehaviorTrees
 			foreach (XmlAttribute attribute in element.Attributes)
 			{
 				string name = attribute.Name, value = attribute.Value;
-				if (name == TYPE || name == NAME || name == CLASS) continue;
+				if (name == TYPE || name == NAME || name == CLASS || target == null) continue;
 				else if (name == PRE) node.precondition = ConditionalExpressionParser.Parse(value);
 				else if (name == DEBUG) node.debug = bool.Parse(value);
 				else if (name == EXPRESSION || name == COUNT) target.GetType().GetMethod("SetExpression").Invoke(target, new object[] { value });

@@ -28,6 +28,10 @@ namespace RAIN.BehaviorTrees
 		/// True between the Start and the Stop of a run that spans several ticks.
 		/// </summary>
 		private bool _running;
+		/// <summary>
+		/// How many nodes are running inside one another this tick: 1 in the root, 2 in its children.
+		/// </summary>
+		protected static int depth;
 
 		public BTNode(string nodeName) : base()
 		{
@@ -55,7 +59,8 @@ namespace RAIN.BehaviorTrees
 			{
 				if (!_running) Start(agent);
 				_running = true;
-				result = Execute(agent, deltaTime);
+				depth++;
+				try { result = Execute(agent, deltaTime); } finally { depth--; }
 				if (result != ActionResult.RUNNING) Halt(agent);
 			}
 			if (debug) Debug.Log("BT " + actionName + ": " + result);

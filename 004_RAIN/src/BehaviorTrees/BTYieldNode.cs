@@ -25,11 +25,12 @@ namespace RAIN.BehaviorTrees
 	    bool _runOnce;
 
 	    /// <summary>
-	    /// RUNNING on the first tick, so the tree gives up the frame, and SUCCESS on the next.
+	    /// RUNNING on the first tick, so the tree gives up the frame, and SUCCESS on the next; below
+	    /// the root's own children, SUCCESS at once.
 	    /// </summary>
 	    public override ActionResult Execute(Agent agent, float deltaTime)
 	    {
-	        _runOnce = !_runOnce;
+	        _runOnce = !_runOnce && depth <= 2;
 	        return _runOnce ? ActionResult.RUNNING : ActionResult.SUCCESS;
 	    }
 	}

@@ -90,7 +90,11 @@ namespace RAIN.Path
                     return false;
                 pq.Remove(top);
                 if (top.g > top.rhs)
+                {
+                    foreach (PathEdge edge in _incoming[top.nodeIndex])
+                        if (G(edge.From) + edge.Cost == top.rhs) top.parent = edge.From;
                     top.g = top.rhs;
+                }
                 else
                 {
                     top.g = float.PositiveInfinity;
@@ -108,7 +112,7 @@ namespace RAIN.Path
         }
 
         /// <summary>
-        /// The node indices from start to goal, walking back over the cheapest predecessors.
+        /// The node indices from start to goal, walking back from each node to the one it was reached from.
         /// </summary>
         public List<int> GetPath(out float cost)
         {
@@ -120,12 +124,7 @@ namespace RAIN.Path
             nodes.Add(current);
             while (current != _startIndex && nodes.Count <= _graph.Size)
             {
-                float best = float.PositiveInfinity;
-                foreach (PathEdge edge in _incoming[current])
-                {
-                    float g = G(edge.From) + edge.Cost;
-                    if (g < best) { best = g; current = edge.From; }
-                }
+                current = Helper(current).parent;
                 nodes.Add(current);
             }
             nodes.Reverse();

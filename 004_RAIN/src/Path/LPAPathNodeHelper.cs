@@ -11,6 +11,7 @@ namespace RAIN.Path
 		/// </summary>
 		public float rhs; 
 		public float g; 
+		public int parent;
 	
 		/// <summary>
 		/// Index of the start node in the graph.

@@ -30,6 +30,9 @@ namespace RAIN.Path
         /// Same default role as the faceBeforeMoveAngle setting on the path managers.
         /// </summary>
         public float faceBeforeMoveAngle;
+        public bool allow3DMovement;
+        public bool allow3DLook;
+        public MoveLookTarget lookTarget;
 
         SB_Arrive arrive;
         SB_Face face;
@@ -59,9 +62,9 @@ namespace RAIN.Path
         }
 
         /// <summary>
-        /// Turns toward the context's "pathMoveTarget" and arrives at it, moving only while it is
-        /// within faceBeforeMoveAngle of the heading; SUCCESS (and stopped) within
-        /// closeEnoughDistance.
+        /// Turns toward the context's "pathMoveTarget" (or lookTarget) and arrives at it (on the level
+        /// without allow3DMovement), moving only while it is within faceBeforeMoveAngle of the heading
+        /// when there is no lookTarget; SUCCESS (and stopped) within closeEnoughDistance.
         /// </summary>
         public override ActionResult Execute(Agent agent, float deltaTime)
         {
@@ -72,15 +75,18 @@ namespace RAIN.Path
             Kinematic kinematic = agent.Kinematic;
             Kinematic target = new Kinematic();
             target.Position = actionContext.GetContextItem<Vector3>("pathMoveTarget");
+            if (!allow3DMovement) target.Position = new Vector3(target.Position.x, kinematic.Position.y, target.Position.z);
             if (Vector3.Distance(kinematic.Position, target.Position) <= closeEnoughDistance)
             {
                 kinematic.SetVelocity(Vector3.zero, Vector3.zero);
                 return ActionResult.SUCCESS;
             }
             Vector3 toTarget = target.Position - kinematic.Position;
-            toTarget.y = 0;
-            steering.AngularVelocity = face.Steer(kinematic, target, null).AngularVelocity;
-            steering.Velocity = Vector3.Angle(Quaternion.Euler(kinematic.Orientation) * Vector3.forward, toTarget) > faceBeforeMoveAngle ? Vector3.zero : arrive.Steer(kinematic, target, null).Velocity;
+            if (!allow3DLook) toTarget.y = 0;
+            Kinematic look = new Kinematic();
+            look.Position = lookTarget != null ? lookTarget.Position : target.Position;
+            steering.AngularVelocity = face.Steer(kinematic, look, null).AngularVelocity;
+            steering.Velocity = lookTarget == null && Vector3.Angle(Quaternion.Euler(kinematic.Orientation) * Vector3.forward, toTarget) > faceBeforeMoveAngle ? Vector3.zero : arrive.Steer(kinematic, target, null).Velocity;
             kinematic.SetVelocity(steering.Velocity, steering.AngularVelocity);
             return ActionResult.RUNNING;
         }

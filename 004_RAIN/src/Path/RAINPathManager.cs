@@ -159,10 +159,12 @@ namespace RAIN.Path
         }
 
         /// <summary>
-        /// Builds every stored nav grid graph again with the current modifiers.
+        /// Builds every stored nav grid graph again with the current modifiers; every manager then plans again.
         /// </summary>
         public static void ResetGraphModifiers()
         {
+            foreach (RAINPathManager manager in FindObjectsOfType<RAINPathManager>())
+                manager._storedCachedMoveTarget = false;
             foreach (PathGraph graph in _cachedGraphs.Values)
             {
                 NavGridMultiRegionGraph grid = graph as NavGridMultiRegionGraph;
@@ -187,6 +189,8 @@ namespace RAIN.Path
             }
             else
                 _waypointPathFollower.chooseMoveTargetAction = new WaypointPathChooseMoveTarget();
+            _waypointPathFollower.moveAction = new MoveToTarget { closeEnoughDistance = closeEnoughDistance, closeEnoughRadius = closeEnoughAngle,
+                faceBeforeMoveAngle = faceBeforeMoveAngle, allow3DMovement = allow3DMovement, allow3DLook = allow3DLook };
             _waypointPathFollower.SetActionContext(agent.actionContext);
             _storedCachedMoveTarget = false;
         }
@@ -231,6 +235,7 @@ namespace RAIN.Path
             if (setPathInActionContext)
             {
                 agent.actionContext.SetContextItem("path", path);
+                _waypointPathFollower.moveAction.lookTarget = lookTarget;
                 _waypointPathFollower.Execute(agent, deltaTime);
                 Avoid(agent, deltaTime);
             }

@@ -15,6 +15,7 @@ namespace RAIN.Path
 		/// Action that picks the next target along the path.
 		/// </summary>
 		public Action.Action chooseMoveTargetAction;
+		public MoveToTarget moveAction = new MoveToTarget();
 
 		public const string ACTION_NAME = "WaypointPathFollower";
 
@@ -23,10 +24,8 @@ namespace RAIN.Path
 		{
 			base.SetActionContext(context);
 			if (followPath == null)
-			{
 				followPath = new FollowPath();
-				followPath.moveAction = new MoveToTarget();
-			}
+			followPath.moveAction = moveAction;
 			followPath.chooseAction = chooseMoveTargetAction;
 			followPath.SetActionContext(context);
 		}

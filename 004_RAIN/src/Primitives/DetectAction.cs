@@ -22,6 +22,7 @@ namespace RAIN.Primitives
 	    public override void Start(Agent agent)
 	    {
 	        agent.GainInterestIn(aspect);
+	        sensor = System.Array.Find(agent.Avatar.GetComponentsInChildren<Sensor>(), s => s.name == sensorObject);
 	    }
 
 	    /// <summary>
@@ -30,7 +31,8 @@ namespace RAIN.Primitives
 	    public override ActionResult Execute(Agent agent, float deltaTime)
 	    {
 	        GameObject found;
-	        agent.GetObjectWithAspect(aspect, out found);
+	        if (string.IsNullOrEmpty(sensorObject)) agent.GetObjectWithAspect(aspect, out found);
+	        else found = System.Linq.Enumerable.FirstOrDefault(sensor.GetObjectsWithAspect(aspect));
 	        actionContext.SetContextItem(assignTo, found);
 	        return found != null ? ActionResult.SUCCESS : ActionResult.FAILURE;
 	    }

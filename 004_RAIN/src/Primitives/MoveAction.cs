@@ -28,6 +28,7 @@ namespace RAIN.Primitives
 	    /// Set when the move cannot complete, so the action can report failure.
 	    /// </summary>
 	    bool actionFailed;
+	    float maxSpeed, maxRotationRate;
 
 	    /// <summary>
 	    /// An animation override asks the avatar's animation handler to move with that animation.
@@ -35,6 +36,10 @@ namespace RAIN.Primitives
 	    public override void Start(Agent agent)
 	    {
 	        actionFailed = false;
+	        maxSpeed = agent.Kinematic.MaxSpeed;
+	        maxRotationRate = agent.Kinematic.MaxRotationRate;
+	        if (moveSpeed > 0) agent.Kinematic.MaxSpeed = moveSpeed;
+	        if (lookSpeed > 0) agent.Kinematic.MaxRotationRate = lookSpeed;
 	        IAnimationRequestHandler handler = agent.Avatar.GetComponent<IAnimationRequestHandler>();
 	        if (!string.IsNullOrEmpty(animationOverride) && handler != null)
 	            handler.HandleAIAnimationStateMovementOverride(new AnimationParams(animationOverride, AnimationPlayRequest.START, animationOverrideBaseSpeed, animationOverrideLayer, animationOverrideWrapMode, 0f));
@@ -47,16 +52,12 @@ namespace RAIN.Primitives
 	    /// </summary>
 	    public override ActionResult Execute(Agent agent, float deltaTime)
 	    {
-	        MoveLookTarget target = moveTarget;
-	        if (!string.IsNullOrEmpty(moveContextVariableName))
-	        {
-	            object item = actionContext.GetContextItem<object>(moveContextVariableName);
-	            target = item is GameObject ? new MoveLookTarget((GameObject)item) : item is Vector3 ? new MoveLookTarget((Vector3)item) : null;
-	        }
+	        MoveLookTarget target = Target(moveTarget, moveContextVariableName);
 	        RAINPathManager pathManager = agent.Avatar.GetComponentInChildren<RAINPathManager>();
 	        if (target == null || pathManager == null)
 	            return ActionResult.FAILURE;
 	        agent.MoveTarget = target;
+	        agent.LookTarget = Target(lookTarget, lookContextVariableName);
 	        PathBase path;
 	        actionFailed = !pathManager.GetPathToMoveTarget(agent, deltaTime, true, out path) && pathManager.NoPath;
 	        if (actionFailed)
@@ -65,6 +66,20 @@ namespace RAIN.Primitives
 	        if (found == null || Vector3.Distance(agent.Kinematic.Position, found.GetWaypointPosition(found.GetWaypointCount() - 1)) > pathManager.closeEnoughDistance)
 	            return ActionResult.RUNNING;
 	        return ActionResult.SUCCESS;
+	    }
+
+	    public override void Stop(Agent agent)
+	    {
+	        agent.Kinematic.MaxSpeed = maxSpeed;
+	        agent.Kinematic.MaxRotationRate = maxRotationRate;
+	    }
+
+	    MoveLookTarget Target(MoveLookTarget target, string variableName)
+	    {
+	        if (string.IsNullOrEmpty(variableName))
+	            return target;
+	        object item = actionContext.GetContextItem<object>(variableName);
+	        return item is GameObject ? new MoveLookTarget((GameObject)item) : item is Vector3 ? new MoveLookTarget((Vector3)item) : null;
 	    }
 	}
 }

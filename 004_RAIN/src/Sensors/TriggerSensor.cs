@@ -37,12 +37,12 @@ namespace RAIN.Sensors
 		/// </summary>
 		public void Update()
 		{
-			_stayDelayTimer += Time.deltaTime;
 			if (_triggerFired)
 			{
 				_stayDelayTimer = 0f;
 				_triggerFired = false;
 			}
+			_stayDelayTimer += Time.deltaTime;
 		}
 		
 		public void OnTriggerEnter(Collider sensedObject)
