@@ -46,13 +46,13 @@ namespace Start
         {
             int frames = args.Length > 2 ? int.Parse(args[2]) : 3;
             if (args.Length > 0 && !Libraries.ContainsKey(args[0]))
-                Console.WriteLine("unknown library '" + args[0] + "'; libraries: " + string.Join(", ", Libraries.Keys));
+                throw new ArgumentException("unknown library '" + args[0] + "'; libraries: " + string.Join(", ", Libraries.Keys) + ".");
             var tickers = new List<TreeTicker>();
             foreach (KeyValuePair<string, Library> library in Libraries)
             {
                 if (args.Length > 0 && args[0] != library.Key) continue;
                 string type = args.Length > 1 ? args[1] : library.Value.TreeTypes[0];
-                if (!library.Value.TreeTypes.Contains(type)) { Console.WriteLine("unknown tree type '" + type + "'; " + library.Key + " types: " + string.Join(", ", library.Value.TreeTypes)); continue; }
+                if (!library.Value.TreeTypes.Contains(type)) throw new ArgumentException("unknown tree type '" + type + "'; " + library.Key + " types: " + string.Join(", ", library.Value.TreeTypes) + ".");
                 var creature = new GameObject(library.Key + " creature");
                 CreatureAgent agent = creature.AddComponent<CreatureAgent>();
                 agent.Answers.Enqueue(BehaveResult.Running);

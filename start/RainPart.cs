@@ -1,5 +1,5 @@
 // Part 004/008 (RAIN core): a RAIN agent whose SimpleMind sets a velocity moves its avatar frame by
-// frame; a RecastGenerator shows and hides its debug objects.
+// frame; a RecastGenerator shows and hides its debug objects, and one with no mesh yet skips them.
 // Arguments: [vx vy vz [frames]] (default 3 1 4 5); the max speed is 4, on the horizontal only.
 using System;
 using System.Globalization;
@@ -39,6 +39,11 @@ namespace Start
             recast.ShowDebugSpanMesh();
             recast.HideDebugRecastMesh();
             Console.WriteLine("hide all regions, show region 2 and span mesh, hide recast mesh: " + State(recast));
+            RecastGenerator fresh = new GameObject("Fresh Recast").AddComponent<RecastGenerator>();
+            fresh.ShowAllDebugRegionMesh();
+            fresh.HideDebugRegionMesh(0);
+            fresh.HideAllDebugRegionMesh();
+            Console.WriteLine("a generator with no mesh yet: show all regions, hide region 0, hide all regions: nothing to show");
         }
 
         /// <summary>
