@@ -235,28 +235,22 @@ namespace Tests
             RainPathPart.Box("Wall", new Vector3(5f, 0f, 1f), new Vector3(1f, 2f, 6f));
             GameObject collection = RainPathPart.WaypointCollection("Waypoints", new[] { Vector3.zero, new Vector3(0f, 0f, 6f), new Vector3(10f, 0f, 6f), new Vector3(10f, 0f, 0f) });
             GameObject apple = RainSensePart.Decorate("Apple", "food", new Vector3(10f, 0f, 0f));
-            GameObject avatar = new GameObject("Agent");
-            avatar.SetActive(false);
-            avatar.AddComponent<RAIN.Motion.AIKinematicController>();
-            RAINPathManager paths = avatar.AddComponent<RAINPathManager>();
-            paths.useWaypointCollection = true;
-            paths.waypointCollection = collection;
-            GameObject eyes = new GameObject("Eyes");
-            eyes.transform.parent = avatar.transform;
-            eyes.AddComponent<RAIN.Sensors.SphereSensor>().GetComponent<SphereCollider>().radius = 20f;
-            RAINAgent rig = avatar.AddComponent<RAINAgent>();
-            rig.avatar = avatar;
-            rig.mind = avatar.AddComponent<BehaviorTreeMind>();
-            rig.maxSpeed = rig.maxAcceleration = 5f;
-            rig.maxRotationRate = rig.maxAngularAcceleration = 720f;
-            avatar.SetActive(true);
+            RAINAgent rig = BtAgent(avatar =>
+            {
+                RAINPathManager paths = avatar.AddComponent<RAINPathManager>();
+                paths.useWaypointCollection = true;
+                paths.waypointCollection = collection;
+                GameObject eyes = new GameObject("Eyes");
+                eyes.transform.parent = avatar.transform;
+                eyes.AddComponent<RAIN.Sensors.SphereSensor>().GetComponent<SphereCollider>().radius = 20f;
+            });
             ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("sequencer", "",
                 Node("action", "class='DetectAction' aspect='food' assignTo='food'"),
                 Node("action", "class='MoveAction' moveContextVariableName='food'"), Assign("arrived = 1")) + "</root></trees>", null));
 
             for (int i = 0; i < 200 && !rig.mind.actionContext.ContextItemExists("arrived"); i++) Host.Step(0.1f);
             Assert.Same(apple, rig.mind.actionContext.GetContextItem<GameObject>("food"));
-            Assert.True(Vector3.Distance(avatar.transform.position, apple.transform.position) <= 0.3f);
+            Assert.True(Vector3.Distance(rig.avatar.transform.position, apple.transform.position) <= 0.3f);
             Assert.Equal(4, rig.mind.actionContext.GetContextItem<PathBase>("path").GetWaypointCount());
         }
 
