@@ -52,7 +52,7 @@ namespace Start
         /// <summary>
         /// The guard of the start's scene: on the shipped nav grid, with two sensors and a mover's speeds.
         /// </summary>
-        static void Equip(RAINAgent rig)
+        public static void Equip(RAINAgent rig)
         {
             GameObject avatar = rig.avatar;
             avatar.transform.position = new Vector3(1.5f, 0f, 1.5f);

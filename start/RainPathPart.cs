@@ -5,7 +5,6 @@
 // default 0,0 0,6 10,6 10,0 around a wall at x 5, z -2..4) and the frame limit (default 150, 0.1 s each).
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using RAIN.Core;
 using RAIN.Minds;
@@ -20,7 +19,7 @@ namespace Start
     {
         public static void Run(string[] args)
         {
-            Application.dataPath = DataPath();
+            Application.dataPath = RainBtPart.DataPath();
             RAINPathManager.ClearSharedGraphs();
             string[] points = args.Where(a => a.Contains(',')).ToArray();
             if (points.Length < 2) points = new[] { "0,0", "0,6", "10,6", "10,0" };
@@ -69,16 +68,6 @@ namespace Start
                 }
             }
             Console.WriteLine("frame limit reached");
-        }
-
-        /// <summary>
-        /// The folder above the shipped data (004_RAIN/Assets), found upward from the program's folder.
-        /// </summary>
-        public static string DataPath()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "004_RAIN"))) dir = dir.Parent;
-            return Path.Combine(dir == null ? "." : dir.FullName, "004_RAIN", "Assets");
         }
 
         /// <summary>

@@ -20,9 +20,15 @@ namespace Tests
             Host.Reset();
             RAINAgent rig = RainBtPart.CreateAgent("Agent", null, null);
             foreach ((string name, float value) v in variables) rig.mind.actionContext.SetContextItem(v.name, v.value);
-            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root name='t'>" + nodes + "</root></trees>", "t"));
+            Tree(rig, nodes);
             for (int i = 0; i < frames; i++) Host.Step(0.5f);
             return rig.mind.actionContext;
+        }
+
+        /// <summary>Gives the agent's mind the tree written as node elements under one root.</summary>
+        private static void Tree(RAINAgent rig, string nodes)
+        {
+            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + nodes + "</root></trees>", null));
         }
 
         private static string Node(string type, string attributes, params string[] children)
@@ -30,13 +36,13 @@ namespace Tests
             return "<node type='" + type + "' " + attributes + ">" + string.Concat(children) + "</node>";
         }
 
-        private static string Assign(string expression) { return Node("action", "class='AssignVariableAction' expression='" + expression + "'"); }
+        private static string Assign(string expression, string more = "") { return Node("action", "class='AssignVariableAction' expression='" + expression + "' " + more); }
 
         private static string Result(string result) { return Node("action", "class='DebugAction' debugMessage='" + result + "' returnValue='" + result + "'"); }
 
         private static float Get(ActionContext c, string name) { return c.GetContextItem<float>(name); }
 
-        private static string CaptureConsole(System.Action run)
+        internal static string CaptureConsole(System.Action run)
         {
             TextWriter old = Console.Out;
             StringWriter output = new StringWriter();
@@ -138,8 +144,6 @@ namespace Tests
             Assert.Equal((false, 1f), (c.ContextItemExists("a"), Get(c, "b")));
         }
 
-        private static string Assign(string expression, string more) { return Node("action", "class='AssignVariableAction' expression='" + expression + "' " + more); }
-
         [Fact]
         public void ExpressionsKeepPrecedenceAndBrackets()
         {
@@ -207,10 +211,10 @@ namespace Tests
             speaker.clip = AudioClip.Create("bark", 44100, 1, 44100, false);
             RAINAgent rig = RainBtPart.CreateAgent("Agent", null, null);
             RecordingHandler handler = rig.avatar.AddComponent<RecordingHandler>();
-            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("sequencer", "",
+            Tree(rig, Node("sequencer", "",
                 Node("action", "class='AnimateAction' animation='wave' layer='1' wrapMode='Loop' fadeIn='0.3'"),
                 Node("action", "class='PlayAudioAction' audioSourceName='Speaker' delay='1' waitUntilDone='true'"),
-                Assign("done = 1")) + "</root></trees>", null));
+                Assign("done = 1")));
 
             Host.Step(0.5f);
             RAIN.Animation.AnimationParams request = Assert.Single(handler.requests);
@@ -244,9 +248,9 @@ namespace Tests
                 eyes.transform.parent = avatar.transform;
                 eyes.AddComponent<RAIN.Sensors.SphereSensor>().GetComponent<SphereCollider>().radius = 20f;
             });
-            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("sequencer", "",
+            Tree(rig, Node("sequencer", "",
                 Node("action", "class='DetectAction' aspect='food' assignTo='food'"),
-                Node("action", "class='MoveAction' moveContextVariableName='food'"), Assign("arrived = 1")) + "</root></trees>", null));
+                Node("action", "class='MoveAction' moveContextVariableName='food'"), Assign("arrived = 1")));
 
             for (int i = 0; i < 200 && !rig.mind.actionContext.ContextItemExists("arrived"); i++) Host.Step(0.1f);
             Assert.Same(apple, rig.mind.actionContext.GetContextItem<GameObject>("food"));
@@ -257,34 +261,22 @@ namespace Tests
         /// <summary>An agent with a behaviour-tree mind and a kinematic controller, and what setup adds to its avatar before Awake.</summary>
         private static RAINAgent BtAgent(System.Action<GameObject> setup)
         {
-            GameObject avatar = new GameObject("Agent");
-            avatar.SetActive(false);
-            avatar.AddComponent<RAIN.Motion.AIKinematicController>();
-            setup(avatar);
-            RAINAgent rig = avatar.AddComponent<RAINAgent>();
-            rig.avatar = avatar;
-            rig.mind = avatar.AddComponent<BehaviorTreeMind>();
-            rig.maxSpeed = rig.maxAcceleration = 5f;
-            rig.maxRotationRate = rig.maxAngularAcceleration = 720f;
-            avatar.SetActive(true);
-            return rig;
+            return RainBtPart.CreateAgent("Agent", null, null, rig =>
+            {
+                rig.avatar.AddComponent<RAIN.Motion.AIKinematicController>();
+                setup(rig.avatar);
+                rig.maxSpeed = rig.maxAcceleration = 5f;
+                rig.maxRotationRate = rig.maxAngularAcceleration = 720f;
+            });
         }
 
         [Fact]
         public void DetectActionAsksOnlyTheSensorItNames()
         {
             Host.Reset();
-            RAINAgent rig = BtAgent(avatar =>
-            {
-                foreach ((string name, float range) in new[] { ("Eyes", 20f), ("Ears", 3f) })
-                {
-                    GameObject sensor = new GameObject(name);
-                    sensor.transform.parent = avatar.transform;
-                    sensor.AddComponent<RAIN.Sensors.SphereSensor>().GetComponent<SphereCollider>().radius = range;
-                }
-            });
+            RAINAgent rig = RainBtPart.CreateAgent("Guard", null, null, RainBtPart.Equip);
             GameObject apple = RainSensePart.Decorate("Apple", "food", new Vector3(10f, 0f, 0f));
-            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("action", "class='DetectAction' sensorObject='Ears' aspect='food' assignTo='food'") + "</root></trees>", null));
+            Tree(rig, Node("action", "class='DetectAction' sensorObject='Ears' aspect='food' assignTo='food'"));
             for (int i = 0; i < 3; i++) Host.Step(0.5f);
             Assert.Null(rig.mind.actionContext.GetContextItem<GameObject>("food"));
             apple.transform.position = new Vector3(2f, 0f, 0f);
@@ -301,8 +293,8 @@ namespace Tests
             RAINAgent rig = BtAgent(avatar => { RAINPathManager paths = avatar.AddComponent<RAINPathManager>(); paths.useWaypointCollection = true; paths.waypointCollection = collection; });
             rig.mind.actionContext.SetContextItem("goal", new Vector3(3f, 0f, 0f));
             rig.mind.actionContext.SetContextItem("sight", new Vector3(3f, 0f, -100f));
-            ((BehaviorTreeMind)rig.mind).SetBehavior(rig.Agent, BTLoader.Load("<trees><root>" + Node("sequencer", "",
-                Node("action", "class='MoveAction' moveContextVariableName='goal' lookContextVariableName='sight' moveSpeed='1' lookSpeed='90'"), Assign("arrived = 1")) + "</root></trees>", null));
+            Tree(rig, Node("sequencer", "",
+                Node("action", "class='MoveAction' moveContextVariableName='goal' lookContextVariableName='sight' moveSpeed='1' lookSpeed='90'"), Assign("arrived = 1")));
 
             float fastest = 0f;
             int frame = 0;

@@ -18,7 +18,7 @@ namespace Tests
         private static void ResetScene()
         {
             Host.Reset();
-            Application.dataPath = RainPathPart.DataPath();
+            Application.dataPath = RainBtPart.DataPath();
             RAINPathManager.ClearSharedGraphs();
             RAINPathManager.graphModifiers.Clear();
         }
@@ -319,13 +319,9 @@ namespace Tests
             RAINAgent walker = RainPathPart.CreateAgent("Walker", P(1.5f, 1.5f), m => { m.useNavigationGrid = true; m.navgridFilename = "startgrid.nav"; });
             lost.Agent.MoveTarget = new MoveLookTarget(P(8.5f, 1.5f));
             walker.Agent.MoveTarget = new MoveLookTarget(P(8.5f, 1.5f));
-            TextWriter console = System.Console.Out;
-            StringWriter log = new StringWriter();
-            System.Console.SetOut(log);
-            try { for (int i = 0; i < 5; i++) Host.Step(0.1f); }
-            finally { System.Console.SetOut(console); }
-            Assert.Contains("Error: System.IO.FileNotFoundException", log.ToString());
-            Assert.Contains("at RAIN.Path.RAINPathManager.LoadNavigationGridGraphFromFile", log.ToString());
+            string log = RainBtTests.CaptureConsole(() => { for (int i = 0; i < 5; i++) Host.Step(0.1f); });
+            Assert.Contains("Error: System.IO.FileNotFoundException", log);
+            Assert.Contains("at RAIN.Path.RAINPathManager.LoadNavigationGridGraphFromFile", log);
             Assert.NotEqual(P(1.5f, 1.5f), walker.avatar.transform.position);
         }
     }

@@ -11,15 +11,6 @@ namespace Tests
 {
     public class RainSenseTests
     {
-        private static GameObject Decorated(string name, string aspect, Vector3 position)
-        {
-            GameObject g = new GameObject(name);
-            g.transform.position = position;
-            g.AddComponent<SphereCollider>();
-            g.AddComponent<Decoration>().aspect.aspectName = aspect;
-            return g;
-        }
-
         private static T Sensor<T>(string focus) where T : Sensor
         {
             T sensor = new GameObject("Sensor").AddComponent<T>();
@@ -72,7 +63,7 @@ namespace Tests
             SphereSensor sensor = Sensor<SphereSensor>("food");
             sensor.GetComponent<SphereCollider>().radius = 3f;
             sensor.persistenceTime = 0.5f;
-            GameObject apple = Decorated("Apple", "food", new Vector3(2f, 0f, 0f));
+            GameObject apple = RainSensePart.Decorate("Apple", "food", new Vector3(2f, 0f, 0f));
             Assert.Equal(1, Sensed(sensor, "food"));
             apple.transform.position = new Vector3(10f, 0f, 0f);
             Assert.Equal(1, Sensed(sensor, "food"));
@@ -91,8 +82,8 @@ namespace Tests
             sensor.maxFocus = 2;
             sensor.AddFocus("enemy");
             sensor.AddFocus("toy");
-            Decorated("Apple", "food", new Vector3(1f, 0f, 0f));
-            Decorated("Wolf", "enemy", new Vector3(-1f, 0f, 0f));
+            RainSensePart.Decorate("Apple", "food", new Vector3(1f, 0f, 0f));
+            RainSensePart.Decorate("Wolf", "enemy", new Vector3(-1f, 0f, 0f));
             Assert.Equal(new[] { "enemy", "toy" }, sensor.focusOfAttention);
             Assert.Equal(0, Sensed(sensor, "food"));
             Assert.Equal(1, Sensed(sensor, "enemy"));
@@ -113,7 +104,7 @@ namespace Tests
         {
             Host.Reset();
             SlowSensor sensor = Sensor<SlowSensor>("food");
-            Decorated("Apple", "food", new Vector3(0.5f, 0f, 0f));
+            RainSensePart.Decorate("Apple", "food", new Vector3(0.5f, 0f, 0f));
             Assert.Equal(new[] { 1, 0, 0, 1, 0, 0, 1, 0 }, Enumerable.Range(0, 8).Select(i => Sensed(sensor, "food")).ToArray());
         }
 
@@ -127,7 +118,7 @@ namespace Tests
             GameObject wall = new GameObject("Wall");
             wall.transform.position = new Vector3(2f, 0f, 0f);
             wall.AddComponent<BoxCollider>();
-            Decorated("Apple", "food", new Vector3(4f, 0f, 0f));
+            RainSensePart.Decorate("Apple", "food", new Vector3(4f, 0f, 0f));
             Assert.Equal(0, Sensed(sensor, "food"));
             wall.transform.position = new Vector3(2f, 5f, 0f);
             Assert.Equal(1, Sensed(sensor, "food"));
@@ -138,7 +129,7 @@ namespace Tests
         {
             Host.Reset();
             ExpandingBoxSensor sensor = Sensor<ExpandingBoxSensor>("food");
-            Decorated("Apple", "food", new Vector3(4f, 0f, 0f));
+            RainSensePart.Decorate("Apple", "food", new Vector3(4f, 0f, 0f));
             int frames = 0;
             while (Sensed(sensor, "food") == 0 && frames < 20) frames++;
             Vector3 size = sensor.GetComponent<BoxCollider>().size;
