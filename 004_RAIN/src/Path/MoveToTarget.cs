@@ -68,8 +68,6 @@ namespace RAIN.Path
         /// </summary>
         public override ActionResult Execute(Agent agent, float deltaTime)
         {
-            if (arrive == null)
-                Start(agent);
             if (!actionContext.ContextItemExists("pathMoveTarget"))
                 return ActionResult.FAILURE;
             Kinematic kinematic = agent.Kinematic;
