@@ -17,9 +17,6 @@ namespace UnityEngine
         private static readonly List<CoroutineState> s_coroutines = new List<CoroutineState>();
         private static readonly Dictionary<(Type, string, int), MethodInfo> s_methods = new Dictionary<(Type, string, int), MethodInfo>();
 
-        /// <summary>Every GameObject in the scene that is not destroyed.</summary>
-        public static IReadOnlyList<GameObject> Scene { get { return Objects; } }
-
         /// <summary>Empties the scene and the clock, as loading a new empty scene would.</summary>
         public static void Reset()
         {
@@ -37,7 +34,6 @@ namespace UnityEngine
         public static void Step(float deltaTime = 1f / 60f)
         {
             Time.deltaTime = deltaTime;
-            Time.fixedDeltaTime = deltaTime;
             Time.time += deltaTime;
             Time.frameCount++;
             foreach (Behaviour b in Live().Where(b => !s_started.Contains(b)).ToList())

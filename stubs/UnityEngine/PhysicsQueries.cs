@@ -25,9 +25,6 @@ namespace UnityEngine
 
     public partial class Collider
     {
-        private bool m_enabled = true;
-
-        public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
         public bool isTrigger { get; set; }
 
         /// <summary>World-space axis-aligned bounds of the shape.</summary>
@@ -167,22 +164,18 @@ namespace UnityEngine
         private static IEnumerable<Collider> Colliders(int layerMask)
         {
             return Host.Objects.Where(g => g.activeInHierarchy && (layerMask & (1 << g.layer)) != 0)
-                .SelectMany(g => g.m_components.OfType<Collider>()).Where(c => c.enabled);
+                .SelectMany(g => g.m_components.OfType<Collider>());
         }
 
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
+            Ray ray = new Ray(origin, direction);
             List<RaycastHit> hits = new List<RaycastHit>();
             foreach (Collider c in Colliders(layerMask))
             {
                 if (!c.isTrigger && c.Raycast(ray, out RaycastHit hit, maxDistance)) hits.Add(hit);
             }
             return hits.OrderBy(h => h.distance).ToArray();
-        }
-
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
         }
 
         private static HashSet<(Collider, Collider)> s_touching = new HashSet<(Collider, Collider)>();

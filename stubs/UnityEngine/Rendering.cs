@@ -12,12 +12,11 @@ namespace UnityEngine
 {
     public static partial class Host
     {
-        /// <summary>Cameras render after LateUpdate, by depth.</summary>
+        /// <summary>Cameras render after LateUpdate.</summary>
         static partial void StepRender()
         {
             Graphics.Drawn.Clear();
-            foreach (Camera cam in Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Camera>())
-                .Where(c => c.enabled).OrderBy(c => c.depth).ToList())
+            foreach (Camera cam in Live().OfType<Camera>().ToList())
             {
                 Render(cam, null);
             }
@@ -27,7 +26,7 @@ namespace UnityEngine
         {
             RenderTexture.active = cam.targetTexture;
             foreach (Renderer r in Objects.Where(g => g.activeInHierarchy && (cam.cullingMask & (1 << g.layer)) != 0)
-                .SelectMany(g => g.GetComponents<Renderer>()).Where(r => r.enabled).ToList())
+                .SelectMany(g => g.GetComponents<Renderer>()).ToList())
             {
                 Send(r.gameObject, "OnWillRenderObject");
             }
@@ -90,7 +89,6 @@ namespace UnityEngine
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
-        public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public bool hdr { get; set; }
         public RenderTexture targetTexture { get; set; }
@@ -113,7 +111,6 @@ namespace UnityEngine
             fieldOfView = other.fieldOfView;
             nearClipPlane = other.nearClipPlane;
             farClipPlane = other.farClipPlane;
-            depth = other.depth;
             cullingMask = other.cullingMask;
             hdr = other.hdr;
             targetTexture = other.targetTexture;
@@ -129,7 +126,6 @@ namespace UnityEngine
     {
         private bool m_instanced;
 
-        public bool enabled { get; set; } = true;
         public bool isPartOfStaticBatch { get; set; }
         public Material sharedMaterial { get; set; }
 
@@ -184,7 +180,6 @@ namespace UnityEngine
     public sealed class Shader : Object
     {
         private static readonly Dictionary<string, Shader> s_shaders = new Dictionary<string, Shader>();
-        private static readonly Dictionary<string, object> s_globals = new Dictionary<string, object>();
 
         public static Shader Find(string name)
         {
@@ -192,7 +187,7 @@ namespace UnityEngine
             return shader;
         }
 
-        public static void SetGlobalMatrix(string propertyName, Matrix4x4 value) { s_globals[propertyName] = value; }
+        public static void SetGlobalMatrix(string propertyName, Matrix4x4 value) { }
     }
 
     /// <summary>A shader and its properties, set and kept.</summary>
@@ -245,13 +240,11 @@ namespace UnityEngine
         {
             this.width = width;
             this.height = height;
-            this.depth = depth;
             this.format = format;
         }
 
         public static RenderTexture active { get; set; }
 
-        public int depth { get; private set; }
         public RenderTextureFormat format { get; private set; }
 
         public override string ToString() { return (name ?? "") + " " + width + "x" + height + " " + format; }
