@@ -92,8 +92,7 @@ namespace UnityEngine
             MethodInfo m = Find(c.GetType(), message, args.Length);
             if (m == null && args.Length > 0) m = Find(c.GetType(), message, 0);
             if (m == null) return false;
-            object result = m.Invoke(c, m.GetParameters().Length == 0 ? null : args);
-            if (result is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine);
+            m.Invoke(c, m.GetParameters().Length == 0 ? null : args);
             return true;
         }
 
@@ -147,18 +146,16 @@ namespace UnityEngine
         private class CoroutineState
         {
             public MonoBehaviour Owner;
-            public Stack<IEnumerator> Stack = new Stack<IEnumerator>();
-            public Coroutine Handle;
+            public IEnumerator Routine;
             public int Frame;
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            CoroutineState state = new CoroutineState { Owner = owner, Handle = new Coroutine() };
-            state.Stack.Push(routine);
+            CoroutineState state = new CoroutineState { Owner = owner, Routine = routine };
             s_coroutines.Add(state);
             Advance(state);
-            return state.Handle;
+            return new Coroutine();
         }
 
         private static void StepCoroutines()
@@ -169,46 +166,13 @@ namespace UnityEngine
             }
         }
 
-        private class WaitingFor : IEnumerator
-        {
-            public Coroutine Target;
-            public object Current { get { return null; } }
-            public bool MoveNext() { return !Target.done; }
-            public void Reset() { }
-        }
-
+        /// <summary>Runs the routine to its next yield; whatever it yields, it goes on next frame.</summary>
         private static void Advance(CoroutineState state)
         {
             state.Frame = Time.frameCount;
-            while (state.Stack.Count > 0)
-            {
-                IEnumerator top = state.Stack.Peek();
-                if (!top.MoveNext())
-                {
-                    state.Stack.Pop();
-                    continue;
-                }
-                object current = top.Current;
-                if (current is IEnumerator nested)
-                {
-                    state.Stack.Push(nested);
-                    continue;
-                }
-                if (current is Coroutine other && !other.done)
-                {
-                    state.Stack.Push(new WaitingFor { Target = other });
-                }
-                return;
-            }
-            state.Handle.done = true;
-            s_coroutines.Remove(state);
+            if (!state.Routine.MoveNext()) s_coroutines.Remove(state);
         }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class Coroutine : YieldInstruction
-    {
-        internal bool done;
-    }
+    public sealed class Coroutine { }
 }
