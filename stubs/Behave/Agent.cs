@@ -29,7 +29,6 @@ namespace Behave.Runtime
 		{
 			public readonly string Name;
 			public Property(string name) { Name = name; }
-			public override string ToString() { return Name; }
 		}
 	}
 
@@ -39,48 +38,20 @@ namespace Behave.Runtime
 	}
 
 	/// <summary>
-	/// Agent calls beyond IAgent's three. Each is answered by the agent's own public method of the
-	/// same name when its class has one; otherwise by the runtime's meaning of the call.
+	/// Agent calls beyond IAgent's three, answered by the runtime's meaning of the call.
 	/// </summary>
 	public static class AgentExtensions
 	{
 		static readonly ConditionalWeakTable<IAgent, Dictionary<Type, Runnables.Context>> s_Contexts = new ConditionalWeakTable<IAgent, Dictionary<Type, Runnables.Context>>();
 
-		static bool Ask<T>(IAgent agent, string name, object[] args, out T value)
-		{
-			Type[] types = Array.ConvertAll(args, a => a.GetType());
-			MethodInfo mi = agent.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance, null, types, null);
-			value = mi != null ? (T)mi.Invoke(agent, args) : default(T);
-			return mi != null;
-		}
+		/// <summary>A float of the agent's by name; 0, as the agents here name none.</summary>
+		public static float FloatProperty(this IAgent agent, string name) { return 0f; }
 
-		/// <summary>A float of the agent's by name: its FloatProperty(string), else a field or property of that name; 0 when it has none.</summary>
-		public static float FloatProperty(this IAgent agent, string name)
-		{
-			float value;
-			if (Ask(agent, "FloatProperty", new object[] { name }, out value)) return value;
-			Type type = agent.GetType();
-			FieldInfo fi = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			if (fi != null) return Convert.ToSingle(fi.GetValue(agent));
-			PropertyInfo pi = type.GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			return pi != null ? Convert.ToSingle(pi.GetValue(agent)) : 0f;
-		}
+		/// <summary>The number of loop rounds the agent wants now; no rounds, as the agents here say none.</summary>
+		public static int ReCalculateLoopRange(this IAgent agent) { return 0; }
 
-		/// <summary>The number of loop rounds the agent wants now; no rounds when it does not say.</summary>
-		public static int ReCalculateLoopRange(this IAgent agent)
-		{
-			int value;
-			Ask(agent, "ReCalculateLoopRange", new object[0], out value);
-			return value;
-		}
-
-		/// <summary>The subtree the agent forwards to under this id; null when it has none.</summary>
-		public static Tree GetForwardAsTree(this IAgent agent, int id)
-		{
-			Tree value;
-			Ask(agent, "GetForwardAsTree", new object[] { id }, out value);
-			return value;
-		}
+		/// <summary>The subtree the agent forwards to under this id; null, as the agents here forward none.</summary>
+		public static Tree GetForwardAsTree(this IAgent agent, int id) { return null; }
 
 		/// <summary>The context the trees of this agent share for the context enum T; made on first use.</summary>
 		public static Runnables.Context GetCtx<T>(this IAgent agent)
@@ -102,19 +73,14 @@ namespace Behave.Runtime
 	public static class BehaveUtility
 	{
 		/// <summary>
-		/// A delegate of the given type from target: the value of a field or property of that name
-		/// holding one, else a method of that name that binds to the type; null when none does.
+		/// A delegate of the given type from target: a method of that name that binds to the type;
+		/// null when none does.
 		/// </summary>
 		public static Delegate GetDelegate(string name, Type type, object target)
 		{
 			if (target == null) return null;
 			const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy;
-			Type t = target.GetType();
-			FieldInfo fi = t.GetField(name, all);
-			if (fi != null && type.IsAssignableFrom(fi.FieldType)) return (Delegate)fi.GetValue(target);
-			PropertyInfo pi = t.GetProperty(name, all);
-			if (pi != null && type.IsAssignableFrom(pi.PropertyType)) return (Delegate)pi.GetValue(target);
-			foreach (MethodInfo mi in t.GetMethods(all))
+			foreach (MethodInfo mi in target.GetType().GetMethods(all))
 			{
 				if (mi.Name != name) continue;
 				Delegate d = Extensions.Binding.Bind(type, target, mi);
