@@ -11,9 +11,8 @@ namespace Behave.Runtime
 {
 	/// <summary>
 	/// A behaviour tree for one agent. Tick() walks the tree's graph (Root, or the node list given
-	/// to LoadIndices); a tree with no graph is one leaf: its init and tick forwards bound through
-	/// the base Set*Forward for the active component, or else agent.Tick(tree, init); a component
-	/// tree's leaf is instead the sequence of its components (TickComponents).
+	/// to LoadIndices); a tree with no graph is one leaf, agent.Tick(tree, init) for the active
+	/// component; a component tree's leaf is instead the sequence of its components (TickComponents).
 	/// Frequency is read as ticks per second when 1 or more, as seconds between ticks when below 1,
 	/// and 0 (or less) ticks on every call. TickInit tells whether the tree is initialised: the
 	/// tree is reset before its first tick, and again when its TickInit, once true, turns false.
@@ -75,12 +74,13 @@ namespace Behave.Runtime
 		public abstract void ResetAgent(IAgent agent, int id, Tree sender, string stringParameter, float floatParameter, object data);
 		public abstract void ReflectForwards(object target);
 
-		// The base forward table: what a tree hands to base.Set*Forward, by id.
-		public virtual void SetInitForward(int id, TickForward init) { m_Forwards.Init[id] = init; }
-		public virtual void SetInitForward(int id, TickForwardShort init) { m_Forwards.Init[id] = init; }
-		public virtual void SetTickForward(int id, TickForward tick) { m_Forwards.Tick[id] = tick; }
-		public virtual void SetTickForward(int id, TickForwardShort tick) { m_Forwards.Tick[id] = tick; }
-		public virtual void SetTickForward(int id, TickForwardProperty tick) { m_Forwards.Tick[id] = tick; }
+		// The base forward table: the reset forwards a tree hands to base.Set*Forward, by id; init
+		// and tick forwards handed to the base are not kept.
+		public virtual void SetInitForward(int id, TickForward init) { }
+		public virtual void SetInitForward(int id, TickForwardShort init) { }
+		public virtual void SetTickForward(int id, TickForward tick) { }
+		public virtual void SetTickForward(int id, TickForwardShort tick) { }
+		public virtual void SetTickForward(int id, TickForwardProperty tick) { }
 		public virtual void SetResetForward(int id, ResetForward reset) { m_Forwards.Reset[id] = reset; }
 		public virtual void SetResetForward(int id, ResetForwardShort reset) { m_Forwards.Reset[id] = reset; }
 		public virtual void SetResetForward(int id, ResetForwardProperty reset) { m_Forwards.Reset[id] = reset; }
@@ -126,15 +126,10 @@ namespace Behave.Runtime
 		/// <summary>As a node of another tree, a tree ticks as a whole.</summary>
 		public override BehaveResult Tick(Tree tree, IAgent agent, object data) { return Tick(agent, data); }
 
-		/// <summary>The tree as one leaf: its forwards for the active component, else the agent.</summary>
+		/// <summary>The tree as one leaf: the agent, for the active component.</summary>
 		protected override BehaveResult Gate(Tree tree, IAgent agent, bool init, object data)
 		{
 			LastTickedAction = m_ActiveComponent;
-			Delegate d;
-			BehaveResult r = BehaveResult.Success;
-			if (init && m_Forwards.Init.TryGetValue(m_ActiveComponent, out d)) r = CallTick(d, agent, data);
-			if (r != BehaveResult.Success) return r;
-			if (m_Forwards.Tick.TryGetValue(m_ActiveComponent, out d)) return Terminate(CallTick(d, agent, data));
 			return TickAgent(agent, init);
 		}
 
@@ -164,13 +159,6 @@ namespace Behave.Runtime
 		{
 			if (r != BehaveResult.Running) lastTerminatedID = m_ActiveComponent;
 			return r;
-		}
-
-		BehaveResult CallTick(Delegate d, IAgent agent, object data)
-		{
-			if (d is TickForward) return ((TickForward)d)(agent, this, data);
-			if (d is TickForwardShort) return ((TickForwardShort)d)(agent, this, stringParameter, floatParameter, data);
-			return ((TickForwardProperty)d)(agent, this, new IAgent.Property(Name), data);
 		}
 
 		// ---- resetting ----
@@ -274,11 +262,9 @@ namespace Behave.Runtime.Extensions
 
 namespace Behave.Runtime.Core
 {
-	/// <summary>Forwards handed to the Tree base, by id.</summary>
+	/// <summary>Reset forwards handed to the Tree base, by id.</summary>
 	public class ForwardTable
 	{
-		public readonly Dictionary<int, Delegate> Init = new Dictionary<int, Delegate>();
-		public readonly Dictionary<int, Delegate> Tick = new Dictionary<int, Delegate>();
 		public readonly Dictionary<int, Delegate> Reset = new Dictionary<int, Delegate>();
 	}
 }
