@@ -228,7 +228,7 @@ namespace Behave.Runtime
 		/// </summary>
 		protected void ReflectContextForward(MethodInfo method, ParameterInfo[] parameters, ref TickForward init, ref TickForwardShort initShort, ref TickForward tick, ref TickForwardShort tickShort, ref TickForwardProperty tickProperty, ref ResetForward reset, ref ResetForwardShort resetShort, ref ResetForwardProperty resetProperty)
 		{
-			object target = method.IsStatic ? null : m_ReflectTarget ?? _agent ?? agent;
+			object target = method.IsStatic ? null : m_ReflectTarget;
 			bool isInit = method.Name.StartsWith("Init");
 			Delegate d;
 			if ((d = Binding.Bind(typeof(TickForward), target, method)) != null) { if (isInit) init = (TickForward)d; else tick = (TickForward)d; }
