@@ -152,6 +152,7 @@ public class BTBehaviourLibraryWildAngryC0T9 : Tree
 		lastTicked = -1;
 		activeContext = BLBehaviourLibraryWildAngry.ContextType.Unknown;
 		lastTickedAction = BLBehaviourLibraryWildAngry.ActionType.Unknown;
+		lastTickedDecorator = BLBehaviourLibraryWildAngry.DecoratorType.Unknown;
 		
 		// Every node is reset in index order with this tree as sender, whoever asked for the
 		// reset.
