@@ -87,7 +87,7 @@ public class BehaveTests
         Assert.Equal(2, agent.Log.Count(l => l.StartsWith("Tick"))); // gate 5 passes, 8 answers
     }
 
-    // C0T0 reflected the agent's Reset*Action/Decorator hooks by name; ResetAgent picks one by node id.
+    // C0T0 and C0T1 reflected the agent's Reset*Action/Decorator hooks by name; ResetAgent picks one by node id.
     [Fact]
     public void ResetAgentReachesTheHandlerBoundByName()
     {
@@ -96,7 +96,9 @@ public class BehaveTests
         tree.ResetAgent(agent, 9, tree, "", 0f, null);
         tree.ResetAgent(agent, 19, tree, "s", 1f, null);
         tree.ResetAgent(agent, 2, tree, "", 0f, null);
-        Assert.Equal(new[] { "ResetStopAction", "ResetDurationDecorator" }, agent.Log);
+        Tree ml = BLBehaviourLibrary.InstantiateTree(BLBehaviourLibrary.TreeType.MLBehaviourLibrary, agent);
+        ml.ResetAgent(agent, 16, ml, "", 0f, null);
+        Assert.Equal(new[] { "ResetStopAction", "ResetDurationDecorator", "ResetSeekTargetAction" }, agent.Log);
     }
 
     public static IEnumerable<object[]> AllTreeTypes()
