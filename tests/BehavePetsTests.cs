@@ -36,15 +36,27 @@ public class BehavePetsTests
         Assert.Equal(new[] { "Reset BehaviourLibraryPets" }, agent.Log);   // node resets run once per tree
     }
 
+    // A pet that logs the action its tree last ticked.
+    public class ActionAgent : PetAgent
+    {
+        public override BehaveResult Tick(Tree sender, bool init)
+        {
+            Log.Add("action " + sender.GetType().GetField("lastTickedAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sender));
+            return base.Tick(sender, init);
+        }
+    }
+
     // The spider follow-player tree links only node 5 to its root 0 by parent id; LoadIndices puts it under the root.
     [Fact]
     public void NodeListRootReachesTheNodesLinkedToItByParent()
     {
-        PetAgent agent = NewAgent();
+        Host.Reset();
+        ActionAgent agent = new GameObject("pet").AddComponent<ActionAgent>();
         agent.Answer = BehaveResult.Success;
         Tree tree = Pets.InstantiateTree(Pets.TreeType.SPIDER_SpiderFollowPlayer, agent);
         Assert.Equal(BehaveResult.Success, tree.Tick(agent, null));
-        Assert.Equal(2, agent.Log.Count(l => l.StartsWith("Tick")));   // random sequence 5 ticks node 7 in both its slots
+        // random sequence 5 ticks its two actions, in either order
+        Assert.Equal(new[] { "action SeekPlayer", "action StartAnimation" }, agent.Log.Where(l => l.StartsWith("action")).OrderBy(l => l));
     }
 
     // The dog wander tree keeps slots 0-4 itself; its nodes 11 and 14 reset slots 12 and 13, which it hands to the base.
@@ -70,13 +82,16 @@ public class BehavePetsTests
         Assert.Equal(new[] { "ARFSeekPlayer" }, agent.Log);
     }
 
-    // The cat death tree stores DieEffect under 7, where the ActionType enum has Destroy.
-    [Fact]
-    public void TickuratedDieEffectSlotBindsTheAgentsDieEffect()
+    // The cat death tree stores DieEffect under 7, where the ActionType enum has Destroy; the ghost
+    // follow-player tree binds each of the agent's methods into the slots of the action it names.
+    [Theory]
+    [InlineData(Pets.TreeType.CAT_Death)]
+    [InlineData(Pets.TreeType.FLYING_TeleportToPlayer)]
+    public void ReflectedDieEffectSlotBindsTheAgentsDieEffect(Pets.TreeType type)
     {
-        Tree tree = Pets.InstantiateTree(Pets.TreeType.CAT_Death, NewAgent());
-        var slot = (System.Delegate)typeof(BTBehaviourLibraryPetsC4T1).GetField("ATFDieEffect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tree);
-        Assert.Equal("DieEffect", slot.Method.Name);
+        Tree tree = Pets.InstantiateTree(type, NewAgent());
+        var slot = (System.Delegate)tree.GetType().GetField("ATFDieEffect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tree);
+        Assert.Equal("DieEffect", slot?.Method.Name);
     }
 
     // The spider teleport tree's components: Stop, DieEffect, Wait, TeleportToPlayer.

@@ -227,6 +227,17 @@ public class BLBehaviourLibraryPets
 	}
 
 	/// <summary>
+	/// The action or decorator a reflected handler serves: its name, less an Init or Reset prefix,
+	/// is the member's name; 0 (no node) for any other name.
+	/// </summary>
+	internal static int NodeOf(string methodName)
+	{
+		string node = methodName.StartsWith("Init") ? methodName.Substring(4) : methodName.StartsWith("Reset") ? methodName.Substring(5) : methodName;
+		ActionType action; DecoratorType decorator;
+		return System.Enum.TryParse(node, out action) ? (int)action : System.Enum.TryParse(node, out decorator) ? (int)decorator : 0;
+	}
+
+	/// <summary>
 	/// The library's default forwards, which the trees bind before the agent's own handlers are
 	/// reflected: an init or tick succeeds and a reset does nothing.
 	/// </summary>

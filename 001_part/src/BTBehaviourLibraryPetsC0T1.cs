@@ -11,8 +11,8 @@ using Behave.Runtime;
 public class BTBehaviourLibraryPetsC0T1 : Tree
 {
 	/// <summary>
-	/// Selects which action or decorator ReflectForwards binds; nothing in this class ever writes
-	/// it, so it stays at its default of zero unless the base class sets it.
+	/// Selects which action or decorator ReflectForwards binds; ReflectForwards sets it from each
+	/// method's name.
 	/// </summary>
 	private int activeComponent;
 	private int activeID;
@@ -147,7 +147,7 @@ public class BTBehaviourLibraryPetsC0T1 : Tree
 	bool rst12 = true;
 
 	
-	internal BTBehaviourLibraryPetsC0T1(IAgent agent, bool reflectAgent) : base(agent)
+	internal BTBehaviourLibraryPetsC0T1(IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 	}
 	
@@ -569,9 +569,9 @@ public class BTBehaviourLibraryPetsC0T1 : Tree
 			// skipped before any matching.
 			if (parameterInfos == null || parameterInfos.Length ==0) continue;
 
-			// Every method is matched against only the one action or decorator chosen by
-			// activeComponent, so a single call fills the slots of a single node. A value that
-			// matches no case binds nothing.
+			// Every method is matched against the one action or decorator its name names, chosen
+			// through activeComponent. A name that matches no case binds nothing.
+			activeComponent = BLBehaviourLibraryPets.NodeOf(methodInfo.Name);
 			switch ((BLBehaviourLibraryPets.ContextType)activeComponent)
 			{
 			   case BLBehaviourLibraryPets.ContextType.Stopped:

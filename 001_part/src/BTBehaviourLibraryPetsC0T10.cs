@@ -9,7 +9,7 @@ using Behave.Runtime;
 public class BTBehaviourLibraryPetsC0T10 : Tree
 {
 	/// <summary>
-	/// ReflectForwards binds only the node selected here, and nothing in this class assigns it.
+	/// ReflectForwards binds only the node selected here, which it sets from each method's name.
 	/// </summary>
 	private int activeComponent;
 	private int activeID;
@@ -80,7 +80,7 @@ public class BTBehaviourLibraryPetsC0T10 : Tree
 	bool rst6 = true;
 
 	
-	internal BTBehaviourLibraryPetsC0T10(IAgent agent, bool reflectAgent) : base(agent)
+	internal BTBehaviourLibraryPetsC0T10(IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 	}
 	
@@ -344,7 +344,9 @@ public class BTBehaviourLibraryPetsC0T10 : Tree
 			// Methods with no parameters are skipped because no delegate form can bind to them.
 			if (parameterInfos == null || parameterInfos.Length ==0) continue;
 
-			// Only the slots of the node selected by activeComponent are bound in this pass.
+			// Only the slots of the node the method's name names, selected through activeComponent,
+			// are bound.
+			activeComponent = BLBehaviourLibraryPets.NodeOf(methodInfo.Name);
 			switch ((BLBehaviourLibraryPets.ContextType)activeComponent)
 			{
 			   case BLBehaviourLibraryPets.ContextType.StartAnimation:

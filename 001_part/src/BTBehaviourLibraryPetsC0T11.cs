@@ -9,7 +9,7 @@ using Behave.Runtime;
 public class BTBehaviourLibraryPetsC0T11 : Tree
 {
 	/// <summary>
-	/// Chooses the single node that ReflectForwards binds; it is never set within this class.
+	/// Chooses the single node that ReflectForwards binds; it is set there from each method's name.
 	/// </summary>
 	private int activeComponent;
 	private int activeID;
@@ -70,7 +70,7 @@ public class BTBehaviourLibraryPetsC0T11 : Tree
 	bool rst5 = true;
 
 	
-	internal BTBehaviourLibraryPetsC0T11(IAgent agent, bool reflectAgent) : base(agent)
+	internal BTBehaviourLibraryPetsC0T11(IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 	}
 	
@@ -303,7 +303,8 @@ public class BTBehaviourLibraryPetsC0T11 : Tree
 			// Parameterless methods are skipped.
 			if (parameterInfos == null || parameterInfos.Length ==0) continue;
 
-			// This binds the slots of one node only, the one selected by activeComponent.
+			// This binds the slots of one node only, the one the method's name names (activeComponent).
+			activeComponent = BLBehaviourLibraryPets.NodeOf(methodInfo.Name);
 			switch ((BLBehaviourLibraryPets.ContextType)activeComponent)
 			{
 			   case BLBehaviourLibraryPets.ContextType.StartAnimation:

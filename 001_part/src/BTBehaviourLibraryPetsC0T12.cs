@@ -8,7 +8,7 @@ using Behave.Runtime;
 public class BTBehaviourLibraryPetsC0T12 : Tree
 {
 	/// <summary>
-	/// Chooses which action ReflectForwards binds; it is not assigned in this class.
+	/// Chooses which action ReflectForwards binds; ReflectForwards sets it from each method's name.
 	/// </summary>
 	private int activeComponent;
 	private int activeID;
@@ -66,7 +66,7 @@ public class BTBehaviourLibraryPetsC0T12 : Tree
 	bool rst4 = true;
 
 	
-	internal BTBehaviourLibraryPetsC0T12(IAgent agent, bool reflectAgent) : base(agent)
+	internal BTBehaviourLibraryPetsC0T12(IAgent agent, bool reflectAgent) : base(agent, reflectAgent)
 	{
 	}
 	
@@ -301,8 +301,9 @@ public class BTBehaviourLibraryPetsC0T12 : Tree
 			// Methods without parameters are not considered.
 			if (parameterInfos == null || parameterInfos.Length ==0) continue;
 
-			// Each pass binds methods to the slots of only one action, the one selected by
-			// activeComponent.
+			// Each method binds to the slots of only one action, the one its name names, selected
+			// through activeComponent.
+			activeComponent = BLBehaviourLibraryPets.NodeOf(methodInfo.Name);
 			switch ((BLBehaviourLibraryPets.ContextType)activeComponent)
 			{
 			   case BLBehaviourLibraryPets.ContextType.Stopped:

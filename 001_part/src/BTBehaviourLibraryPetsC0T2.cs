@@ -245,10 +245,9 @@ public class BTBehaviourLibraryPetsC0T2 : Tree
             case 10: this.ATFWait = tick; break;
             case 11: this.ATFWalkRandomDir = tick; break;
             case 13: this.ATFEnableBreath = tick; break;
-            // The Duration decorator's tick callback is stored in DIFDuration, the init-named
-            // field, and DTFDuration stays unset. The short overload does the same with
-            // DIFSDuration, while the property overload fills DTFPDuration.
-            case 14: this.DIFDuration = tick; break;
+            // The Duration decorator's tick callback is stored in DTFDuration. The short overload
+            // does the same with DTFSDuration, and the property overload fills DTFPDuration.
+            case 14: this.DTFDuration = tick; break;
         }
     }
     
@@ -285,9 +284,9 @@ public class BTBehaviourLibraryPetsC0T2 : Tree
             case 10: this.ATFSWait = tick; break;
             case 11: this.ATFSWalkRandomDir = tick; break;
             case 13: this.ATFSEnableBreath = tick; break;
-            // The short Duration callback goes into the init-named DIFSDuration field, just as the
-            // TickForward overload stores into DIFDuration.
-            case 14: this.DIFSDuration = tick; break;
+            // The short Duration callback goes into DTFSDuration, just as the TickForward overload
+            // stores into DTFDuration.
+            case 14: this.DTFSDuration = tick; break;
         }
     }
     
@@ -722,12 +721,9 @@ public class BTBehaviourLibraryPetsC0T2 : Tree
         rst16 = false;
     }
     
-    /// <summary>
-    /// Starts at idx14 and does not touch init14. A reset of 14 restarts its index but leaves it
-    /// marked as initialised; only Reset13 and lower clear init14.
-    /// </summary>
     private void Reset14(IAgent agent, Tree sender, System.Object data)
     {
+        init14 = false;
         idx14 = 0;
         rst14 = false;
         init15 = false;

@@ -249,9 +249,9 @@ public class BTBehaviourLibraryPetsC0T3 : Tree
             case 10: this.ATFWait = tick; break;
             case 11: this.ATFEnableBreath = tick; break;
             case 13: this.ATFAttack = tick; break;
-            // Duration's tick callback goes into the init-named DIFDuration field, while IfRandom
-            // at 23 and IfMobHigh at 31 go into the tick-named DTF fields.
-            case 14: this.DIFDuration = tick; break;
+            // Duration's tick callback goes into DTFDuration, as IfRandom at 23 and IfMobHigh at
+            // 31 go into their DTF fields.
+            case 14: this.DTFDuration = tick; break;
             case 17: this.ATFPetExperience = tick; break;
             case 20: this.ATFJump = tick; break;
             case 23: this.DTFIfRandom = tick; break;
@@ -305,8 +305,8 @@ public class BTBehaviourLibraryPetsC0T3 : Tree
             case 10: this.ATFSWait = tick; break;
             case 11: this.ATFSEnableBreath = tick; break;
             case 13: this.ATFSAttack = tick; break;
-            // The short Duration callback goes into DIFSDuration, as in the TickForward overload.
-            case 14: this.DIFSDuration = tick; break;
+            // The short Duration callback goes into DTFSDuration, as in the TickForward overload.
+            case 14: this.DTFSDuration = tick; break;
             case 17: this.ATFSPetExperience = tick; break;
             case 20: this.ATFSJump = tick; break;
             case 23: this.DTFSIfRandom = tick; break;

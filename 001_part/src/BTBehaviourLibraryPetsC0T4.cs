@@ -192,10 +192,9 @@ public class BTBehaviourLibraryPetsC0T4 : Tree
             case 2: this.ATFStopFlying = tick; break;
             case 3: this.ATFFlyRandomDir = tick; break;
             case 4: this.ATFFlyRandomDirHorisontal = tick; break;
-            // Duration at 5 and IfGrounded at 8 store their tick callbacks in the init-named DIF
-            // fields, and the DTF fields stay unset.
-            case 5: this.DIFDuration = tick; break;
-            case 8: this.DIFIfGrounded = tick; break;
+            // Duration at 5 and IfGrounded at 8 store their tick callbacks in the DTF fields.
+            case 5: this.DTFDuration = tick; break;
+            case 8: this.DTFIfGrounded = tick; break;
         }
     }
     
@@ -230,9 +229,9 @@ public class BTBehaviourLibraryPetsC0T4 : Tree
             case 3: this.ATFSFlyRandomDir = tick; break;
             case 4: this.ATFSFlyRandomDirHorisontal = tick; break;
             // As in the TickForward overload, the short callbacks for decorators 5 and 8 go into
-            // the DIFS fields.
-            case 5: this.DIFSDuration = tick; break;
-            case 8: this.DIFSIfGrounded = tick; break;
+            // the DTFS fields.
+            case 5: this.DTFSDuration = tick; break;
+            case 8: this.DTFSIfGrounded = tick; break;
         }
     }
     
@@ -312,15 +311,8 @@ public class BTBehaviourLibraryPetsC0T4 : Tree
         lastTicked = int.MinValue;
     }
     
-    /// <summary>
-    /// Reset1 clears init0 and rst0 even though they belong to component 0. Resetting component 1
-    /// therefore also restarts component 0 and differs from Reset0 only in leaving lastTicked
-    /// unchanged.
-    /// </summary>
     private void Reset1(IAgent agent, Tree sender, System.Object data)
     {
-        init0 = false;
-        rst0 = false;
         init1 = false;
         rst1 = false;
         init2 = false;

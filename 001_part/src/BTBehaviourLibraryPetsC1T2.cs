@@ -258,6 +258,9 @@ public class BTBehaviourLibraryPetsC1T2 : Tree
 		case (int)BLBehaviourLibraryPets.ActionType.stop:
 			ARFstop = reset;
 			break;
+		case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
+			DRFDuration = reset;
+			break;
 		default:
 			break;
 		}

@@ -366,17 +366,18 @@ public class BTBehaviourLibraryPetsC1T4 : Tree
 	}
 	/// <summary>
 	/// Reads the agent value as an index for two branches. A value in range turns from 1-based into
-	/// 0-based: 1 gives 0 and 2 gives 1, and anything at or above 3 is capped to 1. A negative
-	/// value is flipped bitwise, so -1 gives 0 and -2 gives 1.
+	/// 0-based: 1 gives 0 and 2 gives 1. A negative value is flipped bitwise, so -1 gives 0 and -2
+	/// gives 1. Anything at or above 3, or at or below -3, is capped to 1.
 	/// </summary>
 	private void Reset0(IAgent agent, Tree sender, object data)
 	{
 		idx0 = (int)agent.FloatProperty("pdIfRandom1");
-		// Casting NaN or a float out of range can give these extreme ints, so they fall back to
-		// branch 0.
-		if(idx0 == int.MinValue || idx0 == int.MaxValue) idx0 = 0;
+		// Casting NaN or a float out of range can give these extreme ints, and 0 (no value) names
+		// no branch, so they fall back to branch 0.
+		if(idx0 == int.MinValue || idx0 == int.MaxValue || idx0 == 0) idx0 = 0;
 		else if(idx0 < 0) idx0 = ~idx0;
-		else if(--idx0 >= 2) idx0 = 1;
+		else --idx0;
+		if(idx0 >= 2) idx0 = 1;
 		rst0 = true;
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)

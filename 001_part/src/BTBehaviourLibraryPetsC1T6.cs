@@ -47,14 +47,14 @@ public class BTBehaviourLibraryPetsC1T6 : Tree
 		_behaviour = (int)BLBehaviourLibraryPets.BehaviourType.PetAgressive;		
 		node = nodes[0] = new MemSeqNode(-1, 2, 5, 2);
 		node.SetReset(Reset0);
-		// The random sequence has two slots, and both point at the same node 7, so either pick
-		// ticks that node.
+		// The random sequence has two slots: node 7 (StartAnimation) and node 6 (SeekPlayer).
 		node = nodes[5] = new RandomSequenceNode(0, 3, 7, 2);
-		node = nodes[7] = new MemSeqNode(5, 3, -1, 3);
+		node = nodes[6] = new MemSeqNode(5, (int)BLBehaviourLibraryPets.ActionType.SeekPlayer, -1, 3);
+		node = nodes[7] = new MemSeqNode(5, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, -1, 3);
 		nodes[0].Init(null, 2);
 		(node = nodes[5]).Init(nodes[0], 2);
 		(node.TickNodes[0] = nodes[7]).Init(nodes[5], 0);
-		(node.TickNodes[1] = nodes[7]).Init(nodes[5], 1);
+		(node.TickNodes[1] = nodes[6]).Init(nodes[5], 1);
 		node.Indices[0] = 0;
 		node.Indices[1] = 0;
 		node.Indices[2] = 0;

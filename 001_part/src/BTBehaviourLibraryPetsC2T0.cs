@@ -379,16 +379,16 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
     }
 
     /// <summary>
-    /// A full reset always runs Reset0. Reset0 clears only the stopping timers and nodes 0 to 3,
-    /// and the deeper branches are cleared by Reset2.
+    /// A full reset runs Reset0, which clears the stopping timers and nodes 0 to 3, and Reset2,
+    /// which clears the deeper branches.
     /// </summary>
     public override void Reset(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
         this.Reset0(agent, sender, data);
+        this.Reset2(agent, sender, data);
     }
 
     /// <summary>
-    /// Ids run from 0 to 29 except 25, which has no case and goes to default. Node 25 is cleared
-    /// only as part of Reset2 and Reset19.
+    /// Ids run from 0 to 29; any other goes to default.
     /// </summary>
     public override void ResetAgent(Behave.Runtime.IAgent agent, int id, Behave.Runtime.Tree sender, string stringParameter, float floatParameter, object data)
     {
@@ -419,6 +419,7 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
         case 22: this.Reset22(agent, sender, data); break;
         case 23: this.Reset23(agent, sender, data); break;
         case 24: this.Reset24(agent, sender, data); break;
+        case 25: this.Reset25(agent, sender, data); break;
         case 26: this.Reset26(agent, sender, data); break;
         case 27: this.Reset27(agent, sender, data); break;
         case 28: this.Reset28(agent, sender, data); break;
@@ -583,9 +584,8 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
     }
 
     /// <summary>
-    /// Raises the reset flag on every node except 25 and moves the root back to its first child. No
-    /// idx other than idx0 or any ref is cleared here. rst25 is never raised, which matches the
-    /// missing case 25.
+    /// Raises the reset flag on every node and moves the root back to its first child. No idx other
+    /// than idx0 or any ref is cleared here.
     /// </summary>
     private void Reset4(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
         this.idx0 = 0;
@@ -614,6 +614,7 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
         this.rst22 = true;
         this.rst23 = true;
         this.rst24 = true;
+        this.rst25 = true;
         this.rst26 = true;
         this.rst27 = true;
         this.rst28 = true;
@@ -780,6 +781,11 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
     private void Reset24(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
         this.ref24 = default(Behave.Runtime.Tree);
         this.rst24 = false;
+    }
+
+    private void Reset25(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+        this.ref25 = default(Behave.Runtime.Tree);
+        this.rst25 = false;
     }
 
     private void Reset26(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {

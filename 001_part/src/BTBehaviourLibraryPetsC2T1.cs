@@ -412,8 +412,8 @@ public class BTBehaviourLibraryPetsC2T1 : Tree
 
 	/// <summary>
 	/// The agent's handlers are bound by name convention: tree class name + "C1E" + index + suffix.
-	/// I, S and T are matched to init, short init and tick. T2 is a property tick, T3 a short tick,
-	/// and R, R2 and R3 are the three reset forms.
+	/// I, S and T are matched to init, short init and tick. T2 is a short tick, T3 a property tick,
+	/// as R, R2 and R3 are the plain, short and property reset forms.
 	/// </summary>
 	public override void ReflectForwards(object target)
 	{
@@ -479,22 +479,22 @@ public class BTBehaviourLibraryPetsC2T1 : Tree
 			if (mthst != null)
 				try
 				{
-					SetTickForward(1 + i, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, mthst));
+					SetTickForward(1 + i, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, mthst));
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
-						                         new object[]{ agent, backProperty  }));
+					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
+						                         new object[]{ agent  }));
 				}
 			if (mthstp != null)
 				try
 				{
-					SetTickForward(1 + i, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, mthstp));
+					SetTickForward(1 + i, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, mthstp));
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
-						                         new object[]{ agent  }));
+					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
+						                         new object[]{ agent, backProperty  }));
 				}
 			if (mthr != null)
 				try
@@ -539,7 +539,7 @@ public class BTBehaviourLibraryPetsC2T1 : Tree
 	private void Reset0(IAgent agent, Tree sender, object data)
 	{
 		// Chained assignment sets every listed flag to false from right to left in one expression.
-		this.rst0 = this.init1 = this.rst1 = this.init2 = this.rst2 = this.init3 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst0 = this.init1 = this.rst1 = this.init2 = this.rst2 = this.init3 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	/// <summary>
 	/// Each ResetN clears rstN and every flag of the later nodes, leaving earlier nodes as they
@@ -547,42 +547,41 @@ public class BTBehaviourLibraryPetsC2T1 : Tree
 	/// </summary>
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
-		this.rst1 = this.init2 = this.rst2 = this.init3 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst1 = this.init2 = this.rst2 = this.init3 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
-		this.rst2 = this.init3 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst2 = this.init3 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset3(IAgent agent, Tree sender, object data)
 	{
-		this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset4(IAgent agent, Tree sender, object data)
 	{
-		this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst4 = this.init5 = this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset5(IAgent agent, Tree sender, object data)
 	{
-		this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst5 = this.init6 = this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset6(IAgent agent, Tree sender, object data)
 	{
-		this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst6 = this.init7 = this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset7(IAgent agent, Tree sender, object data)
 	{
-		// init9 is never cleared by any reset. After the constructor sets it false, it keeps
-		// whatever value it is later given.
-		this.rst7 = this.init8 = this.rst8 = this.rst9 = false;
+		this.rst7 = this.init8 = this.rst8 = this.init9 = this.rst9 = false;
 	}
 	private void Reset8(IAgent agent, Tree sender, object data)
 	{
-		this.rst8 = this.rst9 = false;
+		this.rst8 = this.init9 = this.rst9 = false;
 	}
 	/// <summary>
-	/// This is the last node, so there is nothing after it to clear. The method is still registered
-	/// because ResetAgent and reg expect a callback.
+	/// This is the last node, so only its own reset flag is cleared.
 	/// </summary>
 	private void Reset9(IAgent agent, Tree sender, object data)
-	{}
+	{
+		this.rst9 = false;
+	}
 }

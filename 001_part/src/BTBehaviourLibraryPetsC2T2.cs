@@ -479,22 +479,22 @@ public class BTBehaviourLibraryPetsC2T2 : Tree
 			if (mthst != null)
 				try
 				{
-					SetTickForward(1 + i, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, mthst));
+					SetTickForward(1 + i, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, mthst));
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
-						                         new object[]{ agent, backProperty  }));
+					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
+						                         new object[]{ agent  }));
 				}
 			if (mthstp != null)
 				try
 				{
-					SetTickForward(1 + i, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, mthstp));
+					SetTickForward(1 + i, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, mthstp));
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
-						                         new object[]{ agent  }));
+					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
+						                         new object[]{ agent, backProperty  }));
 				}
 			if (mthr != null)
 				try

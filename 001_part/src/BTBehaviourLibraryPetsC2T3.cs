@@ -437,22 +437,22 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 			if (mthst != null)
 				try
 				{
-					SetTickForward(1 + i, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, mthst));
+					SetTickForward(1 + i, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, mthst));
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
-						                         new object[]{ agent, backProperty  }));
+					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthst.Invoke(target, 
+						                         new object[]{ agent  }));
 				}
 			if (mthstp != null)
 				try
 				{
-					SetTickForward(1 + i, (TickForwardShort)System.Delegate.CreateDelegate(typeof(TickForwardShort), target, mthstp));
+					SetTickForward(1 + i, (TickForwardProperty)System.Delegate.CreateDelegate(typeof(TickForwardProperty), target, mthstp));
 				}
 				catch
 				{
-					SetTickForward(1 + i, (agent, tree, s, f, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
-						                         new object[]{ agent  }));
+					SetTickForward(1 + i, (agent, tree, backProperty, data) => (Behave.Runtime.BehaveResult)mthstp.Invoke(target, 
+						                         new object[]{ agent, backProperty  }));
 				}
 			if (mthr != null)
 				try
@@ -490,27 +490,24 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 
 	private void Reset0(IAgent agent, Tree sender, object data)
 	{
-		// Clears every flag, including rst3. init5 is not listed and is never cleared by a reset.
-		this.rst0 = this.init1 = this.rst1 = this.init2 = this.rst2 = this.rst3 = this.init4 = this.rst4 = this.rst5 = false;
+		// Clears every flag, including rst3 and init5.
+		this.rst0 = this.init1 = this.rst1 = this.init2 = this.rst2 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = false;
 	}
 	private void Reset1(IAgent agent, Tree sender, object data)
 	{
-		this.rst1 = this.init2 = this.rst2 = this.rst3 = this.init4 = this.rst4 = this.rst5 = false;
+		this.rst1 = this.init2 = this.rst2 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = false;
 	}
 	private void Reset2(IAgent agent, Tree sender, object data)
 	{
-		this.rst2 = this.rst3 = this.init4 = this.rst4 = this.rst5 = false;
+		this.rst2 = this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = false;
 	}
-	/// <summary>
-	/// Reset3 skips rst3, in contrast to Reset0..Reset2, which clear their own rst flag.
-	/// </summary>
 	private void Reset3(IAgent agent, Tree sender, object data)
 	{
-		this.rst4 = this.rst5 = false;
+		this.rst3 = this.init4 = this.rst4 = this.init5 = this.rst5 = false;
 	}
 	private void Reset4(IAgent agent, Tree sender, object data)
 	{
-		this.rst5 = false;
+		this.rst4 = this.init5 = this.rst5 = false;
 	}
 	private void Reset5(IAgent agent, Tree sender, object data)
 	{}
