@@ -1,7 +1,8 @@
 // Part 006: the Twitter agent on its GameObject, subscribers that print each event it raises, and the
 // game's calls: post a message with its link, an image and a screenshot, fetch the home timeline,
-// follow a user, quit. In the editor the code answers locally; on Android only the screenshot post
-// and quit have a bridge (through UnityJavaWrapper to the plug-in stand-in).
+// follow a user, quit. In the editor the code answers locally (the screenshot once its capture is
+// written at the end of a frame); on Android only the screenshot post and quit have a bridge
+// (through UnityJavaWrapper to the plug-in stand-in).
 // Arguments: [message] [link] [screen name] [editor|android] (default: editor).
 using System;
 using System.IO;
@@ -21,6 +22,7 @@ namespace Start
             Application.platform = android ? RuntimePlatform.Android : RuntimePlatform.LinuxEditor;
             Application.isEditor = !android;
             Application.dataPath = Path.Combine(AppContext.BaseDirectory, "006_part", "Assets");
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.dataPath));   // the editor runs in the project folder
             Subscribe();
 
             GameObject agent = new GameObject("Twitter");
@@ -37,6 +39,9 @@ namespace Start
                 TwitterSNSIOS.Instance.PostMessage(message, link);
                 Console.WriteLine("post image");
                 TwitterSNSIOS.Instance.PostImage(new byte[] { 137, 80, 78, 71 }, message);
+                Console.WriteLine("post screenshot: " + message);
+                agent.SendMessage("PostSceenShot", new[] { message });
+                for (int frame = 0; frame < 3; frame++) Host.Step();
                 Console.WriteLine("home timeline");
                 TwitterSNSIOS.Instance.GetUserHomeTimeline();
                 Console.WriteLine("follow " + screenName);

@@ -100,15 +100,18 @@ namespace Tests
         [Fact]
         public void PostsReachTheEditorBranchesAndTheAndroidPlugIn()
         {
-            Agent(false);
+            GameObject agent = Agent(false);
             using (Events events = new Events())
             {
                 TwitterSNSIOS.Instance.PostMessage("ten blocks", "https://example.org/b");
                 TwitterSNSIOS.Instance.PostImage(new byte[] { 1, 2, 3 }, "look");
-                GameObject agent = Agent(true);
+                agent.SendMessage("PostSceenShot", new[] { "level 2" });   // the capture is written at the end of the next frame
+                Host.Step();
+                Host.Step();
+                agent = Agent(true);
                 agent.SendMessage("PostSceenShot", new[] { "level 3" });
                 agent.SendMessage("PostSceenShot", new[] { "" });
-                Assert.Equal(new[] { "message posted", "image posted", "screenshot posted", "failed to post screenshot: empty status" }, events.Seen);
+                Assert.Equal(new[] { "message posted", "image posted", "screenshot posted", "screenshot posted", "failed to post screenshot: empty status" }, events.Seen);
                 Assert.Equal("level 3", TwitterPlugin.i().Posts[TwitterPlugin.i().Posts.Count - 1]);
             }
         }

@@ -199,11 +199,9 @@ public class TwitterSNSAgent : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The iOS post runs inside a coroutine but finishes in one step, so the whole capture still
-	/// blocks the frame that starts it.
+	/// The iOS post runs as this coroutine, a frame a step, so the capture is written while it waits.
 	/// </summary>
 	IEnumerator DoPostScreenShot(string message) {
-		TwitterSNSIOS.Instance.DoPostScreenShot(message);
-		yield break;
+		return TwitterSNSIOS.Instance.DoPostScreenShot(message);
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.IO;
 using System.Runtime.InteropServices;
 using UnityEngine;
 
@@ -69,22 +71,25 @@ public class TwitterSNSIOS {
 		Debug.LogError("TwitterSNSIOS::PostScreenShot method not implemented");
 	}
 	
-	public void DoPostScreenShot(string message) {
+	public IEnumerator DoPostScreenShot(string message) {
 		using (var memoryStream = new System.IO.MemoryStream())
 		{
-			// The capture is written asynchronously, so the loop below polls for the file.
+			// The capture is written once the frame has rendered (on the device under the
+			// persistent data path, in the editor in the project folder), so the loop below polls
+			// for the file, a frame at a time; a capture left from an earlier post is removed first.
+			string screenFile = Application.isEditor ? "screen.png" : Path.Combine(Application.persistentDataPath, "screen.png");
+			File.Delete(screenFile);
 			Application.CaptureScreenshot("screen.png");
-			// 240 tries at 50 ms each wait at most about 12 seconds, blocking the calling thread
-			// the whole time.
+			// 240 tries, one a frame.
 			int waitCount = 240;
-			TextAsset rawFile = null;
+			byte[] rawFile = null;
 			while(rawFile == null && waitCount > 0) {
 				waitCount--;
-				System.Threading.Thread.Sleep(50);
-				rawFile = Resources.Load("screen") as TextAsset;
+				yield return null;
+				rawFile = File.Exists(screenFile) ? File.ReadAllBytes(screenFile) : null;
 			}
 			if(rawFile != null) {
-				byte[] bytes = rawFile.bytes;
+				byte[] bytes = rawFile;
 				int length = bytes.Length;
 				// The bytes are copied to unmanaged memory so the native side gets a stable
 				// pointer; it is freed right after the call returns, so native code must copy what
@@ -98,7 +103,7 @@ public class TwitterSNSIOS {
 				Marshal.FreeCoTaskMem(pnt);
 				// Returning here skips the failure message below, which is sent only when no
 				// screenshot could be read.
-				return;
+				yield break;
 			}
 			else
 			{

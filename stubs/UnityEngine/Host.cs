@@ -47,6 +47,7 @@ namespace UnityEngine
             StepCoroutines();
             Each("LateUpdate");
             StepRender();
+            Application.WriteCapture();
             FlushDestroyed();
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: Resources.Load, TextAsset and Application.CaptureScreenshot.
-// There is no renderer, so a screenshot captures nothing.
+// There is no renderer, so a screenshot is an empty file, written at the end of the frame.
+using System;
 using System.IO;
 
 namespace UnityEngine
@@ -25,6 +26,20 @@ namespace UnityEngine
 
     public static partial class Application
     {
-        public static void CaptureScreenshot(string filename) { }
+        static string s_capture;
+
+        /// <summary>The folder a device's app data lives in; the host sets it.</summary>
+        public static string persistentDataPath { get; set; } = Environment.CurrentDirectory;
+
+        /// <summary>Asks for a screenshot, written once the frame has rendered: in the editor at filename (in the working folder), on a device under persistentDataPath.</summary>
+        public static void CaptureScreenshot(string filename) { s_capture = filename; }
+
+        /// <summary>Writes the capture asked for this frame; there is no renderer, so the file is empty.</summary>
+        internal static void WriteCapture()
+        {
+            if (s_capture == null) return;
+            File.WriteAllBytes(isEditor ? s_capture : Path.Combine(persistentDataPath, s_capture), new byte[0]);
+            s_capture = null;
+        }
     }
 }
