@@ -113,6 +113,7 @@ namespace Tests
                 agent.SendMessage("PostSceenShot", new[] { "" });
                 Assert.Equal(new[] { "message posted", "image posted", "screenshot posted", "screenshot posted", "failed to post screenshot: empty status" }, events.Seen);
                 Assert.Equal("level 3", TwitterPlugin.i().Posts[TwitterPlugin.i().Posts.Count - 1]);
+                Assert.DoesNotContain("level 2", TwitterPlugin.i().Posts);   // the editor's post took the iOS branch
             }
         }
 
