@@ -28,7 +28,7 @@ namespace UnityEngine
     {
         static string s_capture;
 
-        /// <summary>The folder a device's app data lives in; the host sets it.</summary>
+        /// <summary>The folder a device's app data lives in: the working folder unless the host sets another.</summary>
         public static string persistentDataPath { get; set; } = Environment.CurrentDirectory;
 
         /// <summary>Asks for a screenshot, written once the frame has rendered: in the editor at filename (in the working folder), on a device under persistentDataPath.</summary>
