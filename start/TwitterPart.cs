@@ -21,7 +21,7 @@ namespace Start
             bool android = args.Length > 3 && args[3] == "android";
             Application.platform = android ? RuntimePlatform.Android : RuntimePlatform.LinuxEditor;
             Application.isEditor = !android;
-            Application.dataPath = Path.Combine(AppContext.BaseDirectory, "006_part", "Assets");
+            Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
             Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.dataPath));   // the editor runs in the project folder
             Subscribe();
 

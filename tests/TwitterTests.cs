@@ -15,7 +15,7 @@ namespace Tests
             Host.Reset();
             Application.platform = android ? RuntimePlatform.Android : RuntimePlatform.LinuxEditor;
             Application.isEditor = !android;
-            Application.dataPath = Path.Combine(AppContext.BaseDirectory, "006_part", "Assets");
+            Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
             GameObject go = new GameObject("agent");
             go.AddComponent<TwitterSNSAgent>();
             return go;
