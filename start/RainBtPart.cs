@@ -4,7 +4,7 @@
 // grid (startgrid.nav) from (1.5, 1.5) and senses through two sphere sensors, "Eyes" (range 10) and
 // "Ears" (range 3); an apple (aspect "food") lies at (8.5, 1.5), so a tree can detect it and move to it.
 // Arguments: [tree file [root name [frames [variable...]]]] (default: the shipped sample.xml, root
-// "guard", 6 frames, variable "rounds"). The file is looked up in 004_RAIN/Assets/AI/Resources/BehaviorTrees/
+// "guard", 6 frames, variable "rounds"). The file is looked up in Assets/AI/Resources/BehaviorTrees/
 // unless it is a path to an existing file.
 using System;
 using System.IO;
@@ -40,13 +40,13 @@ namespace Start
         }
 
         /// <summary>
-        /// The Unity project's Assets folder that the RAIN data files ship in: 004_RAIN/Assets.
+        /// The Unity project's Assets folder that the RAIN data files ship in.
         /// </summary>
         public static string DataPath()
         {
             DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "004_RAIN"))) dir = dir.Parent;
-            return Path.Combine(dir.FullName, "004_RAIN", "Assets");
+            while (!Directory.Exists(Path.Combine(dir.FullName, "Assets", "AI"))) dir = dir.Parent;
+            return Path.Combine(dir.FullName, "Assets");
         }
 
         /// <summary>
