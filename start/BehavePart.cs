@@ -1,4 +1,4 @@
-// Parts 001/002/005/009/010: a creature GameObject with a CreatureAgent is handed to a tree of each
+// The behaviour libraries: a creature GameObject with a CreatureAgent is handed to a tree of each
 // behaviour library through the library's InstantiateTree; each frame ticks the trees, then every
 // tree is reset, and its node 0 alone.
 // Arguments: [library [TreeType [frames]]] (default: every library with its first tree, 3 frames).

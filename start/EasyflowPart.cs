@@ -1,4 +1,4 @@
-// Part 003: a camera with the motion-blur effect, one still and one moving object, some frames.
+// A camera with the motion-blur effect, one still and one moving object, some frames.
 // Arguments: [speed in units per second] [frames] (defaults 6 and 4).
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Part 007: the in-app-purchase agent on Android, with SKUs from the arguments, subscribers that print
+// The in-app-purchase agent on Android, with SKUs from the arguments, subscribers that print
 // each event it raises, then what Android sends it: focus lost while the store's purchase screen is
 // up, the activity result for the first SKU, focus got again, a cancelled result, quit. The store
 // stand-in is not paid, so the purchase comes back failed.

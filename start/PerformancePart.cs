@@ -1,4 +1,4 @@
-// Part 011: each frame's updates are timed with the game's own TimeCounter.
+// Each frame's updates are timed with the game's own TimeCounter.
 // Arguments: [frames] (default 10).
 using System;
 using Blocksters.Performance;

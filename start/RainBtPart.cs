@@ -1,4 +1,4 @@
-// Part 004 (RAIN behaviour trees): a RAIN agent whose BehaviorTreeMind loads a tree from an XML file and
+// RAIN behaviour trees: a RAIN agent whose BehaviorTreeMind loads a tree from an XML file and
 // runs it frame by frame; the tree's debug actions print their messages, and after each frame the
 // watched context variables are printed, with the guard's position. The guard moves on the shipped nav
 // grid (startgrid.nav) from (1.5, 1.5) and senses through two sphere sensors, "Eyes" (range 10) and

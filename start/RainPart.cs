@@ -1,4 +1,4 @@
-// Part 004/008 (RAIN core): a RAIN agent whose SimpleMind sets a velocity moves its avatar frame by
+// RAIN core and Recast: a RAIN agent whose SimpleMind sets a velocity moves its avatar frame by
 // frame; a RecastGenerator shows and hides its debug objects, and one with no mesh yet skips them.
 // Arguments: [vx vy vz [frames]] (default 3 1 4 5); the max speed is 4, on the horizontal only.
 using System;

@@ -1,4 +1,4 @@
-// Part 004 (RAIN paths and movement): one RAIN agent on a waypoint graph raycast from the scene (a wall
+// RAIN paths and movement: one RAIN agent on a waypoint graph raycast from the scene (a wall
 // stands in the way, a post near the path is avoided) and one on the shipped nav grid (a wall with a gap)
 // each get a move target; they run until both arrive or the frame limit, printing the path and positions.
 // Arguments: [x,z x,z ... [frames]]: the waypoints (the agent starts at the first and goes to the last;

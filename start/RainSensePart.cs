@@ -1,4 +1,4 @@
-// Part 004 (RAIN sensing): an agent with a sphere sensor (radius 3) is interested in "food". A rock
+// RAIN sensing: an agent with a sphere sensor (radius 3) is interested in "food". A rock
 // (aspect "stone") lies in range; an apple (aspect "food") rolls through the sensor one unit a frame.
 // Each frame prints what the agent's mind reports for "food"; it remembers the apple 0.5 s after it leaves.
 // Arguments: [frames] (default 14).

@@ -1,4 +1,4 @@
-// Part 006: the Twitter agent on its GameObject, subscribers that print each event it raises, and the
+// The Twitter agent on its GameObject, subscribers that print each event it raises, and the
 // game's calls: post a message with its link, an image and a screenshot, fetch the home timeline,
 // follow a user, quit. In the editor the code answers locally (the screenshot once its capture is
 // written at the end of a frame); on Android only the screenshot post and quit have a bridge
