@@ -14,7 +14,7 @@ namespace RAIN.Path
         /// <summary>
         /// Keyed by node index, so each node has at most one helper at a time.
         /// </summary>
-        private Dictionary<int, LPAPathNodeHelper> _openSetHelper = new Dictionary<int, LPAPathNodeHelper>();
+        private Dictionary<int, LPAPathNodeHelper> _nodeHelpers = new Dictionary<int, LPAPathNodeHelper>();
 
         private PathGraph _graph;  // The graph we're searching on
         private int _startIndex;   // index of the start node
@@ -62,12 +62,12 @@ namespace RAIN.Path
         /// </summary>
         public void SetStartAndGoal(int startIndex, int goalIndex)
         {
-            _openSetHelper.Clear();
+            _nodeHelpers.Clear();
             pq.Reset();
             _startIndex = startIndex;
             _goalIndex = goalIndex;
             _done = false;
-            CreateGHelper();
+            CreateGoalHelper();
             _startHelper = Helper(startIndex);
             _startHelper.rhs = 0;
             UpdateState(startIndex);
@@ -131,7 +131,7 @@ namespace RAIN.Path
             return nodes;
         }
 
-        private void CreateGHelper()
+        private void CreateGoalHelper()
         {
             _goalHelper = Helper(_goalIndex);
         }
@@ -161,12 +161,12 @@ namespace RAIN.Path
         private LPAPathNodeHelper Helper(int index)
         {
             LPAPathNodeHelper h;
-            if (!_openSetHelper.TryGetValue(index, out h))
+            if (!_nodeHelpers.TryGetValue(index, out h))
             {
                 h = new LPAPathNodeHelper();
                 h.nodeIndex = index;
                 h.g = h.rhs = float.PositiveInfinity;
-                _openSetHelper[index] = h;
+                _nodeHelpers[index] = h;
             }
             return h;
         }
@@ -174,7 +174,7 @@ namespace RAIN.Path
         private float G(int index)
         {
             LPAPathNodeHelper h;
-            return _openSetHelper.TryGetValue(index, out h) ? h.g : float.PositiveInfinity;
+            return _nodeHelpers.TryGetValue(index, out h) ? h.g : float.PositiveInfinity;
         }
 
         private float Key(LPAPathNodeHelper h)
