@@ -33,7 +33,7 @@ namespace RAIN.Path
 		}
 
 		// Moves the entry at i down until neither child has a smaller key.
-		private void Sort(int i)
+		private void SiftDown(int i)
 		{
 			while (true)
 			{
@@ -77,7 +77,7 @@ namespace RAIN.Path
 				Swap(index);
 				index = (index - 1) / 2;
 			}
-			Sort(index);
+			SiftDown(index);
 		}
 
 		/// <summary>
