@@ -48,14 +48,14 @@ namespace RAIN.Path
             _follower.agent = agent;
             float param = _follower.UpdatePlaceOnPath();
             NavGridMultiRegionGraph grid = path.Graph as NavGridMultiRegionGraph;
-            float cell = grid == null ? 1 : grid.navGridArray.regions[0].XCellSize;
-            SetMoveTarget(Time.time, closeEnoughDistance, _follower.GetPathPosition(param + lookAheadCells * cell, closeEnoughDistance));
+            float cellSize = grid == null ? 1 : grid.navGridArray.regions[0].XCellSize;
+            SetMoveTarget(Time.time, closeEnoughDistance, _follower.GetPathPosition(param + lookAheadCells * cellSize, closeEnoughDistance));
             return param >= path.GetLength() - closeEnoughDistance ? ActionResult.SUCCESS : ActionResult.RUNNING;
         }
 
-        void SetMoveTarget(float currentTime, float closeEnoughDistance, Vector3 lookTargetCenter)
+        void SetMoveTarget(float currentTime, float closeEnoughDistance, Vector3 moveTarget)
         {
-            actionContext.SetContextItem("pathMoveTarget", lookTargetCenter);
+            actionContext.SetContextItem("pathMoveTarget", moveTarget);
         }
 
     }
