@@ -65,7 +65,7 @@ namespace RAIN.Path
                     _pathNodes[region.nodeOffset + cell] = node;
                 }
             }
-            int[] n = new int[8];
+            int[] neighbors = new int[8];
             foreach (NavGridRegion region in navGridArray.regions)
             {
                 for (int cell = 0; cell < region.NumCells; cell++)
@@ -74,10 +74,10 @@ namespace RAIN.Path
                     if (_pathNodes[from] == null)
                         continue;
                     Vector3 center = region.GetCellCenter(cell);
-                    region.GetNeighbors(cell, out n[0], out n[1], out n[2], out n[3], out n[4], out n[5], out n[6], out n[7]);
-                    for (int k = 0; k < n.Length; k++)
+                    region.GetNeighbors(cell, out neighbors[0], out neighbors[1], out neighbors[2], out neighbors[3], out neighbors[4], out neighbors[5], out neighbors[6], out neighbors[7]);
+                    for (int k = 0; k < neighbors.Length; k++)
                     {
-                        int to = n[k] >= 0 ? region.nodeOffset + n[k] : -1;
+                        int to = neighbors[k] >= 0 ? region.nodeOffset + neighbors[k] : -1;
                         Vector3 step = center + new Vector3(DX[k] * region.XCellSize, 0, DZ[k] * region.ZCellSize);
                         if (to < 0 && region.GetCell(step) < 0 && (region.connectionField == null || (region.connectionField[cell] & (1 << k)) != 0))
                         {
