@@ -185,82 +185,82 @@ public class BTBehaviourLibraryWildAngryC0T9 : Tree
 		
 		// data is a boxed int, the base id of the tree's nodes, or null for base 0. id minus that
 		// base picks the node to reset; for example, id 107 with base 100 resets node 7.
-		int nop = data != null ? (int)data : 0;
+		int baseId = data != null ? (int)data : 0;
 		// Offsets outside 0..14 match no case. They change nothing, and activeComponent and
 		// activeID are left as they were.
-		switch (id - nop) {
+		switch (id - baseId) {
 			case 0:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset0(agent, sender, data);
 				break;
 			case 1:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset1(agent, sender, data);
 				break;
 			case 2:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset2(agent, sender, data);
 				break;
 			case 3:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset3(agent, sender, data);
 				break;
 			case 4:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset4(agent, sender, data);
 				break;
 			case 5:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset5(agent, sender, data);
 				break;
 			case 6:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset6(agent, sender, data);
 				break;
 			case 7:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset7(agent, sender, data);
 				break;
 			case 8:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset8(agent, sender, data);
 				break;
 			case 9:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset9(agent, sender, data);
 				break;
 			case 10:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset10(agent, sender, data);
 				break;
 			case 11:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset11(agent, sender, data);
 				break;
 			case 12:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset12(agent, sender, data);
 				break;
 			case 13:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset13(agent, sender, data);
 				break;
 			case 14:
-				activeComponent = nop;
+				activeComponent = baseId;
 				activeID = id;
 				Reset14(agent, sender, data);
 				break;
