@@ -187,13 +187,13 @@ public class BTBehaviourLibraryPrehistoricC1T9 : Behave.Runtime.Tree
 	private bool m_Init;
 	
 	/// <summary>
-	/// This is always 0, which is ContextType.Unknown, so the tree never reports another context.
+	/// This is always ContextType.Unknown, so the tree never reports another context.
 	/// </summary>
 	public override int ActiveContext
 	{
 		get
 		{
-			return 0;
+			return (int)BLBehaviourLibraryPrehistoric.ContextType.Unknown;
 		}
 	}
 	
