@@ -89,13 +89,12 @@ public class TwitterSNSIOS {
 				rawFile = File.Exists(screenFile) ? File.ReadAllBytes(screenFile) : null;
 			}
 			if(rawFile != null) {
-				byte[] bytes = rawFile;
-				int length = bytes.Length;
+				int length = rawFile.Length;
 				// The bytes are copied to unmanaged memory so the native side gets a stable
 				// pointer; it is freed right after the call returns, so native code must copy what
 				// it keeps.
 				IntPtr pnt = Marshal.AllocCoTaskMem(length);
-				Marshal.Copy(bytes, 0, pnt, length);
+				Marshal.Copy(rawFile, 0, pnt, length);
 				if(Application.isEditor == false)
 					_em_TwitterSNS_PostScreenShot(pnt, length, message);
 				else
