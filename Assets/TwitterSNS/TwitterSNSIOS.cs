@@ -72,44 +72,41 @@ public class TwitterSNSIOS {
 	}
 	
 	public IEnumerator DoPostScreenShot(string message) {
-		using (var memoryStream = new System.IO.MemoryStream())
-		{
-			// The capture is written once the frame has rendered (on the device under the
-			// persistent data path, in the editor in the project folder), so the loop below polls
-			// for the file, a frame at a time; a capture left from an earlier post is removed first.
-			string screenFile = Application.isEditor ? "screen.png" : Path.Combine(Application.persistentDataPath, "screen.png");
-			File.Delete(screenFile);
-			Application.CaptureScreenshot("screen.png");
-			// 240 tries, one a frame.
-			int waitCount = 240;
-			byte[] rawFile = null;
-			while(rawFile == null && waitCount > 0) {
-				waitCount--;
-				yield return null;
-				rawFile = File.Exists(screenFile) ? File.ReadAllBytes(screenFile) : null;
-			}
-			if(rawFile != null) {
-				int length = rawFile.Length;
-				// The bytes are copied to unmanaged memory so the native side gets a stable
-				// pointer; it is freed right after the call returns, so native code must copy what
-				// it keeps.
-				IntPtr pnt = Marshal.AllocCoTaskMem(length);
-				Marshal.Copy(rawFile, 0, pnt, length);
-				if(Application.isEditor == false)
-					_em_TwitterSNS_PostScreenShot(pnt, length, message);
-				else
-					TwitterSNSAgent.instance.SendMessage("HandleOnScreenShotPosted");
-				Marshal.FreeCoTaskMem(pnt);
-				// Returning here skips the failure message below, which is sent only when no
-				// screenshot could be read.
-				yield break;
-			}
-			else
-			{
-				Debug.LogError("cannot read screenshot");
-			}
-            TwitterSNSAgent.instance.SendMessage("HandleOnFailedToPostScreenShot", "no screenshot found");
+		// The capture is written once the frame has rendered (on the device under the
+		// persistent data path, in the editor in the project folder), so the loop below polls
+		// for the file, a frame at a time; a capture left from an earlier post is removed first.
+		string screenFile = Application.isEditor ? "screen.png" : Path.Combine(Application.persistentDataPath, "screen.png");
+		File.Delete(screenFile);
+		Application.CaptureScreenshot("screen.png");
+		// 240 tries, one a frame.
+		int waitCount = 240;
+		byte[] rawFile = null;
+		while(rawFile == null && waitCount > 0) {
+			waitCount--;
+			yield return null;
+			rawFile = File.Exists(screenFile) ? File.ReadAllBytes(screenFile) : null;
 		}
+		if(rawFile != null) {
+			int length = rawFile.Length;
+			// The bytes are copied to unmanaged memory so the native side gets a stable
+			// pointer; it is freed right after the call returns, so native code must copy what
+			// it keeps.
+			IntPtr pnt = Marshal.AllocCoTaskMem(length);
+			Marshal.Copy(rawFile, 0, pnt, length);
+			if(Application.isEditor == false)
+				_em_TwitterSNS_PostScreenShot(pnt, length, message);
+			else
+				TwitterSNSAgent.instance.SendMessage("HandleOnScreenShotPosted");
+			Marshal.FreeCoTaskMem(pnt);
+			// Returning here skips the failure message below, which is sent only when no
+			// screenshot could be read.
+			yield break;
+		}
+		else
+		{
+			Debug.LogError("cannot read screenshot");
+		}
+        TwitterSNSAgent.instance.SendMessage("HandleOnFailedToPostScreenShot", "no screenshot found");
 	}
 	
 	public void PostImage(byte[] imgBytes, string message) {
