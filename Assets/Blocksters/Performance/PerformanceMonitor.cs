@@ -14,18 +14,17 @@ namespace Blocksters.Performance
         public static List<Counter> Counters => counters.Values.OrderBy(x => x.Name).ToList();
 
         /// <summary>
-        /// Despite the name, callers pass microseconds; the first call for a name creates its
-        /// counter.
+        /// The first call for a name creates its counter.
         /// </summary>
-        public static void IncrementCounter(string name, long ms)
+        public static void IncrementCounter(string name, long microseconds)
         {
             if (counters.ContainsKey(name))
             {
-                counters[name].Increment(ms);
+                counters[name].Increment(microseconds);
             }
             else
             {
-                counters.Add(name, new Counter(name, ms));
+                counters.Add(name, new Counter(name, microseconds));
             }
         }
 
@@ -50,17 +49,17 @@ namespace Blocksters.Performance
             /// </summary>
             public float Average => Time == 0 ? 0 : (float)Time / Count;
 
-            public void Increment(long ms)
+            public void Increment(long microseconds)
             {
                 Count++;
-                Time += ms;
+                Time += microseconds;
                 // Max starts at zero, so negative samples never become the maximum.
-                if (ms > Max)
+                if (microseconds > Max)
                 {
-                    Max = ms;
+                    Max = microseconds;
                 }
 
-                Last = ms;
+                Last = microseconds;
             }
 
             public int CompareTo(Counter other)
