@@ -19,7 +19,7 @@ namespace Blocksters.Performance
         {
             if (!IsHighResolution)
             {
-                throw new Exception("On this system the high-resolution " + "performance counter is not available");
+                throw new Exception("On this system the high-resolution performance counter is not available");
             }
         }
 
