@@ -64,8 +64,6 @@ namespace Recast
 
 		public string NavGridFilename;
 
-		// Methods
-
 		public void Reset()
 		{
 			UseRecastDistance = false;
