@@ -30,18 +30,18 @@ namespace RAIN.Core
 		[SerializeField]
 		private PersonalityContext _personality;
 
-		AvatarController animationHandlerAvatarController;
+		AvatarController avatarController;
 
 		// Internal members
 		private Agent agent;
 		
 		// These booleans are a way of knowing which of Start, Awake, and Update we are
-		// calling first and avoiding setup of animationHandlerCharacterController twice
-		private bool animationHandlerCharacterControllerTriggered;
+		// calling first and avoiding setup of the agent twice
+		private bool agentInitialized;
 		/// <summary>
 		/// The second flag lets Awake, Start and Update each tell which one ran first.
 		/// </summary>
-		private bool animationHandlerCharacterControllerTriggered2;
+		private bool agentStarted;
 
 		public Agent Agent
 		{
@@ -64,8 +64,8 @@ namespace RAIN.Core
 		private void InitAgent()
 		{
 			// Setup waits for the avatar and mind, when a script sets them after adding this component.
-			if (animationHandlerCharacterControllerTriggered || avatar == null || mind == null) return;
-			animationHandlerCharacterControllerTriggered = true;
+			if (agentInitialized || avatar == null || mind == null) return;
+			agentInitialized = true;
 
 			agent = new Agent(avatar, mind, _personality);
 			Kinematic kinematic = new Kinematic();
@@ -97,8 +97,8 @@ namespace RAIN.Core
 
 		private void StartAgent()
 		{
-			if (animationHandlerCharacterControllerTriggered2 || agent == null) return;
-			animationHandlerCharacterControllerTriggered2 = true;
+			if (agentStarted || agent == null) return;
+			agentStarted = true;
 			mind.StartAI(agent);
 			agent.StartActing();
 		}
@@ -112,7 +112,7 @@ namespace RAIN.Core
 
 		private void UpdateAgent()
 		{
-			if (!animationHandlerCharacterControllerTriggered2) return;
+			if (!agentStarted) return;
 			agent.StartUpdate();
 			mind.UpdateSensors();
 			mind.Think(agent, Time.deltaTime);
@@ -126,7 +126,7 @@ namespace RAIN.Core
 
 		private void LateUpdateAgent()
 		{
-			if (!animationHandlerCharacterControllerTriggered2) return;
+			if (!agentStarted) return;
 			agent.EndUpdate(Time.deltaTime);
 			agent.EndActing(Time.deltaTime);
 		}
@@ -169,8 +169,8 @@ namespace RAIN.Core
 		private void AdaptAvatar(GameObject parent)
 		{
 			avatar = parent;
-			animationHandlerAvatarController = parent.GetComponent<AvatarController>();
-			if (animationHandlerAvatarController == null)
+			avatarController = parent.GetComponent<AvatarController>();
+			if (avatarController == null)
 				CreateAvatarController(parent);
 		}
 
@@ -185,9 +185,9 @@ namespace RAIN.Core
 		private void CreateAvatarController(GameObject parent)
 		{
 			if (parent.GetComponent<CharacterController>() != null)
-				animationHandlerAvatarController = parent.AddComponent<AICharacterController>();
+				avatarController = parent.AddComponent<AICharacterController>();
 			else
-				animationHandlerAvatarController = parent.AddComponent<AIKinematicController>();
+				avatarController = parent.AddComponent<AIKinematicController>();
 		}
 
 		private void AdaptSensors(GameObject parent)
