@@ -25,11 +25,11 @@ namespace RAIN.Belief
 
 		}
 
-		public AssignmentExpression(string variable, AssignmentType assignmentOperator, Expression expr2) 
+		public AssignmentExpression(string variable, AssignmentType assignmentOperator, Expression expr) 
 		{
 			assignTo = variable;
 			assignOp = assignmentOperator;
-			expression = expr2;
+			expression = expr;
 		}
 
 		public string ExpressionAsEntered
