@@ -74,7 +74,7 @@ namespace RAIN.BehaviorTrees
 		{
 			BTNode node = NewNode(element.GetAttribute(TYPE), element.GetAttribute(NAME));
 			if (element.HasAttribute(CLASS)) ((BTActionNode)node).SetAction(element.GetAttribute(CLASS));
-			object target = node is BTActionNode ? (object)((BTActionNode)node).actionInstance : node;
+			object target = node is BTActionNode ? ((BTActionNode)node).actionInstance : node;
 			foreach (XmlAttribute attribute in element.Attributes)
 			{
 				string name = attribute.Name, value = attribute.Value;
