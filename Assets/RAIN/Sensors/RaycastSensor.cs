@@ -13,7 +13,7 @@ namespace RAIN.Sensors
 		
 		public bool useRaycastTest;
 		/// <summary>
-		/// Starting point of the ray; presumably the object's own transform when unset.
+		/// Starting point of the ray; the object's own transform when unset.
 		/// </summary>
 		public Transform raycastLocation;
 		
