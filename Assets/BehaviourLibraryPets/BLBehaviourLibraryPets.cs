@@ -201,11 +201,11 @@ public class BLBehaviourLibraryPets
 			case TreeType.DOG_TeleportToPlayer: return new BTBehaviourLibraryPetsC3T4(agent, true);
 			case TreeType.DOG_EvadeEnemy: return new BTBehaviourLibraryPetsC3T5(agent, true);
 			case TreeType.CAT_CatBehaviour: return new BTBehaviourLibraryPetsC4T0(agent, true);
-			case TreeType.CAT_Death: return Tickurate(new BTBehaviourLibraryPetsC4T1(agent), agent);
-			case TreeType.CAT_Wander: return Tickurate(new BTBehaviourLibraryPetsC4T2(agent), agent);
-			case TreeType.CAT_FollowPlayer: return Tickurate(new BTBehaviourLibraryPetsC4T3(agent), agent);
-			case TreeType.CAT_TeleportToPlayer: return Tickurate(new BTBehaviourLibraryPetsC4T4(agent), agent);
-			case TreeType.CAT_EvadeEnemy: return Tickurate(new BTBehaviourLibraryPetsC4T5(agent), agent);
+			case TreeType.CAT_Death: return ReflectByNodeName(new BTBehaviourLibraryPetsC4T1(agent), agent);
+			case TreeType.CAT_Wander: return ReflectByNodeName(new BTBehaviourLibraryPetsC4T2(agent), agent);
+			case TreeType.CAT_FollowPlayer: return ReflectByNodeName(new BTBehaviourLibraryPetsC4T3(agent), agent);
+			case TreeType.CAT_TeleportToPlayer: return ReflectByNodeName(new BTBehaviourLibraryPetsC4T4(agent), agent);
+			case TreeType.CAT_EvadeEnemy: return ReflectByNodeName(new BTBehaviourLibraryPetsC4T5(agent), agent);
 			default: return null;
 		}
 	}
@@ -216,7 +216,7 @@ public class BLBehaviourLibraryPets
 	/// decorator the tree stores there, its enum value's name but in C4T1 (DieEffect under 7, Destroy
 	/// under 47). The names are set before the agent is reflected.
 	/// </summary>
-	static Tree Tickurate(Tree tree, IAgent agent)
+	static Tree ReflectByNodeName(Tree tree, IAgent agent)
 	{
 		tree.tickurations = new string[48];
 		for (int id = 0; id < tree.tickurations.Length; id++)
