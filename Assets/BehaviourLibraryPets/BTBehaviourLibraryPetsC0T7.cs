@@ -4,7 +4,7 @@ using Behave.Runtime.Core;
 using Behave.Runtime.Extensions;
 
 /// <summary>
-/// This is the smallest of the three trees. It has five actions and two decorators, with nodes
+/// This is the smallest of C0T5, C0T6 and C0T7. It has five actions and two decorators, with nodes
 /// numbered 0 to 8.
 /// </summary>
 public class BTBehaviourLibraryPetsC0T7 : Tree

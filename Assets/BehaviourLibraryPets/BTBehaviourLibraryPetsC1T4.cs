@@ -391,7 +391,7 @@ public class BTBehaviourLibraryPetsC1T4 : Tree
 	private void Reset3(IAgent agent, Tree sender, object data)
 	{
 		rst3 = true;
-		// Nothing visible here calls Reset3, so only an outside call resets the subtree this way.
+		// Nothing calls Reset3, so the subtree is never reset this way.
 		ref4.ResetAgent(agent, -1, null, string.Empty, float.NaN, data);
 	}
 	private void Reset4(IAgent agent, Tree sender, object data)

@@ -15,7 +15,7 @@ public class BTBehaviourLibraryPetsC1T7 : Behave.Runtime.Tree {
 
     /// <summary>
     /// Requested tick rate for this tree. At 1.0 it is ticked about once per second, far slower
-    /// than the 60 used by the main pet tree.
+    /// than the 60 used by C2T0.
     /// </summary>
     public override float Frequency {
         get {

@@ -13,7 +13,7 @@ public class BTBehaviourLibraryPetsC1T8 : Behave.Runtime.Tree {
     }
 
     /// <summary>
-    /// Ticked about once per second, the same rate as the other one-second tree.
+    /// Ticked about once per second, the same rate as C1T7.
     /// </summary>
     public override float Frequency {
         get {

@@ -13,7 +13,7 @@ public partial class BTBehaviourLibraryPetsC2T0 : Behave.Runtime.Tree {
     }
 
     /// <summary>
-    /// Ticked about 60 times per second, which is much finer than the two one-second trees.
+    /// Ticked about 60 times per second, which is much finer than C1T7 and C1T8.
     /// </summary>
     public override float Frequency {
         get {

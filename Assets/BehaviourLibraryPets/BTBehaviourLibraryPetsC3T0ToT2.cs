@@ -179,7 +179,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	public override int LastTickedAction { set { lastTickedAction = (BLBehaviourLibraryPets.ActionType)value; } }
 	public override int LastTickedDecorator { set { lastTickedDecorator = (BLBehaviourLibraryPets.DecoratorType)value; } }
 	/// <summary>
-	/// All three tree classes report the same name, so Name alone cannot tell them apart.
+	/// C3T0, C3T1 and C3T2 report the same name, so Name alone cannot tell them apart.
 	/// </summary>
 	public override string Name { get { return "BehaviourLibraryPets"; } }
 	public override bool TickInit { get { return m_Init; } }
@@ -963,7 +963,7 @@ public partial class BTBehaviourLibraryPetsC3T0 : Tree
 	bool rst0;
 	void Reset0(IAgent agent, Tree sender, object data)
 	{
-		// Every ResetN is guarded by its own rst flag and sets it once done. The shown code never
+		// Every ResetN is guarded by its own rst flag and sets it once done. Nothing in the class
 		// clears these flags, so each node resets at most once per tree instance, and later Reset
 		// or ResetAgent calls that reach it do nothing.
 		if(!rst0)
