@@ -152,15 +152,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 	/// </summary>
 	public override void SetInitForward(int id, TickForward init){
 		switch (id){
-			case 1: AIFStop = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init;
 				break;
 			case 7: AIFDieEffect = init;
 				break;
-			case 4: AIFNotifyDeath = init;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: AIFNotifyDeath = init;
 				break;
-			case 5: AIFPetLoseExperience = init;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: AIFPetLoseExperience = init;
 				break;
-			case 6: AIFWait = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init;
 				break;
 			case 47: AIFDestroy = init;
 				break;
@@ -173,15 +173,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 	/// </summary>
 	public override void SetTickForward(int id, TickForward tick){
 		switch (id){
-			case 1: ATFStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick;
 				break;
 			case 7: ATFDieEffect = tick;
 				break;
-			case 4: ATFNotifyDeath = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFNotifyDeath = tick;
 				break;
-			case 5: ATFPetLoseExperience = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFPetLoseExperience = tick;
 				break;
-			case 6: ATFWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick;
 				break;
 			case 47: ATFDestroy = tick;
 				break;
@@ -190,15 +190,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 
 	public override void SetResetForward(int id, ResetForward reset){
 		switch (id){
-			case 1: ARFStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset;
 				break;
 			case 7: ARFDieEffect = reset;
 				break;
-			case 4: ARFNotifyDeath = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFNotifyDeath = reset;
 				break;
-			case 5: ARFPetLoseExperience = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFPetLoseExperience = reset;
 				break;
-			case 6: ARFWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset;
 				break;
 			case 47: ARFDestroy = reset;
 				break;
@@ -207,15 +207,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 
 	public override void SetInitForward(int id, TickForwardShort init){
 		switch (id){
-			case 1: AIFSStop = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFSStop = init;
 				break;
 			case 7: AIFSDieEffect = init;
 				break;
-			case 4: AIFSNotifyDeath = init;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: AIFSNotifyDeath = init;
 				break;
-			case 5: AIFSPetLoseExperience = init;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: AIFSPetLoseExperience = init;
 				break;
-			case 6: AIFSWait = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFSWait = init;
 				break;
 			case 47: AIFSDestroy = init;
 				break;
@@ -224,15 +224,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 
 	public override void SetTickForward(int id, TickForwardShort tick){
 		switch (id){
-			case 1: ATFSStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFSStop = tick;
 				break;
 			case 7: ATFSDieEffect = tick;
 				break;
-			case 4: ATFSNotifyDeath = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFSNotifyDeath = tick;
 				break;
-			case 5: ATFSPetLoseExperience = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFSPetLoseExperience = tick;
 				break;
-			case 6: ATFSWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFSWait = tick;
 				break;
 			case 47: ATFSDestroy = tick;
 				break;
@@ -241,15 +241,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 
 	public override void SetResetForward(int id, ResetForwardShort reset){
 		switch (id){
-			case 1: ARFSStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFSStop = reset;
 				break;
 			case 7: ARFSDieEffect = reset;
 				break;
-			case 4: ARFSNotifyDeath = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFSNotifyDeath = reset;
 				break;
-			case 5: ARFSPetLoseExperience = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFSPetLoseExperience = reset;
 				break;
-			case 6: ARFSWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFSWait = reset;
 				break;
 			case 47: ARFSDestroy = reset;
 				break;
@@ -258,15 +258,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 
 	public override void SetTickForward(int id, TickForwardProperty tick){
 		switch (id){
-			case 1: ATFPStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFPStop = tick;
 				break;
 			case 7: ATFPDieEffect = tick;
 				break;
-			case 4: ATFPNotifyDeath = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFPNotifyDeath = tick;
 				break;
-			case 5: ATFPPetLoseExperience = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFPPetLoseExperience = tick;
 				break;
-			case 6: ATFPWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFPWait = tick;
 				break;
 			case 47: ATFPDestroy = tick;
 				break;
@@ -275,15 +275,15 @@ public class BTBehaviourLibraryPetsC4T1 : Tree
 
 	public override void SetResetForward(int id, ResetForwardProperty reset){
 		switch (id){
-			case 1: ARFPStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFPStop = reset;
 				break;
 			case 7: ARFPDieEffect = reset;
 				break;
-			case 4: ARFPNotifyDeath = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFPNotifyDeath = reset;
 				break;
-			case 5: ARFPPetLoseExperience = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFPPetLoseExperience = reset;
 				break;
-			case 6: ARFPWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFPWait = reset;
 				break;
 			case 47: ARFPDestroy = reset;
 				break;

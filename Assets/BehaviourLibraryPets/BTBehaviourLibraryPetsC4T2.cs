@@ -171,122 +171,122 @@ public class BTBehaviourLibraryPetsC4T2 : Tree
 
 	public override void SetInitForward(int id, TickForward init){
 		switch (id){
-			case 1: AIFStop = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init;
 				break;
-			case 2: AIFStartAnimation = init;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init;
 				break;
-			case 6: AIFWait = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init;
 				break;
-			case 9: AIFWalkRandomDir = init;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: AIFWalkRandomDir = init;
 				break;
 			// Duration is a decorator, so it is stored in the D-prefixed slots. Its id of 30 comes
 			// from DecoratorType, not ActionType.
-			case 30: DIFDuration = init;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFDuration = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForward tick){
 		switch (id){
-			case 1: ATFStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick;
 				break;
-			case 2: ATFStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick;
 				break;
-			case 6: ATFWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick;
 				break;
-			case 9: ATFWalkRandomDir = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ATFWalkRandomDir = tick;
 				break;
-			case 30: DTFDuration = tick;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFDuration = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForward reset){
 		switch (id){
-			case 1: ARFStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset;
 				break;
-			case 2: ARFStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset;
 				break;
-			case 6: ARFWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset;
 				break;
-			case 9: ARFWalkRandomDir = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ARFWalkRandomDir = reset;
 				break;
-			case 30: DRFDuration = reset;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFDuration = reset;
 				break;
 		}
 	}
 
 	public override void SetInitForward(int id, TickForwardShort init){
 		switch (id){
-			case 1: AIFSStop = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFSStop = init;
 				break;
-			case 2: AIFSStartAnimation = init;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init;
 				break;
-			case 6: AIFSWait = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFSWait = init;
 				break;
-			case 9: AIFSWalkRandomDir = init;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: AIFSWalkRandomDir = init;
 				break;
-			case 30: DIFSDuration = init;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFSDuration = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardShort tick){
 		switch (id){
-			case 1: ATFSStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFSStop = tick;
 				break;
-			case 2: ATFSStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick;
 				break;
-			case 6: ATFSWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFSWait = tick;
 				break;
-			case 9: ATFSWalkRandomDir = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ATFSWalkRandomDir = tick;
 				break;
-			case 30: DTFSDuration = tick;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFSDuration = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardShort reset){
 		switch (id){
-			case 1: ARFSStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFSStop = reset;
 				break;
-			case 2: ARFSStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset;
 				break;
-			case 6: ARFSWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFSWait = reset;
 				break;
-			case 9: ARFSWalkRandomDir = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ARFSWalkRandomDir = reset;
 				break;
-			case 30: DRFSDuration = reset;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFSDuration = reset;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardProperty tick){
 		switch (id){
-			case 1: ATFPStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFPStop = tick;
 				break;
-			case 2: ATFPStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick;
 				break;
-			case 6: ATFPWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFPWait = tick;
 				break;
-			case 9: ATFPWalkRandomDir = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ATFPWalkRandomDir = tick;
 				break;
-			case 30: DTFPDuration = tick;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFPDuration = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardProperty reset){
 		switch (id){
-			case 1: ARFPStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFPStop = reset;
 				break;
-			case 2: ARFPStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset;
 				break;
-			case 6: ARFPWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFPWait = reset;
 				break;
-			case 9: ARFPWalkRandomDir = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: ARFPWalkRandomDir = reset;
 				break;
-			case 30: DRFPDuration = reset;
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFPDuration = reset;
 				break;
 		}
 	}

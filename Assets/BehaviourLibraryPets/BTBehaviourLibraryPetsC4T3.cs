@@ -84,72 +84,72 @@ public class BTBehaviourLibraryPetsC4T3 : Tree
 	/// </summary>
 	public override void SetInitForward(int id, TickForward init){
 		switch (id){
-			case 2: AIFStartAnimation = init;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init;
 				break;
-			case 14: AIFSeekPlayer = init;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForward tick){
 		switch (id){
-			case 2: ATFStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick;
 				break;
-			case 14: ATFSeekPlayer = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForward reset){
 		switch (id){
-			case 2: ARFStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset;
 				break;
-			case 14: ARFSeekPlayer = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset;
 				break;
 		}
 	}
 
 	public override void SetInitForward(int id, TickForwardShort init){
 		switch (id){
-			case 2: AIFSStartAnimation = init;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init;
 				break;
-			case 14: AIFSSeekPlayer = init;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSSeekPlayer = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardShort tick){
 		switch (id){
-			case 2: ATFSStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick;
 				break;
-			case 14: ATFSSeekPlayer = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSSeekPlayer = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardShort reset){
 		switch (id){
-			case 2: ARFSStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset;
 				break;
-			case 14: ARFSSeekPlayer = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSSeekPlayer = reset;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardProperty tick){
 		switch (id){
-			case 2: ATFPStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick;
 				break;
-			case 14: ATFPSeekPlayer = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFPSeekPlayer = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardProperty reset){
 		switch (id){
-			case 2: ARFPStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset;
 				break;
-			case 14: ARFPSeekPlayer = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFPSeekPlayer = reset;
 				break;
 		}
 	}

@@ -110,104 +110,104 @@ public class BTBehaviourLibraryPetsC4T4 : Tree
 	/// </summary>
 	public override void SetInitForward(int id, TickForward init){
 		switch (id){
-			case 1: AIFStop = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init;
 				break;
-			case 3: AIFDieEffect = init;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFDieEffect = init;
 				break;
-			case 6: AIFWait = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init;
 				break;
-			case 15: AIFTeleportToPlayer = init;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFTeleportToPlayer = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForward tick){
 		switch (id){
-			case 1: ATFStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick;
 				break;
-			case 3: ATFDieEffect = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFDieEffect = tick;
 				break;
-			case 6: ATFWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick;
 				break;
-			case 15: ATFTeleportToPlayer = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFTeleportToPlayer = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForward reset){
 		switch (id){
-			case 1: ARFStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset;
 				break;
-			case 3: ARFDieEffect = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFDieEffect = reset;
 				break;
-			case 6: ARFWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset;
 				break;
-			case 15: ARFTeleportToPlayer = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFTeleportToPlayer = reset;
 				break;
 		}
 	}
 
 	public override void SetInitForward(int id, TickForwardShort init){
 		switch (id){
-			case 1: AIFSStop = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFSStop = init;
 				break;
-			case 3: AIFSDieEffect = init;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFSDieEffect = init;
 				break;
-			case 6: AIFSWait = init;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFSWait = init;
 				break;
-			case 15: AIFSTeleportToPlayer = init;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFSTeleportToPlayer = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardShort tick){
 		switch (id){
-			case 1: ATFSStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFSStop = tick;
 				break;
-			case 3: ATFSDieEffect = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFSDieEffect = tick;
 				break;
-			case 6: ATFSWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFSWait = tick;
 				break;
-			case 15: ATFSTeleportToPlayer = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFSTeleportToPlayer = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardShort reset){
 		switch (id){
-			case 1: ARFSStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFSStop = reset;
 				break;
-			case 3: ARFSDieEffect = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFSDieEffect = reset;
 				break;
-			case 6: ARFSWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFSWait = reset;
 				break;
-			case 15: ARFSTeleportToPlayer = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFSTeleportToPlayer = reset;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardProperty tick){
 		switch (id){
-			case 1: ATFPStop = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFPStop = tick;
 				break;
-			case 3: ATFPDieEffect = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFPDieEffect = tick;
 				break;
-			case 6: ATFPWait = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFPWait = tick;
 				break;
-			case 15: ATFPTeleportToPlayer = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFPTeleportToPlayer = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardProperty reset){
 		switch (id){
-			case 1: ARFPStop = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFPStop = reset;
 				break;
-			case 3: ARFPDieEffect = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFPDieEffect = reset;
 				break;
-			case 6: ARFPWait = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFPWait = reset;
 				break;
-			case 15: ARFPTeleportToPlayer = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFPTeleportToPlayer = reset;
 				break;
 		}
 	}

@@ -84,72 +84,72 @@ public class BTBehaviourLibraryPetsC4T5 : Tree
 	/// </summary>
 	public override void SetInitForward(int id, TickForward init){
 		switch (id){
-			case 2: AIFStartAnimation = init;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init;
 				break;
-			case 21: AIFEvadeTarget = init;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForward tick){
 		switch (id){
-			case 2: ATFStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick;
 				break;
-			case 21: ATFEvadeTarget = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForward reset){
 		switch (id){
-			case 2: ARFStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset;
 				break;
-			case 21: ARFEvadeTarget = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset;
 				break;
 		}
 	}
 
 	public override void SetInitForward(int id, TickForwardShort init){
 		switch (id){
-			case 2: AIFSStartAnimation = init;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFSStartAnimation = init;
 				break;
-			case 21: AIFSEvadeTarget = init;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFSEvadeTarget = init;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardShort tick){
 		switch (id){
-			case 2: ATFSStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFSStartAnimation = tick;
 				break;
-			case 21: ATFSEvadeTarget = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFSEvadeTarget = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardShort reset){
 		switch (id){
-			case 2: ARFSStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFSStartAnimation = reset;
 				break;
-			case 21: ARFSEvadeTarget = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFSEvadeTarget = reset;
 				break;
 		}
 	}
 
 	public override void SetTickForward(int id, TickForwardProperty tick){
 		switch (id){
-			case 2: ATFPStartAnimation = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFPStartAnimation = tick;
 				break;
-			case 21: ATFPEvadeTarget = tick;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFPEvadeTarget = tick;
 				break;
 		}
 	}
 
 	public override void SetResetForward(int id, ResetForwardProperty reset){
 		switch (id){
-			case 2: ARFPStartAnimation = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFPStartAnimation = reset;
 				break;
-			case 21: ARFPEvadeTarget = reset;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFPEvadeTarget = reset;
 				break;
 		}
 	}
