@@ -686,7 +686,7 @@ public partial class BTBehaviourLibraryC0T1 : Tree {
 	}
 	/// <summary>
 	/// Leaves 6, 7 and 8 all reset through the StartAnimation property delegate, which stays a
-	/// no-op because nothing shown here rebinds it.
+	/// no-op because nothing in the class rebinds it.
 	/// </summary>
 	private void Reset7(IAgent agent, Tree sender, object data) {
 		this.ARFPStartAnimation(agent, sender, new IAgent.Property("StartAnimation"), data);
