@@ -12,7 +12,7 @@ namespace RAIN.Ontology
     public class Entity : Describable
     {
         /// <summary>
-        /// Starts true for each new instance and is not reset by anything shown here.
+        /// Starts true for each new instance and is not reset by anything in the class.
         /// </summary>
         private bool _firstTime = true;
 
