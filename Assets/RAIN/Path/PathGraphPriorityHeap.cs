@@ -6,7 +6,7 @@ namespace RAIN.Path
 	public class PathGraphPriorityHeap
 	{
 		PathGraph _graph;
-		PathNodeHelper[] _arr;
+		PathNodeHelper[] _heap;
 		int count;
 		int capacity;
 
@@ -14,13 +14,13 @@ namespace RAIN.Path
 		{
 			_graph = graph;
 			capacity = graph.Size;
-			_arr = new PathNodeHelper[capacity];
+			_heap = new PathNodeHelper[capacity];
 		}
 
 		public void Reset()
 		{
 			for (int i = 0; i < count; i++)
-				_arr[i].heapIndex = -1;
+				_heap[i].heapIndex = -1;
 			count = 0;
 		}
 
@@ -38,8 +38,8 @@ namespace RAIN.Path
 			while (true)
 			{
 				int smallest = i, left = 2 * i + 1, right = left + 1;
-				if (left < count && _arr[left].key < _arr[smallest].key) smallest = left;
-				if (right < count && _arr[right].key < _arr[smallest].key) smallest = right;
+				if (left < count && _heap[left].key < _heap[smallest].key) smallest = left;
+				if (right < count && _heap[right].key < _heap[smallest].key) smallest = right;
 				if (smallest == i)
 					return;
 				Swap(smallest);
@@ -51,11 +51,11 @@ namespace RAIN.Path
 		private void Swap(int i)
 		{
 			int parent = (i - 1) / 2;
-			PathNodeHelper h = _arr[i];
-			_arr[i] = _arr[parent];
-			_arr[parent] = h;
-			_arr[i].heapIndex = i;
-			_arr[parent].heapIndex = parent;
+			PathNodeHelper h = _heap[i];
+			_heap[i] = _heap[parent];
+			_heap[parent] = h;
+			_heap[i].heapIndex = i;
+			_heap[parent].heapIndex = parent;
 		}
 
 		public void Add(PathNodeHelper helper)
@@ -66,13 +66,13 @@ namespace RAIN.Path
 				return;
 			}
 			helper.heapIndex = count;
-			_arr[count++] = helper;
+			_heap[count++] = helper;
 			Fix(helper.heapIndex);
 		}
 
 		public void Fix(int index)
 		{
-			while (index > 0 && _arr[index].key < _arr[(index - 1) / 2].key)
+			while (index > 0 && _heap[index].key < _heap[(index - 1) / 2].key)
 			{
 				Swap(index);
 				index = (index - 1) / 2;
@@ -87,7 +87,7 @@ namespace RAIN.Path
 		{
 			get
 			{
-				return count > 0 ? _arr[0] : null;
+				return count > 0 ? _heap[0] : null;
 			}
 		}
 
@@ -97,11 +97,11 @@ namespace RAIN.Path
 			if (index < 0)
 				return;
 			helper.heapIndex = -1;
-			_arr[index] = _arr[--count];
-			_arr[count] = null;
+			_heap[index] = _heap[--count];
+			_heap[count] = null;
 			if (index < count)
 			{
-				_arr[index].heapIndex = index;
+				_heap[index].heapIndex = index;
 				Fix(index);
 			}
 		}
