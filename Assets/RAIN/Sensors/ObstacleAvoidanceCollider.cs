@@ -78,15 +78,15 @@ namespace RAIN.Sensors
         
         // The entity stands at the collider's centre with no radius; the avoiding agent moves it
         // to the collider's point nearest itself.
-        void ObjectEnter(Collider obj)
+        void ObjectEnter(Collider collider)
         {
-            if (ignored.Contains(obj) || obstacles.ContainsKey(obj))
+            if (ignored.Contains(collider) || obstacles.ContainsKey(collider))
                 return;
             PhysicalEntity entity = new PhysicalEntity();
-            entity.Collider = obj;
+            entity.Collider = collider;
             entity.Kinematic = new Kinematic();
-            entity.Kinematic.Position = obj.bounds.center;
-            obstacles[obj] = entity;
+            entity.Kinematic.Position = collider.bounds.center;
+            obstacles[collider] = entity;
         }
         
         public void OnTriggerExit( Collider sensedObject)
@@ -94,9 +94,9 @@ namespace RAIN.Sensors
             ObjectExit(sensedObject);
         }
      
-        void ObjectExit(Collider obj)
+        void ObjectExit(Collider collider)
         {
-            obstacles.Remove(obj);
+            obstacles.Remove(collider);
         }
     }
 }
