@@ -1,7 +1,7 @@
 namespace RAIN.Animation
 {
 	/// <summary>
-	/// Holds cached string tables for WrapMode, filled in the static constructor.
+	/// Holds cached string tables for WrapMode.
 	/// </summary>
 	public static class AnimationUtil
 	{

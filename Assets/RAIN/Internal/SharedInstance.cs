@@ -4,7 +4,7 @@ namespace RAIN.Internal
 	internal class SharedInstance
 	{
 		/// <summary>
-		/// A single shared instance, created in the static constructor.
+		/// A single shared instance.
 		/// </summary>
 		private static SharedInstance _instance;
 		
