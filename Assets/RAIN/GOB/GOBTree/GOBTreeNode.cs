@@ -18,7 +18,7 @@ namespace RAIN.GOB.GOBTree
 		private List<GOBActionNode> actions = new List<GOBActionNode>();
 		private List<GOBGoalNode> goals = new List<GOBGoalNode>();
 		/// <summary>
-		/// Time of the last evaluation, used to pace how often goals are scored again.
+		/// Time of the last evaluation.
 		/// </summary>
 		private float lastEvalTime;
 		private GOBActionNode activeAction;
