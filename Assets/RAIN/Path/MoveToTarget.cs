@@ -5,8 +5,7 @@ using RAIN.Motion.Instantaneous;
 namespace RAIN.Path
 {
     /// <summary>
-    /// The first three settings share their names with SB_Arrive's parameters; the next three share
-    /// theirs with SB_Face's.
+    /// The first three settings go to SB_Arrive, the next three to SB_Face.
     /// </summary>
     public class MoveToTarget : Action.Action
     {
