@@ -33,7 +33,7 @@ namespace RAIN.Path
 
         private LPAPathFinder findPath;
         /// <summary>
-        /// Both counters start at 0 for each new action.
+        /// Both start at 0 for each new action.
         /// </summary>
         private int outcome = 0;
         private int cancelledCount = 0;
