@@ -149,7 +149,7 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 		set { this.lastTickedDecorator = (BLBehaviourLibrary.DecoratorType)value; }
 	}
 	/// <summary>
-	/// Both trees in this file report the same name, so the name alone cannot tell them apart;
+	/// C0T0 and C0T1 report the same name, so the name alone cannot tell them apart;
 	/// ActiveContext differs between them.
 	/// </summary>
 	public override string Name {
@@ -361,8 +361,7 @@ public partial class BTBehaviourLibraryC0T0 : Tree {
 		this.ARFPWalkRandomDir(agent, sender, new IAgent.Property("WalkRandomDir"), data);
 	}
 	/// <summary>
-	/// Clears idx8 and rst8, neither of which belongs to selector 7's own children list; selector
-	/// 7's own index idx7 is cleared in Reset1.
+	/// Clears leaf 8's idx8 and rst8; selector 7's own index idx7 is cleared in Reset1.
 	/// </summary>
 	private void Reset7(IAgent agent, Tree sender, object data) {
 		this.idx8 = -1;
