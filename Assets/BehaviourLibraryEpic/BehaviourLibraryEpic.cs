@@ -126,8 +126,7 @@ public partial class BTBehaviourLibraryEpicC0T7 : Behave.Runtime.Tree
 	{
 		get 
 		{ 
-			// A frequency of 0 is returned. With Behave this usually means the tree runs every
-			// time it is ticked, with no throttling.
+			// A frequency of 0: the tree runs every time it is ticked, with no throttling.
 			return 0.0f; 
 		}
 	}
@@ -1479,8 +1478,7 @@ public class BLBehaviourLibraryEpic
 		PriorityOutput2,
 		PriorityOutput4,
 		/// <summary>
-		/// Unknown is 4, the same value as PriorityOutput4 would take if it were 4. PriorityOutput4
-		/// is 3, so Unknown stays distinct, but a new member added before Unknown would collide
+		/// Unknown is 4, one past PriorityOutput4; a new member added before Unknown would collide
 		/// with it.
 		/// </summary>
 		Unknown = 4
