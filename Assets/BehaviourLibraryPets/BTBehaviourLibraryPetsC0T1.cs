@@ -20,7 +20,7 @@ public class BTBehaviourLibraryPetsC0T1 : Tree
 	private int lastTicked;
 	/// <summary>
 	/// Chooses which reset delegate ResetAgent calls. This class never assigns it, so it keeps the
-	/// enum's zero value unless it is set elsewhere.
+	/// enum's zero value.
 	/// </summary>
 	private BLBehaviourLibraryPets.ContextType activeContext;
 	private BLBehaviourLibraryPets.ActionType lastTickedAction;

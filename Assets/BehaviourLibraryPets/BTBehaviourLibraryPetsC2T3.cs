@@ -116,7 +116,7 @@ public class BTBehaviourLibraryPetsC2T3 : Tree
 		init2 = false;
 		rst2 = false;
 		
-		// ref3 is not assigned, so it stays null until something else sets it.
+		// ref3 is never assigned, so it stays null.
 		rst3 = false;
 		
 		init4 = false;

@@ -2091,8 +2091,8 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	
 	public override void ReflectForwards(object target)
 	{ 
-		// Handlers are bound by name, as in the other trees. A target that lacks a name gets
-		// whatever the Create call returns for a missing member.
+		// Handlers are bound by name, as in the other trees. A name the target lacks leaves its
+		// slot null.
 		AIFStop = Tree.CreateInitForward(target, "AIFStop");
 		AIFSStop = Tree.CreateInitForwardShort(target, "AIFSStop");
 		ATFStop = Tree.CreateTickForward(target, "ATFStop");

@@ -208,8 +208,8 @@ public class BTBehaviourLibraryPetsC4T0 : Tree
 	private bool init12;
 	private bool rst12;
 	/// <summary>
-	/// A ref field holds a Tree for nodes 13, 17, 18 and 22 to 25, which suggests these nodes run
-	/// another tree rather than an action or decorator.
+	/// Nodes 13, 17, 18 and 22 to 25 hold another tree in a ref field, rather than an action or
+	/// decorator.
 	/// </summary>
 	private Tree ref13;
 	private bool rst13;

@@ -352,7 +352,7 @@ public class BTBehaviourLibraryPetsC4T2 : Tree
 	}
 
 	/// <summary>
-	/// Setting idx5 to 30 makes Reset5 return immediately until something changes idx5.
+	/// Setting idx5 to 30 makes Reset5 return immediately; nothing sets idx5 back.
 	/// </summary>
 	private void Reset4(IAgent agent, Tree sender, object data){
 		idx5 = 30;
@@ -360,8 +360,8 @@ public class BTBehaviourLibraryPetsC4T2 : Tree
 	}
 
 	/// <summary>
-	/// The early return keeps this reset from running twice. It runs only when idx5 has moved off
-	/// 30 and rst5 is still clear.
+	/// The early return keeps this reset from running twice. It runs only while idx5 is not 30 and
+	/// rst5 is still clear.
 	/// </summary>
 	private void Reset5(IAgent agent, Tree sender, object data){
 		if (idx5 == 30 || rst5) return;
@@ -420,7 +420,7 @@ public class BTBehaviourLibraryPetsC4T2 : Tree
 	}
 
 	/// <summary>
-	/// Here the sentinel is -1 rather than 30, so Reset13 skips until idx12 holds a real index.
+	/// Here the sentinel is -1 rather than 30, so Reset13 skips once idx12 is -1.
 	/// </summary>
 	private void Reset12(IAgent agent, Tree sender, object data){
 		idx12 = -1;
