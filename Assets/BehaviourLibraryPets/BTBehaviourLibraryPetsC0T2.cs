@@ -158,8 +158,7 @@ public class BTBehaviourLibraryPetsC0T2 : Tree
         set { lastTickedDecorator = (BLBehaviourLibraryPets.DecoratorType) value; }
     }
     /// <summary>
-    /// Fixed name of this tree. Reset15 in C0T3 fetches a tree from the agent under forward id 15
-    /// and holds it in ref3, although no tree name appears there.
+    /// Fixed name of this tree.
     /// </summary>
     public override string Name { get { return "BehaviourLibraryPetsC0T2"; } }
     public override bool TickInit { get { return false; } }

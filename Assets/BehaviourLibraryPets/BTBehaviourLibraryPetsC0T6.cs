@@ -94,8 +94,7 @@ public class BTBehaviourLibraryPetsC0T6 : Tree
     private ResetForwardShort ARFSPetExperience;
     private ResetForwardProperty ARFPPetExperience;
     /// <summary>
-    /// Duration is declared before IfRandom here, which is the reverse of C0T5. Code that relies on
-    /// field order must not assume the two files are laid out alike.
+    /// Duration is declared before IfRandom here, which is the reverse of C0T5.
     /// </summary>
     private TickForward DIFDuration;
     private TickForwardShort DIFSDuration;

@@ -4,8 +4,7 @@ using Behave.Runtime.Core;
 using Behave.Runtime.Extensions;
 
 /// <summary>
-/// This is the smallest of C0T5, C0T6 and C0T7. It has five actions and two decorators, with nodes
-/// numbered 0 to 8.
+/// A tree of five actions and two decorators, with nodes numbered 0 to 8.
 /// </summary>
 public class BTBehaviourLibraryPetsC0T7 : Tree
 {
