@@ -1,7 +1,7 @@
 using Behave.Runtime;
 using Behave.Runtime.Runnables;
 /// <summary>
-/// Two-action tree: StartAnimation, then EvadeTarget. Unlike the other trees, its Reset0 writes
+/// Two-action tree: StartAnimation, then EvadeTarget. Unlike C1T7 and C2T0, its Reset0 writes
 /// nothing to the shared context.
 /// </summary>
 public class BTBehaviourLibraryPetsC1T8 : Behave.Runtime.Tree {

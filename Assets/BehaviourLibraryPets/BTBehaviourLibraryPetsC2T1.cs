@@ -253,7 +253,6 @@ public class BTBehaviourLibraryPetsC2T1 : Tree
 
 	public override int ActiveContext
 	{
-		// Every tree in this library reports context 1.
 		get { return 1; }
 	}
 	public override float Frequency

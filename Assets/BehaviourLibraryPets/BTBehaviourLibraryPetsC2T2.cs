@@ -4,7 +4,7 @@ using static BLBehaviourLibraryPets;
 
 /// <summary>
 /// Wander tree built from Stop, StartAnimation, Wait, WalkRandomDir, a lowercase stop action and a
-/// Duration decorator. Its 20 nodes are reset in the same cascading way as the other trees.
+/// Duration decorator. Its 20 nodes are reset in the same cascading way as C2T1, C2T3 and C2T4.
 /// </summary>
 public class BTBehaviourLibraryPetsC2T2 : Tree
 {

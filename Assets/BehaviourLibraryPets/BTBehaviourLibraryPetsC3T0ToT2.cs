@@ -2091,7 +2091,7 @@ public class BTBehaviourLibraryPetsC3T2 : Tree
 	
 	public override void ReflectForwards(object target)
 	{ 
-		// Handlers are bound by name, as in the other trees. A name the target lacks leaves its
+		// Handlers are bound by name, as in C3T0 and C3T1. A name the target lacks leaves its
 		// slot null.
 		AIFStop = Tree.CreateInitForward(target, "AIFStop");
 		AIFSStop = Tree.CreateInitForwardShort(target, "AIFSStop");

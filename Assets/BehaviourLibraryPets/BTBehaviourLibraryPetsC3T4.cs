@@ -2,7 +2,7 @@ using Behave.Runtime;
 
 /// <summary>
 /// Behaviour tree for the Stop, DieEffect, Wait and TeleportToPlayer actions. It uses the same field
-/// layout as the other trees.
+/// layout as C3T3 and C3T5.
 /// </summary>
 public class BTBehaviourLibraryPetsC3T4 : Tree
 {

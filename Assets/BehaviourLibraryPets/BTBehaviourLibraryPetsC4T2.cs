@@ -292,7 +292,7 @@ public class BTBehaviourLibraryPetsC4T2 : Tree
 	}
 
 	/// <summary>
-	/// This uses the same reflection binding as the other library trees. Only names whose index is
+	/// This uses the same reflection binding as C4T1 and C4T3 to C4T5. Only names whose index is
 	/// 1, 2, 6, 9 or 30 land in a slot.
 	/// </summary>
 	public override void ReflectForwards(object target){

@@ -155,7 +155,7 @@ public class BTBehaviourLibraryPetsC4T5 : Tree
 	}
 
 	/// <summary>
-	/// This uses the same reflection binding as the other trees. Only methods at indexes 2 and 21
+	/// This uses the same reflection binding as C4T1 to C4T4. Only methods at indexes 2 and 21
 	/// of tickurations land in a slot.
 	/// </summary>
 	public override void ReflectForwards(object target){
