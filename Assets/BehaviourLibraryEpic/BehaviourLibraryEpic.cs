@@ -103,7 +103,7 @@ public partial class BTBehaviourLibraryEpicC0T7 : Behave.Runtime.Tree
 	}
 
 	/// <summary>
-	/// This overload sets no priority, so the tree keeps whatever default the base Tree gives it.
+	/// This overload sets no priority, so the tree keeps the base Tree's default.
 	/// </summary>
 	internal BTBehaviourLibraryEpicC0T7(Behave.Runtime.IAgent agent)
 	{
